@@ -1,0 +1,12 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Components.Calendar.DayCal.Class.Event
+{
+	/// <summary>
+	/// Delegate pour l'évenement de modification de créneau dans le composant
+	/// </summary>
+	[Serializable]
+	[ComVisible(true)]
+	public delegate void MeetingModificationEventHandler(object sender, MeetingEventArgs args);
+}

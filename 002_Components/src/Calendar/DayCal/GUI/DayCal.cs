@@ -1,0 +1,672 @@
+namespace Components.Calendar.DayCal.GUI
+{
+    using System;
+    using System.Drawing;
+    using System.Drawing.Drawing2D;
+    using System.Windows.Forms;
+    using System.ComponentModel;
+
+    using Components.Calendar.DayCal.Class;
+    using Components.Calendar.DayCal.Class.Event;
+
+    /// <summary>
+    /// Day view calendar control.
+    /// </summary>
+    public class DayCal : UserControl
+    {
+        private bool vIsResized = false;
+        private bool vIsMeetingCreating = false;
+        private bool vHaveMouse = false;
+
+        private Hours vHours = new Hours();
+
+        private System.Drawing.Point vAutoScrollPosition = new Point();
+
+        private short vLinesToScroll = 1;
+
+        private MeetingRow vMeetingRow = new MeetingRow();
+
+        private bool vIsScrolled = true;
+
+        private DateTime vFirstHourToDisplay = new DateTime(1, 1, 1, 8, 30, 0);
+        private Point vStartingFocusePoint = new Point(0, 0);
+        private Point vPreviousFocusePoint = new Point(0, 0);
+
+        private PictureBox pb_Day;
+
+        private System.ComponentModel.IContainer components;
+
+        /// <summary>
+        /// Init the calendar
+        /// </summary>
+        public DayCal()
+        {
+            InitializeComponent();
+            vAutoScrollPosition = AutoScrollPosition;
+            vHours.SizeOfComponent = this.pb_Day.Size;
+            // The picture box is made as tall as the whole day so the UserControl's AutoScroll can
+            // scroll it. The size must be given to vHours before its height is read.
+            pb_Day.Height = vHours.Height;
+            AutoScroll = true;
+        }
+
+        /// <summary>
+        /// Redraw a graphic
+        /// </summary>
+        protected void Redraw(System.Drawing.Graphics g)
+        {
+            foreach (DayRectangleInfo rectangleInfo in vHours.Recalculate())
+            {
+                // Every rectangle first gets a horizontal gradient. LinearGradientBrush throws for
+                // a rectangle of zero width or height. Positions other than the three below keep
+                // only this gradient.
+                LinearGradientBrush brush = new LinearGradientBrush(rectangleInfo.Rectangle, rectangleInfo.BackgroundColor, rectangleInfo.BackColor2, LinearGradientMode.Horizontal);
+                g.FillRectangle(brush, rectangleInfo.Rectangle);
+
+                switch (rectangleInfo.Position)
+                {
+                    case MeetingPosition.StartingMeeting:
+                        // The first row of a meeting gets a black top line across the full
+                        // component width and the meeting title.
+                        g.DrawLine(new Pen(Color.Black), rectangleInfo.Rectangle.Location, new Point(rectangleInfo.Rectangle.Location.X + vHours.SizeOfComponent.Width, rectangleInfo.Rectangle.Location.Y));
+                        g.DrawString(rectangleInfo.Text, rectangleInfo.TextFont, new SolidBrush(rectangleInfo.TextColor), rectangleInfo.Rectangle.Location);
+                        break;
+                    case MeetingPosition.EndingMeeting:
+                        // The last row of a meeting gets a black line HeaderHeight below its top.
+                        // X - 1 + Width ends it on the rectangle's last pixel column.
+                        g.DrawLine(new Pen(Color.Black), new Point(rectangleInfo.Rectangle.X, rectangleInfo.Rectangle.Y + vHours.HeaderHeight), new Point(rectangleInfo.Rectangle.X - 1 + rectangleInfo.Rectangle.Width, rectangleInfo.Rectangle.Y + vHours.HeaderHeight));
+                        break;
+                    case MeetingPosition.OutOfMeeting:
+                        // Free slots are repainted flat over the gradient, then get border lines
+                        // at the top and HeaderHeight below it, then their text.
+                        g.FillRectangle(new SolidBrush(rectangleInfo.BackgroundColor), rectangleInfo.Rectangle);
+                        g.DrawLine(rectangleInfo.BorderPen, rectangleInfo.Rectangle.Location, new Point(rectangleInfo.Rectangle.Location.X + rectangleInfo.Rectangle.Width, rectangleInfo.Rectangle.Location.Y));
+                        g.DrawLine(rectangleInfo.BorderPen, new Point(rectangleInfo.Rectangle.X, rectangleInfo.Rectangle.Y + vHours.HeaderHeight), new Point(rectangleInfo.Rectangle.X - 1 + rectangleInfo.Rectangle.Width, rectangleInfo.Rectangle.Y + vHours.HeaderHeight));
+                        g.DrawString(rectangleInfo.Text, rectangleInfo.TextFont, new SolidBrush(rectangleInfo.TextColor), rectangleInfo.Rectangle.Location);
+                        break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Used when the mouse wheel is used
+        /// </summary>
+        protected void Wheel(ScrollDirection _ScrollDirection)
+        {
+            System.Drawing.Graphics g = pb_Day.CreateGraphics();
+            switch (_ScrollDirection)
+            {
+                case(ScrollDirection.Down):
+                    g.TranslateClip(0, vLinesToScroll * 25);
+                    break;
+                case(ScrollDirection.Up):
+                    g.TranslateClip(0, -vLinesToScroll * 25);
+                    break;
+                default:
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Display the first hour set in the component
+        /// </summary>
+        public void DisplayFirstHour()
+        {
+            Int32 minutes = vFirstHourToDisplay.Hour * 60 + vFirstHourToDisplay.Minute;
+
+            // Slot index of the first hour. With the default 08:30, 510 minutes / 30 gives 17, so
+            // the scroll offset becomes 17 * 25 = 425 pixels.
+            int tmp = minutes / TimeOfMeeting;
+
+            // Indexes above 48 would fall past the end of the day, so the scroll position is left
+            // unchanged.
+            if (tmp <= 48)
+            {
+                vAutoScrollPosition = new Point(vAutoScrollPosition.X, tmp * 25);
+                OnPaint(new PaintEventArgs(pb_Day.CreateGraphics(), new Rectangle(pb_Day.Location, pb_Day.Size)));
+            }
+        }
+
+        /// <summary>
+        /// Paint the component
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            Graphics g = e.Graphics;
+            // The full drawing is done only on the first paint after a size change, then the flag
+            // is cleared.
+            if (vIsResized)
+            {
+                foreach (DayRectangleInfo rectangleInfo in vHours.Recalculate())
+                {
+                    // Same drawing as Redraw.
+                    LinearGradientBrush brush = new LinearGradientBrush(rectangleInfo.Rectangle, rectangleInfo.BackgroundColor, rectangleInfo.BackColor2, LinearGradientMode.Horizontal);
+                    g.FillRectangle(brush, rectangleInfo.Rectangle);
+
+                    switch (rectangleInfo.Position)
+                    {
+                        case MeetingPosition.StartingMeeting:
+                            g.DrawLine(new Pen(Color.Black), rectangleInfo.Rectangle.Location, new Point(rectangleInfo.Rectangle.Location.X + vHours.SizeOfComponent.Width, rectangleInfo.Rectangle.Location.Y));
+                            g.DrawString(rectangleInfo.Text, rectangleInfo.TextFont, new SolidBrush(rectangleInfo.TextColor), rectangleInfo.Rectangle.Location);
+                            break;
+                        case MeetingPosition.EndingMeeting:
+                            g.DrawLine(new Pen(Color.Black), new Point(rectangleInfo.Rectangle.X, rectangleInfo.Rectangle.Y + vHours.HeaderHeight), new Point(rectangleInfo.Rectangle.X - 1 + rectangleInfo.Rectangle.Width, rectangleInfo.Rectangle.Y + vHours.HeaderHeight));
+                            break;
+                        case MeetingPosition.OutOfMeeting:
+                            g.FillRectangle(new SolidBrush(rectangleInfo.BackgroundColor), rectangleInfo.Rectangle);
+                            g.DrawLine(rectangleInfo.BorderPen, rectangleInfo.Rectangle.Location, new Point(rectangleInfo.Rectangle.Location.X + rectangleInfo.Rectangle.Width, rectangleInfo.Rectangle.Location.Y));
+                            g.DrawLine(rectangleInfo.BorderPen, new Point(rectangleInfo.Rectangle.X, rectangleInfo.Rectangle.Y + vHours.HeaderHeight), new Point(rectangleInfo.Rectangle.X - 1 + rectangleInfo.Rectangle.Width, rectangleInfo.Rectangle.Y + vHours.HeaderHeight));
+                            g.DrawString(rectangleInfo.Text, rectangleInfo.TextFont, new SolidBrush(rectangleInfo.TextColor), rectangleInfo.Rectangle.Location);
+                            break;
+                    }
+                }
+                vIsResized = false;
+            }
+            if (vIsScrolled)
+            {
+                // The stored scroll position is applied once and the flag cleared. vIsScrolled
+                // starts true, so the first paint also applies the initial position.
+                AutoScrollPosition = vAutoScrollPosition;
+                vIsScrolled = false;
+            }
+            base.OnPaint(e);
+        }
+
+        #region Event
+
+        private void Event_MouseDown(object sender, MouseEventArgs e)
+        {
+            // Ignores the second press of a double click so it cannot start another drag.
+            if (e.Clicks < 2)
+            {
+                // Takes focus so the control receives keyboard and wheel input.
+                Focus();
+                if (e.Button == MouseButtons.Left)
+                {
+                    vIsMeetingCreating = true;
+
+                    foreach (DayRectangleInfo info in vHours.ListToDraw)
+                    {
+                        if (info.Rectangle.Contains(e.Location))
+                        {
+                            // The slot index is the rectangle's top divided by the row height
+                            // HeaderHeight. If HeaderHeight were 25, a rectangle at Y 425 would
+                            // map to slot 17.
+                            vMeetingRow.StartingDate = vHours.GetDate(info.Rectangle.Y / vHours.HeaderHeight);
+                            vStartingFocusePoint = info.Rectangle.Location;
+                            break;
+                        }
+                    }
+
+                    // The band starts at the header width so only the meeting column is
+                    // highlighted. Adding pb_Day's offset turns picture box coordinates into this
+                    // control's client coordinates, which RectangleToScreen below expects.
+                    vStartingFocusePoint = new Point(vHours.HeaderWidth, e.Y);
+                    vStartingFocusePoint.Offset(pb_Day.Left, pb_Day.Top);
+
+                    vPreviousFocusePoint = vStartingFocusePoint;
+
+                    // vHaveMouse gates the move and up handlers. Without it, moving the mouse
+                    // without a press would draw bands.
+                    vHaveMouse = true;
+                }
+            }
+        }
+
+        private void Event_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (vHaveMouse)
+            {
+                // Same conversion as on mouse down, so both corners of the band share one
+                // coordinate space.
+                Point focusePoint = new Point(vHours.HeaderWidth, e.Y);
+                focusePoint.Offset(pb_Day.Left, pb_Day.Top);
+
+                Rectangle rectangle = RectangleToScreen(new Rectangle(vStartingFocusePoint, new Size(pb_Day.Width - vHours.HeaderWidth, vPreviousFocusePoint.Y - vStartingFocusePoint.Y)));
+                Rectangle rectangle2 = RectangleToScreen(new Rectangle(vStartingFocusePoint, new Size(pb_Day.Width - vHours.HeaderWidth, focusePoint.Y - vStartingFocusePoint.Y)));
+
+                // FillReversibleRectangle inverts pixels, so drawing the previous band again
+                // erases it before the band for the new position is drawn. Swapping these two
+                // calls would leave trails. Both rectangles are in screen coordinates, as
+                // ControlPaint requires.
+                ControlPaint.FillReversibleRectangle(rectangle, Color.Black);
+                ControlPaint.FillReversibleRectangle(rectangle2, Color.Black);
+
+                vPreviousFocusePoint = focusePoint;
+            }
+        }
+
+
+        private void Event_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (vHaveMouse)
+            {
+                int tmp = -1;
+
+                if (e.Button == MouseButtons.Left)
+                {
+                    if (vIsMeetingCreating)
+                    {
+                        foreach (DayRectangleInfo info in vHours.ListToDraw)
+                        {
+                            if (info.Rectangle.Contains(e.Location))
+                            {
+                                vMeetingRow.EndingDate = vHours.GetDate(info.Rectangle.Y / vHours.HeaderHeight);
+                                vPreviousFocusePoint = info.Rectangle.Location;
+                                tmp = info.InternalID;
+                                break;
+                            }
+                        }
+
+                        vHaveMouse = false;
+                    }
+                }
+
+                Point focusePoint = new Point(vHours.HeaderWidth, e.Y);
+                focusePoint.Offset(pb_Day.Left, pb_Day.Top);
+
+                // Inverting once more at the release position removes the band left by the last
+                // mouse move.
+                Rectangle rectangle2 = RectangleToScreen(new Rectangle(vStartingFocusePoint, new Size(pb_Day.Width - vHours.HeaderWidth, focusePoint.Y - vStartingFocusePoint.Y)));
+                ControlPaint.FillReversibleRectangle(rectangle2, Color.Black);
+
+                // A drag that ends before its start is dropped. One that ends after it raises a
+                // creation request. When both dates are equal and the release hit a slot, it is
+                // treated as a click on a meeting and looked up for modification.
+                if(vIsMeetingCreating)
+                    if (vMeetingRow.EndingDate < vMeetingRow.StartingDate)
+                    {
+                        vIsMeetingCreating = false;
+                    }
+                    else if (vMeetingRow.StartingDate < vMeetingRow.EndingDate)
+                    {
+                        OnMeetingCreation(new MeetingEventArgs(vMeetingRow));
+                    }
+                    else if (tmp != -1)
+                    {
+                        bool test = false;
+
+                        // Only a meeting whose ID matches the released slot's InternalID is copied
+                        // into vMeetingRow. If none matches, test stays false and no event fires.
+                        foreach (MeetingRow item in vHours.Hour)
+                        {
+                            if (item.ID == tmp)
+                            {
+                                vMeetingRow.StartingDate = item.StartingDate;
+                                vMeetingRow.EndingDate = item.EndingDate;
+                                vMeetingRow.Title = item.Title;
+                                vMeetingRow.MeetingData = item.MeetingData;
+                                vMeetingRow.SetID(tmp);
+                                test = true;
+                            }
+                        }
+
+                        if (test)
+                        {
+                            OnMeetingModification(new MeetingEventArgs(vMeetingRow));
+                        }
+                    }
+
+                vIsMeetingCreating = false;
+            }
+        }
+
+        private void Event_SizeChanged(object sender, EventArgs e)
+        {
+            // Marks the next OnPaint for a full redraw and gives vHours the new picture box size.
+            vIsResized = true;
+            vHours.SizeOfComponent = pb_Day.Size;
+        }
+
+        private void Event_Paint(object sender, PaintEventArgs e)
+        {
+            Redraw(e.Graphics);
+        }
+
+        #endregion
+
+        #region Event
+
+
+        /// <summary>
+        /// Event thrown when a meeting creation is asked
+        /// </summary>
+        [Description("Event thrown when a meeting creation is asked"), Category("DayCal - Event")]
+        public event MeetingEventHandler MeetingCreation;
+        /// <summary>
+        /// Event called if need to be
+        /// </summary>
+        /// <param name="args">the arguments related to the event is stored</param>
+        protected virtual void OnMeetingCreation(MeetingEventArgs args)
+        {
+            // With no subscriber the request is silently dropped.
+            if (MeetingCreation != null)
+                MeetingCreation(this, args);
+        }
+
+
+        /// <summary>
+        /// Event thrown when a meeting modification is asked
+        /// </summary>
+        [Description("Event thrown when a meeting modification is asked"), Category("DayCal - Event")]
+        public event MeetingEventHandler MeetingModification;
+        /// <summary>
+        /// Event called if need to be
+        /// </summary>
+        /// <param name="args">the arguments related to the event is stored</param>
+        protected virtual void OnMeetingModification(MeetingEventArgs args)
+        {
+            // With no subscriber the request is silently dropped.
+            if (MeetingModification != null)
+                MeetingModification(this, args);
+        }
+
+
+        /// <summary>
+        /// Event thrown when the displayed date changes
+        /// </summary>
+        [Description("Event thrown when a meeting modification is asked"), Category("DayCal - Event")]
+        public event Components.Calendar.DayCal.Class.Event.DisplayDateEventHandler DisplayDateChanged;
+        /// <summary>
+        /// Event called if need to be
+        /// </summary>
+        /// <param name="args">the arguments related to the event is stored</param>
+        protected virtual void OnDisplayDateChanged(DisplayDateEventArgs args)
+        {
+            // With no subscriber the change is not reported.
+            if (DisplayDateChanged != null)
+                DisplayDateChanged(this, args);
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// Set a string of the DateTime when scrolled
+        /// </summary>
+		[Editor(typeof(Components.TypeEditors.UIHourEditor), typeof(System.Drawing.Design.UITypeEditor))]
+        [Description("The first hour to display in the calendar"), Category("DayAgenda-Options")]
+        public string FirstHourToDisplay
+        {
+            get { return vFirstHourToDisplay.ToShortTimeString(); }
+            set
+            {
+                // DateTime.Parse throws on null or an unparseable string. Only the hour and minute
+                // are used afterwards.
+                DateTime tmp = DateTime.Parse(value);
+                vFirstHourToDisplay = tmp;
+                // The flag makes the next OnPaint apply the new scroll position.
+                vIsScrolled = true;
+                DisplayFirstHour();
+            }
+        }
+
+        /// <summary>
+        /// The DayConcerned
+        /// </summary>
+        [Description("The date to display in the DayCal"), Category("DayAgenda-Options")]
+        [Browsable(true)]
+        public DateTime DateToDisplay
+        {
+            get
+            {
+                return vHours.DateToDisplay;
+            }
+            set
+            {
+                // The old date is read before assignment so the event carries both the new and the
+                // previous date. The event is raised even when the value does not change.
+                DateTime dt = vHours.DateToDisplay;
+                vHours.DateToDisplay = value;
+                OnDisplayDateChanged(new DisplayDateEventArgs(value, dt));
+            }
+        }
+
+        /// <summary>
+        /// Data of the DayCal widget
+        /// </summary>
+        [Browsable(false)]
+        public IMeetingRowList MeetingSource
+        {
+            get
+            {
+                RootMeetingSet set = new RootMeetingSet(vHours.MeetingList);
+                return set;
+            }
+            set
+            {
+                // value must not be null. The new list is drawn straight away on a new Graphics
+                // for the picture box.
+                vHours.MeetingList = value.MeetingList;
+                Redraw(this.pb_Day.CreateGraphics());
+            }
+        }
+
+
+        /// <summary>
+        /// Return the Time of a meeting
+        /// </summary>
+        [Browsable(false)]
+        public static int TimeOfMeeting
+        {
+            get 
+            {
+                // Float arithmetic keeps 24 / 48 from truncating to zero. 24 hours over 48 slots
+                // is 0.5 h, times 60 gives 30 minutes per slot.
+                float tmp = 24;
+                tmp /= 48;
+                tmp *= 60;
+
+                // Keeps the result at least 1, because callers divide by TimeOfMeeting.
+                if (tmp == 0)
+                    tmp = 1;
+
+                return (int)tmp; 
+            }
+        }
+
+        /// <summary>
+        /// Background color of a non-meeting slot
+        /// </summary>
+        [Description("Background color of a non-meeting"), Category("DayAgenda-Options Color")]
+        public Color NonMeetingBackColor
+        {
+            get
+            {
+                return vHours.NonMeetingBackColor;
+            }
+            set
+            {
+                vHours.NonMeetingBackColor = value;
+                // The draw list is rebuilt before Refresh so the repaint uses the new colour.
+                vHours.Recalculate();
+                Refresh();
+            }
+        }
+
+        /// <summary>
+        /// Second color of the meeting slot
+        /// </summary>
+        [Description("Second Color a the fading color of a meeting"), Category("DayAgenda-Options Color")]
+        public Color MeetingFadeColorTwo
+        {
+            get
+            {
+                return vHours.SecondMeetingBackcolor;
+            }
+            set
+            {
+                vHours.SecondMeetingBackcolor = value;
+                // The draw list is rebuilt before Refresh so the repaint uses the new colour.
+                vHours.Recalculate();
+                Refresh();
+            }
+        }
+
+        /// <summary>
+        /// First color of the meeting slot
+        /// </summary>
+        [Description("First Color a the fading color of a meeting"), Category("DayAgenda-Options Color")]
+        public Color MeetingFadeColorOne
+        {
+            get
+            {
+                return vHours.FirstMeetingFadeColor;
+            }
+            set
+            {
+                vHours.FirstMeetingFadeColor = value;
+                // The draw list is rebuilt before Refresh so the repaint uses the new colour.
+                vHours.Recalculate();
+                Refresh();
+            }
+        }
+
+        /// <summary>
+        /// Title color
+        /// </summary>
+        [Description("Color of the text of a meeting"), Category("DayAgenda-Options Color")]
+        public Color MeetingTextColor
+        {
+            get
+            {
+                return vHours.RdvTextColor;
+            }
+            set
+            {
+                vHours.RdvTextColor = value;
+                // The draw list is rebuilt before Refresh so the repaint uses the new colour.
+                vHours.Recalculate();
+                Refresh();
+            }
+        }
+
+        /// <summary>
+        /// Title font
+        /// </summary>
+        [Description("Font of the text of a meeting"), Category("DayAgenda-Options")]
+        public Font MeetingTextFont
+        {
+            get
+            {
+                return vHours.RdvTextFont;
+            }
+            set
+            {
+                vHours.RdvTextFont = value;
+                // The draw list is rebuilt before Refresh so the repaint uses the new text font.
+                vHours.Recalculate();
+                Refresh();
+            }
+        }
+
+        /// <summary>
+        /// Color of the background of the header
+        /// </summary>
+        [Description("Background color of the header"), Category("DayAgenda-Options Color")]
+        public Color HeaderBackgroundColor
+        {
+            get
+            {
+                return vHours.HeaderBackgroundColor;
+            }
+            set
+            {
+                vHours.HeaderBackgroundColor = value;
+                Refresh();
+            }
+        }
+
+        /// <summary>
+        /// Color of the text of the header
+        /// </summary>
+        [Description("Color of the header's text"), Category("DayAgenda-Options Color")]
+        public Color HeaderTextColor
+        {
+            get
+            {
+                return vHours.HeaderTextColor;
+            }
+            set
+            {
+                vHours.HeaderTextColor = value;
+                Refresh();
+            }
+        }
+
+        /// <summary>
+        /// Font of the text of the header
+        /// </summary>
+        [Description("Font of the header's text"), Category("DayAgenda-Options")]
+        public Font HeaderTextFont
+        {
+            get
+            {
+                return vHours.HeaderTextFont;
+            }
+            set
+            {
+                vHours.HeaderTextFont = value;
+                Refresh();
+            }
+        }
+
+        #endregion
+
+        #region Component Designer generated code
+
+        /// <summary>
+        /// Clean the resources used
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                if (components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            base.Dispose(disposing);
+        }
+        #region Code généré par le Concepteur de composants
+
+        private void InitializeComponent()
+        {
+            this.pb_Day = new System.Windows.Forms.PictureBox();
+            ((System.ComponentModel.ISupportInitialize)(this.pb_Day)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // pb_Day
+            // 
+            this.pb_Day.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.pb_Day.Location = new System.Drawing.Point(0, 0);
+            this.pb_Day.Name = "pb_Day";
+            this.pb_Day.Size = new System.Drawing.Size(279, 433);
+            this.pb_Day.TabIndex = 0;
+            this.pb_Day.TabStop = false;
+            this.pb_Day.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Event_MouseDown);
+            this.pb_Day.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Event_MouseMove);
+            this.pb_Day.Paint += new System.Windows.Forms.PaintEventHandler(this.Event_Paint);
+            this.pb_Day.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Event_MouseUp);
+            this.pb_Day.SizeChanged += new System.EventHandler(this.Event_SizeChanged);
+            // 
+            // DayCal
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.Controls.Add(this.pb_Day);
+            this.Name = "DayCal";
+            this.Size = new System.Drawing.Size(279, 431);
+            ((System.ComponentModel.ISupportInitialize)(this.pb_Day)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+        #endregion
+
+        #endregion
+    }
+}

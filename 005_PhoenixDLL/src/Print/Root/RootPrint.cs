@@ -1,0 +1,89 @@
+using System.Drawing.Printing;
+using System.Windows.Forms;
+
+namespace PhoenixDLL.Print.Root
+{
+    /// <summary>
+    /// Descibes the beahviour of a print
+    /// </summary>
+    public class RootPrint
+    {
+        # region "Fonctions"
+
+        /// <summary>
+        /// Constructor of the <see cref="RootPrint.RootPrint"/> class.
+        /// </summary>
+        public RootPrint()
+        {
+            // The handler is wired to the document made at construction; a document set later
+            // through Document is not wired to it.
+            vDocument.PrintPage += new PrintPageEventHandler(Event_PrintPage);
+        }
+        /// <summary>
+        /// To print a <see cref="RootPrint.RootPrint"/>
+        /// </summary>
+        public void Print()
+        {
+            Document.Print();
+        }
+        /// <summary>
+        /// To preview a <see cref="RootPrint.RootPrint"/>
+        /// </summary>
+        public void Preview()
+        {
+            // A new preview dialog on every call, bound to the current Document.
+            PrintPreviewDialog TempPPD = new PrintPreviewDialog();
+            TempPPD.ShowIcon = false;
+            TempPPD.Document = this.Document;
+            TempPPD.Text = "Visualisation";
+            TempPPD.ShowDialog();
+        }
+
+        /// <summary>
+        /// To add something to print
+        /// </summary>
+        /// <param name="e"></param>
+        protected virtual void ProcessPrint(PrintPageEventArgs e)
+        {
+
+        }
+        #endregion
+
+        # region "Handles"
+
+        private void Event_PrintPage(object sender, PrintPageEventArgs e)
+        {
+            ProcessPrint(e);
+        }
+
+        #endregion
+
+        # region "Properties"
+
+        /// <summary>
+        /// Documentof the <see cref="RootPrint.RootPrint"/>.
+        /// </summary>
+        public PrintDocument Document
+        {
+            get { return vDocument; }
+            set { vDocument = value;}
+        }
+
+        /// <summary>
+        /// Page Settings for the <see cref="RootPrint.RootPrint"/>
+        /// </summary> 
+        public PageSettings PageSettings
+        {
+            // Reads and writes the document's defaults, so it follows whichever document is set.
+            get { return vDocument.DefaultPageSettings; }
+            set { vDocument.DefaultPageSettings = value; }
+        }
+        #endregion
+
+        #region "Attributes"
+
+        private PrintDocument vDocument = new PrintDocument();
+
+        #endregion
+    }
+}

@@ -1,0 +1,97 @@
+using System;
+using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
+
+namespace Utils.Misc {
+
+    [Serializable]
+    public class Serializer {
+
+        protected String vPath = ApplicationPath.CommandPath+"\\"+DateTime.Now.Ticks+".srz";
+
+        #region Constructors
+        public Serializer() { }
+        public Serializer(String _Path) { this.vPath = _Path; }
+        #endregion
+        #region Static Methods
+        public static void Serialize(Object _ToSerialize, String _FilePath) {
+            try {
+                BinaryFormatter formatteur = new BinaryFormatter();
+                FileStream fichier = new
+                    FileStream(_FilePath, FileMode.Create, FileAccess.Write);
+
+
+
+                formatteur.Serialize(fichier, _ToSerialize);
+                fichier.Close();
+            }
+            catch (SerializationException e)
+            {
+                Log.Log.Instance.Write(e.Message, "Serializer.Serialize", Log.LogType.Erreur);
+            }
+            catch (ArgumentNullException e)
+            {
+                Log.Log.Instance.Write(e.Message, "Serializer.Serialize", Log.LogType.Erreur);
+            }
+            catch (Exception e)
+            {
+                Log.Log.Instance.Write(e.Message, "Serializer.Serialize", Log.LogType.Erreur);
+            }
+        }
+        public static Object Deserialize(String _FilePath) {
+            try {
+                BinaryFormatter formatteur = new BinaryFormatter();
+                FileStream fichier = new
+                  FileStream(_FilePath, FileMode.Open, FileAccess.Read);
+
+                Object _Return = formatteur.Deserialize(fichier);
+
+                fichier.Close();
+                return _Return;
+            }
+            catch (FileNotFoundException)
+            {
+                throw;
+            }
+            catch (SerializationException)
+            {
+                throw;
+            }
+            catch (ArgumentNullException)
+            {
+                throw;
+            }
+        }
+
+        #endregion
+        #region Nom Static Methodes
+        public void Serialize(Object _ToSerialize) {
+            try {
+                Serialize(_ToSerialize, this.vPath);
+            }
+            catch (SerializationException)
+            {
+                throw;
+            }
+            catch (ArgumentNullException)
+            {
+                throw;
+            }
+        }
+        public Object Deserialize() {
+            try {
+                return Deserialize(this.vPath);
+            }
+            catch (SerializationException)
+            {
+                throw;
+            }
+            catch (ArgumentNullException)
+            {
+                throw;
+            }
+        }
+        #endregion
+    }
+}

@@ -31,7 +31,7 @@ namespace PhoenixCommander {
 			try {
 				Application.EnableVisualStyles();
 				Application.SetCompatibleTextRenderingDefault(false);
-				RegistryManager RegManager = new RegistryManager(PhoenixSuite.Library);
+				RegistryManager RegManager = new RegistryManager(PhoenixSuite.Phoenix);
 				RegManager.ProcessRegistry();
 				
 				// A FileNotFoundException raised while reading the registry or the options sends
@@ -57,7 +57,7 @@ namespace PhoenixCommander {
 				// Any other setup error is logged and reported, and startup still goes on to the
 				// loading stage.
 				Log logger = Log.Instance;
-				logger.Write(Ex.Message, "PhoenixCommander.Program()", LogType.ERROR);
+				logger.Write(Ex.Message, "PhoenixCommander.Program()", LogType.Erreur);
 				MessageBox.Show("Une erreur est intervenue.\r\n"
 				+ Ex.Message,
 				"Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);

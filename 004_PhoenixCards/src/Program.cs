@@ -23,7 +23,7 @@ namespace PhoenixCards
             Application.SetCompatibleTextRenderingDefault(false);
             try
             {
-                RegistryManager RM = new RegistryManager(Registry.Registry.PhoenixSuite.Cards);
+                RegistryManager RM = new RegistryManager(PhoenixSuite.Pata);
 
                 // A false result means the stored install path differs from the current one, so
                 // the user is asked before the main window opens.

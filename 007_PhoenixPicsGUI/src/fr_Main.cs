@@ -71,7 +71,7 @@ namespace PhoenixPics.GUI
             }
             catch (Exception Ex)
             {
-                Log.GetInstance().Write(Ex.Message, "Picture.fr_Main.MenuClick_SelectionPatient()", Utils.Log.LogType.ERROR);
+                Log.GetInstance().Write(Ex.Message, "Picture.fr_Main.MenuClick_SelectionPatient()", Utils.Log.LogType.Erreur);
                 MessageBox.Show(Ex.Message, "Attention", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
@@ -156,7 +156,7 @@ namespace PhoenixPics.GUI
                     }
                     catch (Exception Ex)
                     {
-                        Log.Instance.Write(Ex.Message, "PhoenixPics.fr_Main.MenuClick_AddPic()", Utils.Log.LogType.ERROR);
+                        Log.Instance.Write(Ex.Message, "PhoenixPics.fr_Main.MenuClick_AddPic()", Utils.Log.LogType.Erreur);
                         MessageBox.Show("Une erreur est survenue lors de l'ajout d'une photo.\r\n" + Ex.Message, "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     SqlManager.Close();
@@ -335,7 +335,7 @@ namespace PhoenixPics.GUI
             }
             catch (Exception Ex)
             {
-                Log.GetInstance().Write(Ex.Message, "ThreadPicture.ProcessPicsSelection()", Utils.Log.LogType.ERROR);
+                Log.GetInstance().Write(Ex.Message, "ThreadPicture.ProcessPicsSelection()", Utils.Log.LogType.Erreur);
             }
         }
 

@@ -80,7 +80,7 @@ namespace PhoenixPrescription.GUI
                 #region Affichage
 
                 //Si le sexe du patient est Homme
-                if (frPatientSeeker.SelectedItem.Sex == PhoenixDLL.Class.Managers.Sex.MALE)
+                if (frPatientSeeker.SelectedItem.Sex == PhoenixDLL.Class.Managers.Sex.Homme)
                     lbl_Nom.Text = "Monsieur ";
                 else
                     lbl_Nom.Text = "Madame ";
@@ -181,7 +181,7 @@ namespace PhoenixPrescription.GUI
             PhoenixDLL.GUI.Managers.fr_DrugsManager frDrugsManager = new PhoenixDLL.GUI.Managers.fr_DrugsManager();
             // A new empty DrugsManager is given in ADD mode so the form starts blank.
             frDrugsManager.Manager = new PhoenixDLL.Class.Managers.DrugsManager();
-            frDrugsManager.Use = PhoenixDLL.GUI.Managers.Use.ADD;
+            frDrugsManager.Use = PhoenixDLL.GUI.Managers.Use.Add;
             // Only the width is forced to 600; the form's designed height is kept.
             frDrugsManager.Size = new Size(600, frDrugsManager.Size.Height);
             frDrugsManager.ShowDialog();
@@ -198,7 +198,7 @@ namespace PhoenixPrescription.GUI
             if (returnDialog == DialogResult.OK)
             {
                 PhoenixDLL.GUI.Managers.fr_DrugsManager frDrugsManager = new PhoenixDLL.GUI.Managers.fr_DrugsManager();
-                frDrugsManager.Use = PhoenixDLL.GUI.Managers.Use.MODIFY;
+                frDrugsManager.Use = PhoenixDLL.GUI.Managers.Use.Modify;
                 frDrugsManager.Size = new Size(600, frDrugsManager.Size.Height);
 
                 // The selected drug object is passed as it is, and the manager form edits it in
@@ -216,7 +216,7 @@ namespace PhoenixPrescription.GUI
             PhoenixDLL.GUI.Managers.fr_PatientManager frPatientManager = new PhoenixDLL.GUI.Managers.fr_PatientManager();
             // Only the height is forced to 600; the form's designed width is kept.
             frPatientManager.Size = new Size(frPatientManager.Size.Width, 600);
-            frPatientManager.Use = PhoenixDLL.GUI.Managers.Use.ADD;
+            frPatientManager.Use = PhoenixDLL.GUI.Managers.Use.Add;
             frPatientManager.ShowDialog();
         }
 
@@ -231,7 +231,7 @@ namespace PhoenixPrescription.GUI
             {
                 PhoenixDLL.GUI.Managers.fr_PatientManager frPatientManager = new PhoenixDLL.GUI.Managers.fr_PatientManager();
                 frPatientManager.Manager = frPatientSeeker.SelectedItem;
-                frPatientManager.Use = PhoenixDLL.GUI.Managers.Use.MODIFY;
+                frPatientManager.Use = PhoenixDLL.GUI.Managers.Use.Modify;
                 frPatientManager.Size = new Size(frPatientManager.Size.Width, 600);
                 frPatientManager.ShowDialog();
             }
@@ -272,7 +272,7 @@ namespace PhoenixPrescription.GUI
 
                 PhoenixDLL.GUI.Managers.fr_PrescriptionManager frPrescriptionManager = new PhoenixDLL.GUI.Managers.fr_PrescriptionManager();
                 frPrescriptionManager.Manager = prescriptionManager;
-                frPrescriptionManager.Use = PhoenixDLL.GUI.Managers.Use.MODIFY;
+                frPrescriptionManager.Use = PhoenixDLL.GUI.Managers.Use.Modify;
                 frPrescriptionManager.Text = "Modification d'une réputation";
                 frPrescriptionManager.ShowDialog();
             }

@@ -15,7 +15,9 @@ namespace PhoenixStatistics
 			Application.EnableVisualStyles();
 			// This must run before any control is created, or it throws.
 			Application.SetCompatibleTextRenderingDefault(false);
-			Application.Run(new GUI.fr_Main());
+			GUI.fr_Main frMain = new GUI.fr_Main();
+			frMain.CalculateStatistice();
+			Application.Run(frMain);
 		}
 	}
 }

@@ -25,7 +25,7 @@ namespace PhoenixAgenda
             Application.SetCompatibleTextRenderingDefault(false);
             try
             {
-                RegistryManager rm = new RegistryManager(PhoenixSuite.Phenix);
+                RegistryManager rm = new RegistryManager(PhoenixSuite.Cala);
                 // False means the stored install path differs from the current one; the path is
                 // saved again only if the user agrees.
                 bool processRegistry = rm.ProcessRegistry();

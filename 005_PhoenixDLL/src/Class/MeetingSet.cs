@@ -34,7 +34,7 @@ namespace PhoenixDLL.Class
 				// The procedure returns the new meeting's key through this out value, and it is
 				// written back onto the row so later Modify and Remove calls target that record.
 				object myID = 0;
-				SqlManager.ExecuteNonQueryProcedure(out myID);
+				SqlManager.ExecuteNonQueryProcedure(ref myID);
 				_Value.IDMeeting = (int)myID;
 
 				// The patient's debt is raised only after the insert succeeds; if the insert
@@ -49,7 +49,7 @@ namespace PhoenixDLL.Class
 			catch(Exception e)
 			{
 				Log log = Log.Instance;
-				log.Write(e.Message, "MeetingSet.Add()", LogType.CRITICAL);
+				log.Write(e.Message, "MeetingSet.Add()", LogType.Critique);
 				throw;
 			}
 		}
@@ -73,7 +73,7 @@ namespace PhoenixDLL.Class
 				System.Data.DataSet dataSet = new System.Data.DataSet();
 				// A count of zero means the patient row is gone, and the debt is then left as it
 				// was.
-				if (SqlManager.ExecuteSql("SELECT * FROM Patient WHERE id_patient = " + _Value.IDPatient, out dataSet) > 0)
+				if (SqlManager.ExecuteSql("SELECT * FROM Patient WHERE id_patient = " + _Value.IDPatient, ref dataSet) > 0)
 				{
 					int Honnor = (int)dataSet.Tables[0].Rows[0]["Honoraire"];
 					PatientManager manager = PatientManager.Create(_Value.IDPatient);
@@ -89,7 +89,7 @@ namespace PhoenixDLL.Class
 			{
 				Log log = Log.Instance;
 
-				log.Write(ex.Message, "MeetingSet.Remove()", LogType.CRITICAL);
+				log.Write(ex.Message, "MeetingSet.Remove()", LogType.Critique);
 				// Unlike the other methods, this wraps the error in a new exception, so callers
 				// get the message but not the original exception type.
 				throw new Exception("Impossible to remove the meeting from the data base:\n" + ex.Message);
@@ -106,7 +106,7 @@ namespace PhoenixDLL.Class
 		
 				System.Data.DataSet _dataSet = new System.Data.DataSet();
 				SqlManager.PrepareProcedure("SELECT_RendezVous");
-				SqlManager.ExecuteSqlProcedure(out _dataSet);
+				SqlManager.ExecuteSqlProcedure(ref _dataSet);
 
 				// A single MeetingRow instance is reused for every row and added on each pass.
 				MeetingRow Meeting = new MeetingRow();
@@ -138,25 +138,25 @@ namespace PhoenixDLL.Class
 			catch (ArgumentException ae)
 			{
 				Log log = Log.Instance;
-				log.Write("ArgumentException: " + ae.Message, "MeetingSet.Fill()", LogType.CRITICAL);
+				log.Write("ArgumentException: " + ae.Message, "MeetingSet.Fill()", LogType.Critique);
 				throw;
 			}
 			catch (InvalidOperationException ioe)
 			{
 				Log log = Log.Instance;
-				log.Write("InvalidOperationException: " + ioe.Message, "MeetingSet.Fill()", LogType.CRITICAL);
+				log.Write("InvalidOperationException: " + ioe.Message, "MeetingSet.Fill()", LogType.Critique);
 				throw;
 			}
 			catch (OleDbException odbe)
 			{
 				Log log = Log.Instance;
-				log.Write("OleDbException: " + odbe.Message, "MeetingSet.Fill()", LogType.CRITICAL);
+				log.Write("OleDbException: " + odbe.Message, "MeetingSet.Fill()", LogType.Critique);
 				throw;
 			}
 			catch (Exception e)
 			{
 				Log log = Log.Instance;
-				log.Write("Exception: " + e.Message, "MeetingSet.Fill()", LogType.CRITICAL);
+				log.Write("Exception: " + e.Message, "MeetingSet.Fill()", LogType.Critique);
 				throw;
 			}
 		}
@@ -179,7 +179,7 @@ namespace PhoenixDLL.Class
 			}
 			catch (Exception e)
 			{
-				Log.Instance.Write(e.Message, "MeetingSet.Modify()", LogType.CRITICAL);
+				Log.Instance.Write(e.Message, "MeetingSet.Modify()", LogType.Critique);
 				throw;
 			}
 		}
@@ -196,7 +196,7 @@ namespace PhoenixDLL.Class
 				SqlManager.Parameters.Add("[_ID]", OleDbType.Integer).Value = _ID;
 
 				System.Data.DataSet dataSet = new System.Data.DataSet();
-				SqlManager.ExecuteSqlProcedure(out dataSet);
+				SqlManager.ExecuteSqlProcedure(ref dataSet);
 
 				MeetingRow Meeting = new MeetingRow();
 				foreach (System.Data.DataRow Row in dataSet.Tables[0].Rows)
@@ -222,7 +222,7 @@ namespace PhoenixDLL.Class
 			}
 			catch (Exception e)
 			{
-				Log.Instance.Write(e.Message, "MeetingSet.Fill(int _ID)", LogType.CRITICAL);
+				Log.Instance.Write(e.Message, "MeetingSet.Fill(int _ID)", LogType.Critique);
 				throw;
 			}
 		}

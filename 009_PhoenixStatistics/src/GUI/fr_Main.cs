@@ -5,7 +5,6 @@ namespace PhoenixStatistics.GUI
 	using System.Drawing;
 	using System.Windows.Forms;
 	using Utils;
-	using Utils.Class;
 	using Utils.Misc;
 	using ZedGraph;
 

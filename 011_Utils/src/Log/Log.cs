@@ -228,7 +228,7 @@ namespace Utils.Log
             {
                 string s;
                 s = CommandLine;
-                s = s.Remove(s.LastIndexOf("\\"));
+                s = s.Remove(s.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
                 s = s.Trim('\"');
 
                 return s;
@@ -264,7 +264,9 @@ namespace Utils.Log
         Debug,
         Erreur,
         Information,
-        Rapport
+        Rapport,
+        Critique,
+        Exception
     }
     #endregion
 

@@ -14,7 +14,7 @@ namespace Utils.Misc {
             {
                 String s;
                 s = CommandLine;
-                s = s.Remove(s.LastIndexOf("\\"));
+                s = s.Remove(s.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
                 s = s.Trim('\"');
 
                 return s;

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 using Components.Agenda.Management;
-using Components.Agenda.Management.StructsEnums;
 
 namespace Components.Agenda.GUI
 {

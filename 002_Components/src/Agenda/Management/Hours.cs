@@ -65,7 +65,7 @@ namespace Components.Agenda.Management
         /// </summary>
         public Hours()
         {
-            vList = new List<Components.Agenda.Management.StructsEnums.MeetingRow>();
+            vList = new List<MeetingRow>();
             // Recalculate also fills vListToDraw, so this assignment stores the same list again.
             ListToDraw = Recalculate();
         }

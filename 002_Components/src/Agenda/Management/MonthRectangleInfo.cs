@@ -2,7 +2,7 @@ namespace Components.Agenda.Management
 {
     public class MonthRectangleInfo : RectangleInfo
     {
-        public StructsEnums.CasePositionInMonth Position;
+        public CasePositionInMonth Position;
         public string DayNumber;
         /// <summary>
         /// DayNumber starts as an empty string, not null.

@@ -12,7 +12,7 @@ namespace Components.Agenda.Management
 	{
 		int Index = -1;
 
-		protected List<StructsEnums.MeetingRow> vMeetingList = new List<StructsEnums.MeetingRow>();
+		protected List<MeetingRow> vMeetingList = new List<MeetingRow>();
 
 		public RootMeetingSet()
 		{}
@@ -20,7 +20,7 @@ namespace Components.Agenda.Management
 		/// <summary>
 		/// The given list is kept by reference and is not sorted here.
 		/// </summary>
-		public RootMeetingSet(List<StructsEnums.MeetingRow> _MeetingList)
+		public RootMeetingSet(List<MeetingRow> _MeetingList)
 		{
 			vMeetingList = _MeetingList;
 		}
@@ -28,12 +28,12 @@ namespace Components.Agenda.Management
 		/// <summary>
 		/// Returns the first match by IDMeeting; IsResult stays false when none matches.
 		/// </summary>
-		public StructsEnums.ResultMeetingRow Seek(int _IDMeeting)		// Find an entry by Index PRIMARY KEY
+		public ResultMeetingRow Seek(int _IDMeeting)		// Find an entry by Index PRIMARY KEY
 		{
-			StructsEnums.ResultMeetingRow lResult =  new StructsEnums.ResultMeetingRow();
+			ResultMeetingRow lResult =  new ResultMeetingRow();
 			lResult.IsResult = false;
 
-			foreach(StructsEnums.MeetingRow mr in vMeetingList)
+			foreach(MeetingRow mr in vMeetingList)
 			{
 				if(mr.IDMeeting == _IDMeeting)
 				{
@@ -46,14 +46,14 @@ namespace Components.Agenda.Management
 		}
 
 		// Find all entries matching scheduled date
-		public List<StructsEnums.MeetingRow> Seek(int _Year, int _Month)
+		public List<MeetingRow> Seek(int _Year, int _Month)
 		{
 			if(vMeetingList == null)
-				return new List<StructsEnums.MeetingRow>();
+				return new List<MeetingRow>();
 
-			List<StructsEnums.MeetingRow> lResults = new List<StructsEnums.MeetingRow>();
+			List<MeetingRow> lResults = new List<MeetingRow>();
 
-			foreach(StructsEnums.MeetingRow mr in vMeetingList)
+			foreach(MeetingRow mr in vMeetingList)
 			{
 				if(mr.StartDate.Year == _Year && mr.StartDate.Month == _Month)
 				{
@@ -64,14 +64,14 @@ namespace Components.Agenda.Management
 		}
 
 		// Find all entries matching scheduled date
-		public List<StructsEnums.MeetingRow> Seek(int _Year, int _Month, int _Day)
+		public List<MeetingRow> Seek(int _Year, int _Month, int _Day)
 		{
 			if(vMeetingList == null)
-				return new List<StructsEnums.MeetingRow>();
+				return new List<MeetingRow>();
 
-			List<StructsEnums.MeetingRow> lResults = new List<StructsEnums.MeetingRow>();
+			List<MeetingRow> lResults = new List<MeetingRow>();
 
-			foreach(StructsEnums.MeetingRow mr in vMeetingList)
+			foreach(MeetingRow mr in vMeetingList)
 			{
 				DateTime d = mr.StartDate;
 
@@ -85,14 +85,14 @@ namespace Components.Agenda.Management
 		}
 
 		// Find all entries matching scheduled date
-		public List<StructsEnums.MeetingRow> Seek(DateTime _FullDate)
+		public List<MeetingRow> Seek(DateTime _FullDate)
 		{
 			if(vMeetingList == null)
-				return new List<StructsEnums.MeetingRow>();
+				return new List<MeetingRow>();
 
-			List<StructsEnums.MeetingRow> lResults = new List<StructsEnums.MeetingRow>();
+			List<MeetingRow> lResults = new List<MeetingRow>();
 
-			foreach(StructsEnums.MeetingRow mr in vMeetingList)
+			foreach(MeetingRow mr in vMeetingList)
 			{
 				DateTime d = mr.StartDate;
 
@@ -108,7 +108,7 @@ namespace Components.Agenda.Management
 		{
 			int lElement = 0;
 
-			foreach(StructsEnums.MeetingRow mr in vMeetingList)
+			foreach(MeetingRow mr in vMeetingList)
 			{
 				if(mr.StartDate.Year == _Year && mr.StartDate.Month == _Month)
 				{
@@ -122,7 +122,7 @@ namespace Components.Agenda.Management
 		{
 			int lElement = 0;
 
-			foreach(StructsEnums.MeetingRow mr in vMeetingList)
+			foreach(MeetingRow mr in vMeetingList)
 			{
 				if(mr.StartDate.Year == _Year && mr.StartDate.Month == _Month && mr.StartDate.Day == _Day)
 				{
@@ -134,15 +134,15 @@ namespace Components.Agenda.Management
 
 		public abstract void Fill();
 
-		public virtual void Add(StructsEnums.MeetingRow _Value)
+		public virtual void Add(MeetingRow _Value)
 		{
 			vMeetingList.Add(_Value);
 			Sort();
 		}
 
-		public virtual void Remove(StructsEnums.MeetingRow _Value)
+		public virtual void Remove(MeetingRow _Value)
 		{
-			foreach(StructsEnums.MeetingRow mr in vMeetingList)
+			foreach(MeetingRow mr in vMeetingList)
 			{
 				if(mr.IDMeeting == _Value.IDMeeting)
 				{
@@ -157,7 +157,7 @@ namespace Components.Agenda.Management
 		/// <summary>
 		/// Replaces the entry in place without re-sorting; only Add calls Sort.
 		/// </summary>
-		public virtual void Modify(StructsEnums.MeetingRow _mr)
+		public virtual void Modify(MeetingRow _mr)
 		{
 			for(int i = 0 ; i < vMeetingList.Count ; ++i)
 			{
@@ -178,7 +178,7 @@ namespace Components.Agenda.Management
 		{
 			int l, r;						// Left and right index variables
 			int s = vMeetingList.Count;
-			StructsEnums.MeetingRow x;						// Holding variable
+			MeetingRow x;						// Holding variable
 
 			for(l = s-1; l >= 1; l--)
 			{
@@ -194,7 +194,7 @@ namespace Components.Agenda.Management
 			}
 		}
 
-		public StructsEnums.MeetingRow this[int _index]
+		public MeetingRow this[int _index]
 		{
 			get
 			{
@@ -218,7 +218,7 @@ namespace Components.Agenda.Management
 			}
 		}
 
-		public List<StructsEnums.MeetingRow> MeetingList
+		public List<MeetingRow> MeetingList
 		{
 			set{vMeetingList = value;}
 			get{return vMeetingList;}
@@ -250,7 +250,7 @@ namespace Components.Agenda.Management
 	    /// <summary>
 	    /// Returns the internal list itself, so changes made through it alter this set.
 	    /// </summary>
-	    public static implicit operator List<StructsEnums.MeetingRow>(RootMeetingSet _RootMeetingSet) 
+	    public static implicit operator List<MeetingRow>(RootMeetingSet _RootMeetingSet) 
 		{
 			return _RootMeetingSet.vMeetingList;
 		}

@@ -100,7 +100,7 @@ namespace PhoenixAgenda.GUI
                 }
                 catch (System.InvalidOperationException ie)
                 {
-                    Log.GetInstance().Write(ie.Message, "ThreadHandle.ProcessOnName()", LogType.Error);
+                    Log.GetInstance().Write(ie.Message, "ThreadHandle.ProcessOnName()", LogType.Erreur);
                 }
             }
             catch (ThreadAbortException)
@@ -112,12 +112,12 @@ namespace PhoenixAgenda.GUI
                 // This handler runs on the worker thread, so the message box is not owned by the
                 // form.
                 MessageBox.Show("Une erreur dans la base de données est survenue.\nVérifier l'emplacement de la base de données dans les options", "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Log.GetInstance().Write(ole.Message, "GUI.ThreadHandle.ProcessOnName", LogType.Error);
+                Log.GetInstance().Write(ole.Message, "GUI.ThreadHandle.ProcessOnName", LogType.Erreur);
             }
             catch (Exception ex)
             {
                 MessageBox.Show("Une erreur est survenue. Veuillez redémarrer l'application", "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Log.GetInstance().Write(ex.Message, "GUI.ThreadHandle.ProcessOnName", LogType.Error);
+                Log.GetInstance().Write(ex.Message, "GUI.ThreadHandle.ProcessOnName", LogType.Erreur);
             }
         }
 
@@ -143,7 +143,7 @@ namespace PhoenixAgenda.GUI
                 }
                 catch (System.InvalidOperationException ie)
                 {
-                    Log.GetInstance().Write(ie.Message, "ThreadHandle.ProcessOnName()", LogType.Error);
+                    Log.GetInstance().Write(ie.Message, "ThreadHandle.ProcessOnName()", LogType.Erreur);
                 }
 
             }
@@ -154,12 +154,12 @@ namespace PhoenixAgenda.GUI
             catch (OleDbException ole)
             {
                 MessageBox.Show("Une erreur dans la base de données est survenue.\nVérifier l'emplacement de la base de données dans les options", "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Log.GetInstance().Write(ole.Message, "GUI.ThreadHandle.ProcessOnName", LogType.Error);
+                Log.GetInstance().Write(ole.Message, "GUI.ThreadHandle.ProcessOnName", LogType.Erreur);
             }
             catch (Exception ex)
             {
                 MessageBox.Show("Une erreur est survenue. Veuillez redémarrer l'application", "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Log.GetInstance().Write(ex.Message, "GUI.ThreadHandle.ProcessOnName", LogType.Error);
+                Log.GetInstance().Write(ex.Message, "GUI.ThreadHandle.ProcessOnName", LogType.Erreur);
             }
 
         }

@@ -8,7 +8,6 @@ using Utils.Log;
 using PhoenixDLL.Class;
 using PhoenixDLL.GUI.Seekers;
 using PhoenixDLL.GUI;
-using PhoenixDLL.Management;
 using Components.Agenda.Management;
 
 namespace PhoenixAgenda.GUI

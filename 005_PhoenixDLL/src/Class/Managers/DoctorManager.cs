@@ -130,7 +130,7 @@ namespace PhoenixDLL.Class.Managers
             { 
                 // The error is logged and then rethrown with "throw;", which keeps the original
                 // stack trace for the caller.
-                Log.GetInstance().Write(e.Message,"DoctorManager.Add()",LogType.Critical);
+                Log.GetInstance().Write(e.Message,"DoctorManager.Add()",LogType.Critique);
                 throw;
             }
         }
@@ -163,7 +163,7 @@ namespace PhoenixDLL.Class.Managers
             }
             catch (Exception e)
             {
-                Log.GetInstance().Write(e.Message, "DoctorManager.Update()", LogType.Critical);
+                Log.GetInstance().Write(e.Message, "DoctorManager.Update()", LogType.Critique);
                 throw;
             }
         }

@@ -53,7 +53,7 @@ namespace PhoenixDLL.Class.Managers
             }
             catch (Exception err)
             {
-                Log.GetInstance().Write(err.Message, "DrugManager.Update()", LogType.CRITICAL);
+                Log.GetInstance().Write(err.Message, "DrugManager.Update()", LogType.Critique);
                 throw;
             }
         }
@@ -70,12 +70,12 @@ namespace PhoenixDLL.Class.Managers
                 object returned = new object();
                 // INSERT_Medicament returns the new key, which becomes this object's ID, so a
                 // later Update or Delete hits the new row.
-                SqlManager.ExecuteNonQueryProcedure(out returned);
+                SqlManager.ExecuteNonQueryProcedure(ref returned);
                 ID = (int)returned;
             }
             catch (Exception err)
             {
-                Log.GetInstance().Write(err.Message, "DrugManager.Add()", LogType.CRITICAL);
+                Log.GetInstance().Write(err.Message, "DrugManager.Add()", LogType.Critique);
                 throw;
             }
         }
@@ -90,7 +90,7 @@ namespace PhoenixDLL.Class.Managers
             }
             catch (Exception err)
             {
-                Log.GetInstance().Write(err.Message, "DrugManager.Delete()", LogType.CRITICAL);
+                Log.GetInstance().Write(err.Message, "DrugManager.Delete()", LogType.Critique);
                 throw;
             }
         }
@@ -106,7 +106,7 @@ namespace PhoenixDLL.Class.Managers
                 SqlManager.Parameters.Add("[_ID]", System.Data.OleDb.OleDbType.Integer).Value = ID;
 
 				System.Data.DataSet dataSet = new System.Data.DataSet();
-				int count = SqlManager.ExecuteSqlProcedure(out dataSet);
+				int count = SqlManager.ExecuteSqlProcedure(ref dataSet);
 				// When no row matches, a blank drug with ID -1 is returned instead of null.
 				if (count > 0)
 				{
@@ -123,7 +123,7 @@ namespace PhoenixDLL.Class.Managers
             }
             catch (Exception err)
             {
-                Log.GetInstance().Write(err.Message, "DrugManager.Update()", LogType.CRITICAL);
+                Log.GetInstance().Write(err.Message, "DrugManager.Update()", LogType.Critique);
                 throw;
             }
         }

@@ -80,7 +80,7 @@ namespace PhoenixDLL.Class.Managers
             SqlManager.Parameters.Add("[_Rmq]", System.Data.OleDb.OleDbType.Variant).Value = Remark;
 
             object returned = new object();
-            SqlManager.ExecuteNonQueryProcedure(out returned);
+            SqlManager.ExecuteNonQueryProcedure(ref returned);
             // INSERT_TypeMedic returns the new key, which becomes this object's ID.
             ID = (int)returned;
 		}
@@ -101,7 +101,7 @@ namespace PhoenixDLL.Class.Managers
                 OleDbSql SqlManager = new OleDbSql(Options.GetInstance().Path);
 
 				System.Data.DataSet _dataSet = new System.Data.DataSet();
-				int number = SqlManager.ExecuteSql("SELECT * FROM Type_Medicament WHERE id_Type =" + vID, out _dataSet);
+				int number = SqlManager.ExecuteSql("SELECT * FROM Type_Medicament WHERE id_Type =" + vID, ref _dataSet);
 				// When no row matches, a blank type with ID -1 is returned instead of null.
 				if (number > 0)
 				{
@@ -117,7 +117,7 @@ namespace PhoenixDLL.Class.Managers
 			catch (Exception err)
 			{
 				Log log = Log.GetInstance();
-				log.Write(err.Message, "DrugsTypeManager.Create()", LogType.CRITICAL);
+				log.Write(err.Message, "DrugsTypeManager.Create()", LogType.Critique);
 				throw;
 			}
 		}

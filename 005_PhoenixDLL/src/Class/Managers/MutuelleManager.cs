@@ -41,7 +41,7 @@ namespace PhoenixDLL.Class.Managers
             }
             catch (Exception ex)
             {
-                Log.GetInstance().Write(ex.Message, "HonoraireManager.Update()", LogType.ERROR_LOG);
+                Log.GetInstance().Write(ex.Message, "HonoraireManager.Update()", LogType.Erreur);
                 throw;
             }
         }
@@ -67,7 +67,7 @@ namespace PhoenixDLL.Class.Managers
             }
             catch (Exception ex)
             {
-                Log.GetInstance().Write(ex.Message, "HonoraireManager.Add()", LogType.ERROR_LOG);
+                Log.GetInstance().Write(ex.Message, "HonoraireManager.Add()", LogType.Erreur);
                 throw;
             }
         }
@@ -86,7 +86,7 @@ namespace PhoenixDLL.Class.Managers
             }
             catch (Exception ex)
             {
-                Log.GetInstance().Write(ex.Message, "HonoraireManager.Delete()", LogType.ERROR_LOG);
+                Log.GetInstance().Write(ex.Message, "HonoraireManager.Delete()", LogType.Erreur);
                 throw;
             }
         }
@@ -103,7 +103,7 @@ namespace PhoenixDLL.Class.Managers
                 DataSet Result = new DataSet();
                 // vID is joined into the SQL text; being an int, it can only add digits and a sign
                 // to the query.
-                int NumRow = SqlManager.ExecuteSql("SELECT * FROM Honoraire WHERE id_honoraire =" + vID, out Result);
+                int NumRow = SqlManager.ExecuteSql("SELECT * FROM Honoraire WHERE id_honoraire =" + vID, ref Result);
 
                 if (NumRow > 0)
                 {
@@ -119,7 +119,7 @@ namespace PhoenixDLL.Class.Managers
             }
             catch (Exception ex)
             {
-                Log.GetInstance().Write(ex.Message, "HonoraireManager.Create()", LogType.ERROR_LOG);
+                Log.GetInstance().Write(ex.Message, "HonoraireManager.Create()", LogType.Erreur);
                 throw;
             }
         }

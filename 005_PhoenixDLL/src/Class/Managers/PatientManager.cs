@@ -63,7 +63,7 @@ namespace PhoenixDLL.Class.Managers
         /// <summary>
         /// OleDbSql pour gérer les requêtes sql
         /// </summary>
-        protected OleDbSql SqlManager = new OleDbSql(Managers.Options.GetInstance().Path);
+        protected OleDbSql SqlManager = new OleDbSql(Options.GetInstance().Path);
         #endregion
 
 
@@ -434,7 +434,7 @@ namespace PhoenixDLL.Class.Managers
             }
             catch (InvalidOperationException ex)
             {
-                Log.GetInstance().Write(ex.Message, "PatientManager.Update()", LogType.ErrorCritical);
+                Log.GetInstance().Write(ex.Message, "PatientManager.Update()", LogType.Critique);
                 throw;
             }
             // A positive count means at least one row came back, and only the first row is used.
@@ -507,7 +507,7 @@ namespace PhoenixDLL.Class.Managers
             }
             catch (InvalidOperationException ex)
             {
-                Log.GetInstance().Write(ex.Message, "PatientManager.Update()", LogType.ErrorCritical);
+                Log.GetInstance().Write(ex.Message, "PatientManager.Update()", LogType.Critique);
                 throw;
             }
             // A positive count means a row was found. Type and id_honoraire are read without null
@@ -548,7 +548,7 @@ namespace PhoenixDLL.Class.Managers
             }
             catch (InvalidOperationException ex)
             {
-                Log.GetInstance().Write(ex.Message, "PatientManager.Update()", LogType.ErrorCritical);
+                Log.GetInstance().Write(ex.Message, "PatientManager.Update()", LogType.Critique);
                 throw;
             }
 
@@ -574,7 +574,7 @@ namespace PhoenixDLL.Class.Managers
             }
             catch (InvalidOperationException ex)
             {
-                Log.GetInstance().Write(ex.Message, "PatientManager.Update()", LogType.ErrorCritical);
+                Log.GetInstance().Write(ex.Message, "PatientManager.Update()", LogType.Critique);
                 throw;
             }
 
@@ -645,7 +645,7 @@ namespace PhoenixDLL.Class.Managers
             }
             catch (InvalidOperationException ex)
             {
-                Log.GetInstance().Write(ex.Message, "PatientManager.Update()", LogType.ErrorCritical);
+                Log.GetInstance().Write(ex.Message, "PatientManager.Update()", LogType.Critique);
                 throw;
             }
 
@@ -722,7 +722,7 @@ namespace PhoenixDLL.Class.Managers
             }
             catch (InvalidOperationException ex)
             {
-                Log.GetInstance().Write(ex.Message, "PatientManager.Add()", LogType.ErrorCritical);
+                Log.GetInstance().Write(ex.Message, "PatientManager.Add()", LogType.Critique);
                 throw;
             }
         }
@@ -746,7 +746,7 @@ namespace PhoenixDLL.Class.Managers
             }
             catch (InvalidOperationException ex)
             {
-                Log.GetInstance().Write(ex.Message, "PatientManager.Delete()", LogType.ErrorCritical);
+                Log.GetInstance().Write(ex.Message, "PatientManager.Delete()", LogType.Critique);
                 throw;
             }
         }

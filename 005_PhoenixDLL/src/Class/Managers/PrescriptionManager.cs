@@ -132,12 +132,11 @@ namespace PhoenixDLL.Class.Managers
 			{
 				// Prepare the stored procedure of updateding
 				SqlManager.PrepareProcedure("UPDATE_Prescription");
-				// Update sends no prescription ID; which row changes is left to the
-				// UPDATE_Prescription procedure.
 				SqlManager.Parameters.Add("_IDP", OleDbType.Integer).Value = IDPatient;
 				SqlManager.Parameters.Add("_IDM", OleDbType.Integer).Value = IDDrug;
 				SqlManager.Parameters.Add("_RMQ", OleDbType.VarChar).Value = Remark;
 				SqlManager.Parameters.Add("_Date", OleDbType.Date).Value = Date;
+				SqlManager.Parameters.Add("_ID", OleDbType.Integer).Value = IDPrescription;
 
 				// Update
 				SqlManager.ExecuteScalarProcedure();

@@ -137,9 +137,10 @@ namespace PhoenixDLL.Class.Managers
 			{
 				DataSet dat = new DataSet();
 				OleDbSql manager = new OleDbSql(Class.Options.GetInstance().Path);
-				// The query filters Patient by this object's ID and then reads id_reputation and
-				// Label columns from that row.
-				int i = manager.ExecuteSql("SELECT * FROM Patient WHERE id_Patient = " + vID + ";", ref dat);
+				// The réputation of this object's ID, read as SELECT_Reputation gives it.
+				manager.PrepareProcedure("SELECT_Reputation");
+				manager.Parameters.Add("[_ID]", OleDbType.Integer).Value = vID;
+				int i = manager.ExecuteSqlProcedure(ref dat);
 				// No matching row gives an empty manager with ID 0 and an empty label, not null.
 				if(i > 0) 
 				{

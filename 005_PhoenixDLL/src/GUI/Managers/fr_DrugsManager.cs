@@ -92,7 +92,7 @@ namespace PhoenixDLL.GUI.Managers
             {
                 // Errors are shown, logged, and then the form is closed.
                 MessageBox.Show("Une erreur est survenue!\r\n" + _Ex.Message, "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Log.GetInstance().Write(_Ex.Message, "fr_DrugsManager.ProcessOK()", LogType.ERROR_LOG);
+                Log.GetInstance().Write(_Ex.Message, "fr_DrugsManager.ProcessOK()", LogType.Erreur);
                 Close();
             }
         }

@@ -79,7 +79,7 @@ namespace PhoenixDLL.GUI.Managers
             {
                 // Errors are shown and logged; the finally block then closes the form anyway.
                 MessageBox.Show("Une erreur est survenur pendant le traitement!\r\n" + _Ex.Message, "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Log.GetInstance().Write(_Ex.Message, "fr_DrugsTypeManager.ProcessOK()", LogType.ERROR_LOG);
+                Log.GetInstance().Write(_Ex.Message, "fr_DrugsTypeManager.ProcessOK()", LogType.Erreur);
             }
             finally
             {

@@ -77,7 +77,7 @@ namespace PhoenixDLL.GUI.Managers
                 MessageBox.Show("Une erreur est survenur pendant le traitement!\r\n" + _Ex.Message, "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // The log source reads fr_HonoraireManager, which is the text to search for in
                 // logs from this form.
-                Log.GetInstance().Write(_Ex.Message, "fr_HonoraireManager.ProcessOK()", LogType.ERROR_LOG);
+                Log.GetInstance().Write(_Ex.Message, "fr_HonoraireManager.ProcessOK()", LogType.Erreur);
             }
             finally
             {

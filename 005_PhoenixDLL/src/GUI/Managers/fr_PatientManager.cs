@@ -6,7 +6,6 @@ using Utils.Log;
 using System.Data;
 using System.Data.OleDb;
 using PhoenixDLL.Class;
-using Utils.GUI.Controls;
 using Utils.DataBase;
 using PhoenixDLL.GUI.Managers.Root;
 
@@ -218,7 +217,7 @@ namespace PhoenixDLL.GUI.Managers
                 // Any failure in Update or Add is shown and logged, and the form stays open so the
                 // entry is not lost.
                 MessageBox.Show(ex.Message, "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Log.GetInstance().Write(ex.Message, "fr_PatientManager.ClickOK()", LogType.Error);
+                Log.GetInstance().Write(ex.Message, "fr_PatientManager.ClickOK()", LogType.Erreur);
             }
         }
 

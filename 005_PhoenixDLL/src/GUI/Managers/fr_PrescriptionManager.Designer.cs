@@ -52,7 +52,7 @@ namespace PhoenixDLL.GUI.Managers
             catch(Exception err)
             {
                 MessageBox.Show("Une erreur est survenue (" + err.Message + ")", "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                Log.Instance.Write(err.Message, "fr_PrescriptionManagerProcessOK()", LogType.ERROR); 
+                Log.Instance.Write(err.Message, "fr_PrescriptionManagerProcessOK()", LogType.Erreur); 
             }
             finally
             {

@@ -7,7 +7,6 @@ using Utils.DataBase;
 using Utils.Log;
 
 using PhoenixDLL.Class;
-using PhoenixDLL.Class.Editors;
 using PhoenixDLL.Class.Managers;
 
 namespace PhoenixDLL.GUI.Seekers
@@ -106,7 +105,7 @@ namespace PhoenixDLL.GUI.Seekers
                 }
                 catch (InvalidOperationException ex)
                 {
-                    Log.GetInstance().Write(ex.Message, "ThreadHandle.ProcessOnName()", LogType.EXCEPTION);
+                    Log.GetInstance().Write(ex.Message, "ThreadHandle.ProcessOnName()", LogType.Exception);
                 }
             }
             catch (OleDbException oleDB)
@@ -150,7 +149,7 @@ namespace PhoenixDLL.GUI.Seekers
             }
             catch (Exception ex)
             {
-                Log.GetInstance().Write(ex.Message, "FillDataGridView", LogType.EXCEPTION);
+                Log.GetInstance().Write(ex.Message, "FillDataGridView", LogType.Exception);
             }
         }
 

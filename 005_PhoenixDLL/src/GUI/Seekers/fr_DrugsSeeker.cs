@@ -58,12 +58,12 @@ namespace PhoenixDLL.GUI.Seekers
                 }
                 catch (InvalidOperationException e)
                 {
-                    Log.GetInstance().Write(e.Message, "ThreadDrugs.ProcessOnType()", LogType.ERROR);
+                    Log.GetInstance().Write(e.Message, "ThreadDrugs.ProcessOnType()", LogType.Erreur);
                 }
             }
             catch (System.Data.OleDb.OleDbException e)
             {
-                Log.GetInstance().Write(e.Message, "fr_DrugsSeeker()", LogType.ERROR);
+                Log.GetInstance().Write(e.Message, "fr_DrugsSeeker()", LogType.Erreur);
             }
         }
 
@@ -79,7 +79,7 @@ namespace PhoenixDLL.GUI.Seekers
             try
             {
                 int nbr = SqlManager.ExecuteSqlProcedure(ref ds);
-                Log.GetInstance().Write("Nom médicament: " + sqlText, "Selection sur Nom", LogType.INFO);
+                Log.GetInstance().Write("Nom médicament: " + sqlText, "Selection sur Nom", LogType.Information);
                 UpdateGui = FillDataGridView;
                 try
                 {
@@ -87,7 +87,7 @@ namespace PhoenixDLL.GUI.Seekers
                 }
                 catch (InvalidOperationException e)
                 {
-                    Log.GetInstance().Write(e.Message, "ThreadDrugs.ProcessOnName()", LogType.ERROR);
+                    Log.GetInstance().Write(e.Message, "ThreadDrugs.ProcessOnName()", LogType.Erreur);
                 }
             }
             catch (System.Data.OleDb.OleDbException e)
@@ -115,7 +115,7 @@ namespace PhoenixDLL.GUI.Seekers
             }
             catch (Exception e)
             {
-                Log.GetInstance().Write(e.Message, "FillDataGridView", LogType.ERROR);
+                Log.GetInstance().Write(e.Message, "FillDataGridView", LogType.Erreur);
             }
         }
 

@@ -143,7 +143,7 @@ namespace PhoenixDLL.GUI.Seekers {
             }
             catch (Exception ex) {
                 MessageBox.Show(ex.Message, "Attention", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                Log.GetInstance().Write(ex.Message, "fr_PatientSeeker.TextChanged()", LogType.ExceptionEvent);
+                Log.GetInstance().Write(ex.Message, "fr_PatientSeeker.TextChanged()", LogType.Exception);
                 // If starting the search failed, the worker is stopped so the marquee state is not
                 // left tied to a half-started thread.
                 if (th_Seeker != null)
@@ -325,7 +325,7 @@ namespace PhoenixDLL.GUI.Seekers {
                         vFrame.dgv_Results.Invoke(UpdateGui, lDS);
                     }
                     catch (InvalidOperationException ex) {
-                        Log.GetInstance().Write(ex.Message, "ThreadHandle.ProcessOnName()", LogType.ExceptionEvent);
+                        Log.GetInstance().Write(ex.Message, "ThreadHandle.ProcessOnName()", LogType.Exception);
                     }
             }
             catch (OleDbException ex) {
@@ -352,7 +352,7 @@ namespace PhoenixDLL.GUI.Seekers {
                 vFrame.dgv_Results.Invoke(UpdateGui, lDS);
             }
             catch (InvalidOperationException ex) {
-                Log.GetInstance().Write(ex.Message, "ThreadHandle.ProcessOnName()", LogType.ExceptionEvent);
+                Log.GetInstance().Write(ex.Message, "ThreadHandle.ProcessOnName()", LogType.Exception);
             }
         }
 

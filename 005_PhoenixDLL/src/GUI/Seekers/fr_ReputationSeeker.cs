@@ -46,7 +46,7 @@ namespace PhoenixDLL.GUI.Seekers
             // Reloads the list once the dialog closes, so a newly added reputation appears.
             SqlManager.PrepareProcedure("SELECT_AllReputation");
             DataSet Result = new DataSet();
-            SqlManager.ExecuteSqlProcedure(out Result);
+            SqlManager.ExecuteSqlProcedure(ref Result);
             // Binds the first table; the procedure is expected to return the id_Reputation and
             // Label columns.
             cb_Reput.DataSource = Result.Tables[0];
@@ -72,7 +72,7 @@ namespace PhoenixDLL.GUI.Seekers
         {
             SqlManager.PrepareProcedure("SELECT_AllReputation");
             DataSet Result = new DataSet();
-            SqlManager.ExecuteSqlProcedure(out Result);
+            SqlManager.ExecuteSqlProcedure(ref Result);
             cb_Reput.DataSource = Result.Tables[0];
             cb_Reput.DisplayMember = "Label";
             base.PerformFillComboBox();

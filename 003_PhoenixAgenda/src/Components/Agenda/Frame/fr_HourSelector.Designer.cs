@@ -64,7 +64,7 @@ namespace Components.Agenda.Frame
             this.hs_Selection.MinimumSize = new System.Drawing.Size(481, 286);
             this.hs_Selection.MinuteBackColor = System.Drawing.Color.White;
             this.hs_Selection.MinuteBackColor2 = System.Drawing.Color.Silver;
-            this.hs_Selection.Minutes = Components.Agenda.Management.MinutesSelection.MinutesOn15;
+            this.hs_Selection.MinutesSelection = Components.Agenda.Management.MinutesSelection.Quarter;
             this.hs_Selection.Name = "hs_Selection";
             this.hs_Selection.SelectedHour = new System.DateTime(0L);
             this.hs_Selection.Size = new System.Drawing.Size(481, 286);

@@ -2,13 +2,19 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Components.Calendar.MonthCal.Class;
-using Components.Calendar.MonthCal.Class.Event;
+using System.Collections.Generic;
+using Components.Agenda.Management;
 
-namespace Components.Calendar.MonthCal.GUI
+namespace Components.Agenda.GUI
 {
-    public partial class MonthCal : UserControl
+    /// <summary>
+    /// Vue d'un mois de l'agenda : le mois et ses flèches, les noms des jours, puis la grille des jours (Days)
+    /// avec le nombre de rendez-vous de chaque jour.
+    /// </summary>
+    public partial class MonthAgenda : UserControl
     {
+        protected enum ClickOnMenu { Nothing, PreviousMonth, NextMonth, MenuDate }
+
         /// <summary>
         /// The month header row is 40 px high, and the day-name row starts at y = 40.
         /// </summary>
@@ -16,7 +22,7 @@ namespace Components.Calendar.MonthCal.GUI
         private const int vHeaderDayHeight = 30;
         private MonthRectangleInfo[] vHeader=new MonthRectangleInfo[3];
         private MonthRectangleInfo[] vHeaderDays = new MonthRectangleInfo[7];
-        private CalendarLanguage vLanguage = new CalendarLanguage();
+        private Language vLanguage = new Language();
         private Days vDays;
         /// <summary>
         /// This is static, so every instance shares it, and each constructor overwrites it with its
@@ -25,9 +31,9 @@ namespace Components.Calendar.MonthCal.GUI
         private static Cursor vDefaultCursor;
         #region Event
         [Description("Event thrown when the displayed month changed")]
-        [Category("MonthCal - Event")]
-        public event MonthChangedEventHandler MonthChanged;
-        protected virtual void OnMonthChanged(MonthChangedEventArgs args)
+        [Category("MonthAgenda - Event")]
+        public event MonthChangedHandler MonthChanged;
+        protected virtual void OnMonthChanged(MonthEventArgs args)
         {
             if (MonthChanged != null)
                 MonthChanged(this, args);
@@ -37,24 +43,22 @@ namespace Components.Calendar.MonthCal.GUI
         }
 
         [Description("Event thrown when a day was clicked")]
-        [Category("MonthCal - Event")]
-        public event DayClickedEventHandler DayClicked;
-        protected virtual void OnDayClicked(DayClickedEventArgs args)
+        [Category("MonthAgenda - Event")]
+        public event ClickedOnDayHandler ClickedOnDay;
+        protected virtual void OnClickedOnDay(DayEventArgs args)
         {
-            if (DayClicked != null)
-                DayClicked(this, args);
+            if (ClickedOnDay != null)
+                ClickedOnDay(this, args);
             pb_Agenda.Focus();
         }
         #endregion
-        public MonthCal()
+        public MonthAgenda()
         {
             InitializeComponent();
-            vLanguage.LoadDefault();
             vDays = new Days(pb_Agenda.Size, 70);
             vDays.Resize();
             vDefaultCursor = this.Cursor;
             this.MouseWheel += new MouseEventHandler(Event_MouseWheel);
-            vLanguage.LanguageChanged += new EventHandler(Event_LanguageChanged);
             // Creates the header slots once. SetHeaders fills their geometry and colors on each
             // redraw.
             for (int i = 0; i < vHeader.Length; i++)
@@ -64,17 +68,17 @@ namespace Components.Calendar.MonthCal.GUI
             // The first column takes the width remainder, minus one pixel. The other six get Width
             // / 7 each. At the default width of 590 that is 84 + 2 - 1 = 85, then 84 six times,
             // for a total of 589.
-            Rectangle rDay = new Rectangle(new Point(0, MonthCal.vHeaderHeight), new Size((pb_Agenda.Width / 7) + pb_Agenda.Width % 7 - 1, MonthCal.vHeaderDayHeight));
+            Rectangle rDay = new Rectangle(new Point(0, MonthAgenda.vHeaderHeight), new Size((pb_Agenda.Width / 7) + pb_Agenda.Width % 7 - 1, MonthAgenda.vHeaderDayHeight));
             for (int j = 0; j < vHeaderDays.Length; j++)
             {
                 if (vHeaderDays[j] == null)
                     vHeaderDays[j] = new MonthRectangleInfo();
 
                 vHeaderDays[j].Rectangle = rDay;
-                rDay = new Rectangle(new Point(rDay.X + rDay.Width, MonthCal.vHeaderHeight), new Size(pb_Agenda.Width / 7, MonthCal.vHeaderDayHeight));
+                rDay = new Rectangle(new Point(rDay.X + rDay.Width, MonthAgenda.vHeaderHeight), new Size(pb_Agenda.Width / 7, MonthAgenda.vHeaderDayHeight));
                 // Day names come from the default language loaded above and are replaced on every
                 // Redraw.
-                vHeaderDays[j].DayNumber = vLanguage.Days[j];
+                vHeaderDays[j].DayNumber = vLanguage.GetDayData()[j];
             }
         }
 
@@ -85,46 +89,41 @@ namespace Components.Calendar.MonthCal.GUI
             // The arrows are colored from vHeader[2]'s background as it stood before this call.
             // vHeader[2] is reset from vHeader[1] further down, so a HeaderBackgroundColor change
             // shows on the left arrow one redraw later unless all three were set together.
-            Color cUsed = vHeader[2].BackgroundColor;
+            Color cUsed = vHeader[2].BackColor;
             // Chooses the arrow text color: the product R*R*B above 385 gives black text,
             // otherwise white. For example, R=5 and B=20 give 500, so black. The largest product,
             // 255*255*255 = 16,581,375, still fits in an int.
             int d = cUsed.R * cUsed.R * cUsed.B;
             Color Under = d > 385 ? Color.Black : Color.White;
-            vHeader[0].BackgroundColor = vHeader[2].BackgroundColor;
+            vHeader[0].BackColor = vHeader[2].BackColor;
             vHeader[0].TextColor = Under;
             vHeader[0].TextFont = new Font("Times new Roman", 15);
-            vHeader[0].BorderPen = new Pen(vHeader[2].BackgroundColor);
+            vHeader[0].BorderPen = new Pen(vHeader[2].BackColor);
             vHeader[0].DayNumber = "<<";
             //Month and year
             vHeader[1].Rectangle = new Rectangle(new Point(51, 0), new Size(pb_Agenda.Width - 102, vHeaderHeight));
-            vHeader[1].BorderPen = new Pen(vHeader[1].BackgroundColor);
+            vHeader[1].BorderPen = new Pen(vHeader[1].BackColor);
             //Right arrow for the next month
             vHeader[2].Rectangle = new Rectangle(new Point(pb_Agenda.Width - 51, 0), new Size(51, vHeaderHeight));
-            vHeader[2].BackgroundColor = vHeader[1].BackgroundColor;
+            vHeader[2].BackColor = vHeader[1].BackColor;
             vHeader[2].TextColor = Under;
             vHeader[2].TextFont = new Font("Times new Roman", 15);
-            vHeader[2].BorderPen = new Pen(vHeader[2].BackgroundColor);
+            vHeader[2].BorderPen = new Pen(vHeader[2].BackColor);
             vHeader[2].DayNumber = ">>";
         }
 
         protected void Redraw(Graphics g)
         {
             SetHeaders();
-            // The language is reloaded on every redraw. A failed load falls back to the default
-            // set, so the names below are always filled.
-            if (!vLanguage.TryLoad())
-                vLanguage.LoadDefault();
-
-            string[] Months = vLanguage.Months;
-            string[] Days = vLanguage.Days;
+            string[] Months = vLanguage.GetMonthData();
+            string[] Days = vLanguage.GetDayData();
             // Months needs at least twelve entries, indexed from zero for January. Days, used
             // below, needs seven.
-            vHeader[1].DayNumber = Months[(vDays.DateToDisplay.Month - 1)] + ' ' + vDays.DateToDisplay.Year.ToString();
+            vHeader[1].DayNumber = Months[(vDays.Date.Month - 1)] + ' ' + vDays.Date.Year.ToString();
             //Drawing header
             for (int i = 0; i < 3; i++)
             {
-                g.FillRectangle(new SolidBrush(vHeader[i].BackgroundColor), vHeader[i].Rectangle);
+                g.FillRectangle(new SolidBrush(vHeader[i].BackColor), vHeader[i].Rectangle);
                 g.DrawRectangle(vHeader[i].BorderPen, vHeader[i].Rectangle);
                 SizeF sz = g.MeasureString(vHeader[i].DayNumber, vHeader[i].TextFont);
                 sz.Width = (vHeader[i].Rectangle.Width / 2) - (sz.Width/2);
@@ -141,7 +140,7 @@ namespace Components.Calendar.MonthCal.GUI
             for (int i = 0; i < 7; i++)
             {
                 vHeaderDays[i].DayNumber = Days[i];
-                g.FillRectangle(new SolidBrush(vHeaderDays[i].BackgroundColor), vHeaderDays[i].Rectangle);
+                g.FillRectangle(new SolidBrush(vHeaderDays[i].BackColor), vHeaderDays[i].Rectangle);
                 //Day name on headers
                 g.DrawRectangle(vHeaderDays[i].BorderPen, vHeaderDays[i].Rectangle);
                 SizeF sz = g.MeasureString(vHeaderDays[i].DayNumber, vHeaderDays[i].TextFont);
@@ -153,12 +152,8 @@ namespace Components.Calendar.MonthCal.GUI
             vDays.Resize();
             foreach (MonthRectangleInfo mri in vDays)
             {
-                // Today's cell is matched by comparing its day number as text, and it is
-                // highlighted only while the displayed month is the actual one.
-                if (vDays.TodayIndex.ToString() == mri.DayNumber && vDays.IsActualMonth)
-                    g.FillRectangle(new SolidBrush(vDays.TodayBackColor),mri.Rectangle);
-                else
-                    g.FillRectangle(new SolidBrush(mri.BackgroundColor), mri.Rectangle);
+                // Days has already given today's cell the today colour.
+                g.FillRectangle(new SolidBrush(mri.BackColor), mri.Rectangle);
                 g.DrawRectangle(mri.BorderPen, mri.Rectangle);
                 SizeF sz = g.MeasureString(mri.DayNumber, mri.TextFont);
                 // Right-aligns the day number at the top of the cell.
@@ -169,8 +164,7 @@ namespace Components.Calendar.MonthCal.GUI
                 // The text goes bold at the cell's bottom-left corner. Its height is measured with
                 // the regular font, not the bold one.
                 g.DrawString(mri.Text, FontBold, new SolidBrush(mri.TextColor), new Point(mri.Rectangle.X, mri.Rectangle.Y + mri.Rectangle.Height - (int)g.MeasureString(mri.Text, mri.TextFont).Height));
-                // The cell text is cleared once drawn, so the next redraw shows it only if it has
-                // been filled in again.
+                // The cell text is cleared once drawn; Days fills it again on the next Resize.
                 mri.Text = "";
             }
         }
@@ -178,13 +172,13 @@ namespace Components.Calendar.MonthCal.GUI
         protected void Resized()
         {
             //Draw the month name on the top 
-            vHeader[1].Rectangle = new Rectangle(new Point(0, 0), new Size(pb_Agenda.Width - 1, MonthCal.vHeaderHeight));
+            vHeader[1].Rectangle = new Rectangle(new Point(0, 0), new Size(pb_Agenda.Width - 1, MonthAgenda.vHeaderHeight));
             //draw the headers of name days
-            Rectangle rDay = new Rectangle(new Point(0, MonthCal.vHeaderHeight), new Size((pb_Agenda.Width / 7) + pb_Agenda.Width % 7 - 1, MonthCal.vHeaderDayHeight));
+            Rectangle rDay = new Rectangle(new Point(0, MonthAgenda.vHeaderHeight), new Size((pb_Agenda.Width / 7) + pb_Agenda.Width % 7 - 1, MonthAgenda.vHeaderDayHeight));
             for (int i = 0; i < 7; i++)
             {
                 vHeaderDays[i].Rectangle = rDay;
-                rDay = new Rectangle(new Point(rDay.X + rDay.Width, MonthCal.vHeaderHeight), new Size(pb_Agenda.Width / 7, MonthCal.vHeaderDayHeight));
+                rDay = new Rectangle(new Point(rDay.X + rDay.Width, MonthAgenda.vHeaderHeight), new Size(pb_Agenda.Width / 7, MonthAgenda.vHeaderDayHeight));
             }
             // The header rectangles are laid out again before the new size is handed to vDays, and
             // the control is drawn at once.
@@ -246,9 +240,9 @@ namespace Components.Calendar.MonthCal.GUI
         {
             // Sets the date without redrawing, and raises MonthChanged even when today is already
             // in the displayed month.
-            DateTime oldDate = vDays.DateToDisplay;
-            vDays.DateToDisplay = DateTime.Today;
-            OnMonthChanged(new MonthChangedEventArgs(oldDate, vDays.DateToDisplay));
+            DateTime oldDate = vDays.Date;
+            vDays.Date = DateTime.Today;
+            OnMonthChanged(new MonthEventArgs(oldDate, vDays.Date));
         }
 
         public void FocusCal()
@@ -269,33 +263,35 @@ namespace Components.Calendar.MonthCal.GUI
                 switch (_ClickOnMenu)
                 {
                     case ClickOnMenu.NextMonth:
-                        vDays.DateToDisplay = vDays.DateToDisplay.AddMonths(1);
+                        vDays.Date = vDays.Date.AddMonths(1);
                         Redraw(pb_Agenda.CreateGraphics());
                         // The old date is derived, not saved. From 31 March, AddMonths(1) gives 30
                         // April, and stepping back gives 30 March, so the event reports 30 March
                         // as the old value.
-                        OnMonthChanged(new MonthChangedEventArgs(vDays.DateToDisplay.AddMonths(-1), vDays.DateToDisplay));
+                        OnMonthChanged(new MonthEventArgs(vDays.Date.AddMonths(-1), vDays.Date));
                         break;
                     case ClickOnMenu.PreviousMonth:
-                        vDays.DateToDisplay = vDays.DateToDisplay.AddMonths(-1);
+                        vDays.Date = vDays.Date.AddMonths(-1);
                         Redraw(pb_Agenda.CreateGraphics());
-                        OnMonthChanged(new MonthChangedEventArgs(vDays.DateToDisplay.AddMonths(1), vDays.DateToDisplay));
+                        OnMonthChanged(new MonthEventArgs(vDays.Date.AddMonths(1), vDays.Date));
                         break;
                     case ClickOnMenu.MenuDate:
                         // Captured before the dialog opens, so the event carries the date as it
                         // was before the user's choice.
                         DateTime OldVal = DateToDisplay;
-                        fr_DateSelector fDateSelector = new fr_DateSelector();
-                        fDateSelector.DateToDisplay = vDays.DateToDisplay;
-                        fDateSelector.Language = vLanguage;
+                        DateSelector fDateSelector = new DateSelector();
+                        fDateSelector.MonthNames = vLanguage.GetMonthData();
+                        fDateSelector.Date = vDays.Date;
+                        fDateSelector.Location = pb_Agenda.PointToScreen(new Point(vHeader[1].Rectangle.X + (vHeader[1].Rectangle.Width - fDateSelector.Width) / 2, vHeaderHeight));
 
-                        DialogResult ret = fDateSelector.ShowDialog();
-                        if (ret == DialogResult.Cancel)
+                        fDateSelector.ShowDialog();
+                        // The selector closes without a year when it is left without a choice.
+                        if (fDateSelector.Year == 0)
                             return;
 
-                        vDays.DateToDisplay = fDateSelector.DateToDisplay;
+                        vDays.Date = new DateTime(fDateSelector.Year, fDateSelector.Month, 1);
                         Redraw(pb_Agenda.CreateGraphics());
-                        OnMonthChanged(new MonthChangedEventArgs(OldVal, DateToDisplay));
+                        OnMonthChanged(new MonthEventArgs(OldVal, DateToDisplay));
                         break;
                 }
 
@@ -307,18 +303,18 @@ namespace Components.Calendar.MonthCal.GUI
             if (IsCursorOnDay(e, out _MonthRectangleInfo) && e.Button == MouseButtons.Left && _MonthRectangleInfo != null)
             {
                 if (_MonthRectangleInfo.Position == CasePositionInMonth.InMonth)
-                    OnDayClicked(new DayClickedEventArgs(new DateTime(vDays.DateToDisplay.Year, vDays.DateToDisplay.Month, Int32.Parse(_MonthRectangleInfo.DayNumber))));
+                    OnClickedOnDay(new DayEventArgs(new DateTime(vDays.Date.Year, vDays.Date.Month, Int32.Parse(_MonthRectangleInfo.DayNumber))));
                 else if (_MonthRectangleInfo.Position == CasePositionInMonth.After)
                 {
-                    vDays.DateToDisplay = vDays.DateToDisplay.AddMonths(1);
+                    vDays.Date = vDays.Date.AddMonths(1);
                     Redraw(pb_Agenda.CreateGraphics());
-                    OnMonthChanged(new MonthChangedEventArgs(vDays.DateToDisplay.AddMonths(-1), vDays.DateToDisplay));
+                    OnMonthChanged(new MonthEventArgs(vDays.Date.AddMonths(-1), vDays.Date));
                 }
                 else
                 {
-                    vDays.DateToDisplay = vDays.DateToDisplay.AddMonths(-1);
+                    vDays.Date = vDays.Date.AddMonths(-1);
                     Redraw(pb_Agenda.CreateGraphics());
-                    OnMonthChanged(new MonthChangedEventArgs(vDays.DateToDisplay.AddMonths(1), vDays.DateToDisplay));
+                    OnMonthChanged(new MonthEventArgs(vDays.Date.AddMonths(1), vDays.Date));
                 }
             }
         }
@@ -355,48 +351,37 @@ namespace Components.Calendar.MonthCal.GUI
             {
                 DateTime OldVal = DateToDisplay;
                 DateToDisplay = DateToDisplay.AddMonths(1);
-                OnMonthChanged(new MonthChangedEventArgs(OldVal, DateToDisplay));
+                OnMonthChanged(new MonthEventArgs(OldVal, DateToDisplay));
             }
             else if (e.Delta < 0)
             {
                 DateTime OldVal = DateToDisplay;
                 DateToDisplay = DateToDisplay.AddMonths(-1);
-                OnMonthChanged(new MonthChangedEventArgs(OldVal, DateToDisplay));
+                OnMonthChanged(new MonthEventArgs(OldVal, DateToDisplay));
             }
         }
         #endregion
 
-        #region Language Event
-        private void Event_LanguageChanged(object sender, EventArgs e)
-        {
-            Redraw(pb_Agenda.CreateGraphics());
-        }
-        #endregion
 
         #region Properties
         [Browsable(false)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
-        public IMeetingRowList MeetingSource { 
+        public List<MeetingRow> MeetingList
+        {
             get
             {
-                // Each read wraps the current list in a new RootMeetingSet.
-                return new RootMeetingSet(this.vDays.MeetingList);
+                return this.vDays.MeetingList;
             }
             set
             {
-                // value must not be null, since its MeetingList is read directly.
-                this.vDays.MeetingList = value.MeetingList;
-
-                Redraw(pb_Agenda.CreateGraphics());
+                // The counts of each day are made on the next Redraw, through Days.Resize.
+                this.vDays.MeetingList = value;
+                this.pb_Agenda.Invalidate();
             }
         }
 
         [Description("Language of the calendar")]
         [Category("Options - Language")]
-        [Browsable(true)]
-        [TypeConverter(typeof(TypeEditors.CalendarLanguageConverter))]
-        [Editor(typeof(TypeEditors.UICalendarEditor), typeof(System.Drawing.Design.UITypeEditor))]
-        public String SelectedLanguage
+        public String Language
         {
             get
             {
@@ -404,16 +389,7 @@ namespace Components.Calendar.MonthCal.GUI
             }
             set
             {
-                this.vLanguage.SelectLanguage(value);
-            }
-        }
-
-        [Browsable(false)]
-        public CalendarLanguage Language
-        {
-            get
-            {
-                return this.vLanguage;
+                this.vLanguage.SelectedLanguage = value;
             }
         }
 
@@ -425,14 +401,11 @@ namespace Components.Calendar.MonthCal.GUI
         {
             get
             {
-                return this.vLanguage.XmlPath;
+                return this.vLanguage.Path;
             }
             set
             {
-                vLanguage.XmlPath = value;
-                // The load result is not checked here. The next Redraw retries and falls back to
-                // the default language.
-                vLanguage.TryLoad();
+                vLanguage.Path = value;
             }
         }
 
@@ -472,16 +445,16 @@ namespace Components.Calendar.MonthCal.GUI
         
         [Description("Background color of the header")]
         [Category("Options - Header")]
-        public Color HeaderBackgroundColor
+        public Color HeaderBackColor
         {
             get
             {
-                return vHeader[1].BackgroundColor;
+                return vHeader[1].BackColor;
             }
             set
             {
                 for (int i = 0; i < vHeader.Length; i++)
-                    vHeader[i].BackgroundColor = value;
+                    vHeader[i].BackColor = value;
                 Redraw(pb_Agenda.CreateGraphics());
             }
         }
@@ -526,16 +499,16 @@ namespace Components.Calendar.MonthCal.GUI
         
         [Description("Background color of the header day")]
         [Category("Options - HeaderDay")]
-        public Color HeaderDayBackgroundColor
+        public Color HeaderDayBackColor
         {
             get
             {
-                return vHeaderDays[1].BackgroundColor;
+                return vHeaderDays[1].BackColor;
             }
             set
             {
                 for (int i = 0; i < vHeaderDays.Length; i++)
-                    vHeaderDays[i].BackgroundColor = value;
+                    vHeaderDays[i].BackColor = value;
                 Redraw(pb_Agenda.CreateGraphics());
             }
         }
@@ -638,22 +611,6 @@ namespace Components.Calendar.MonthCal.GUI
             }
         }
 
-        [Description("The word wich represents the counted stuffs")]
-        [Category("Options")]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
-        public String CountedWord
-        {
-            get
-            {
-                // Stored as given, but read back trimmed.
-                return vDays.CountedWord.Trim();
-            }
-            set
-            {
-                vDays.CountedWord = value;
-            }
-        }
-
         [Description("Date to display")]
         [Category("Options-Days")]
         [Browsable(false)]
@@ -661,11 +618,11 @@ namespace Components.Calendar.MonthCal.GUI
         {
             get
             {
-                return vDays.DateToDisplay;
+                return vDays.Date;
             }
             set
             {
-                vDays.DateToDisplay = value;
+                vDays.Date = value;
                 // Redraws only. MonthChanged is never raised here, so callers that change the
                 // month raise it themselves.
                 Redraw(pb_Agenda.CreateGraphics());

@@ -1,6 +1,6 @@
-namespace Components.Calendar.MonthCal.GUI
+namespace Components.Agenda.GUI
 {
-    partial class MonthCal
+    partial class MonthAgenda
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -40,7 +40,7 @@ namespace Components.Calendar.MonthCal.GUI
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.pb_Agenda);
             this.MinimumSize = new System.Drawing.Size(590, 408);
-            this.Name = "MonthCal";
+            this.Name = "MonthAgenda";
             this.Size = new System.Drawing.Size(590, 408);
             ((System.ComponentModel.ISupportInitialize)(this.pb_Agenda)).EndInit();
             this.ResumeLayout(false);

@@ -1,4 +1,4 @@
-namespace Components.Calendar.DayCal.GUI
+namespace Components.Agenda.GUI
 {
     using System;
     using System.Drawing;
@@ -6,25 +6,25 @@ namespace Components.Calendar.DayCal.GUI
     using System.Windows.Forms;
     using System.ComponentModel;
 
-    using Components.Calendar.DayCal.Class;
-    using Components.Calendar.DayCal.Class.Event;
+    using Components.Agenda.Management;
 
     /// <summary>
-    /// Day view calendar control.
+    /// Vue d'un jour de l'agenda : les demi-heures du jour, dessinées par ImgHours. Un glisser, ou un clic sur
+    /// un créneau libre, demande un rendez-vous ; un clic sur un rendez-vous demande sa modification.
     /// </summary>
-    public class DayCal : UserControl
+    public class DayAgenda : UserControl
     {
         private bool vIsResized = false;
         private bool vIsMeetingCreating = false;
         private bool vHaveMouse = false;
 
-        private Hours vHours = new Hours();
+        private ImgHours vHours = new ImgHours();
 
         private System.Drawing.Point vAutoScrollPosition = new Point();
 
         private short vLinesToScroll = 1;
 
-        private MeetingRow vMeetingRow = new MeetingRow();
+        private MeetingInfo vMeetingRow = new MeetingInfo();
 
         private bool vIsScrolled = true;
 
@@ -39,7 +39,7 @@ namespace Components.Calendar.DayCal.GUI
         /// <summary>
         /// Init the calendar
         /// </summary>
-        public DayCal()
+        public DayAgenda()
         {
             InitializeComponent();
             vAutoScrollPosition = AutoScrollPosition;
@@ -55,43 +55,15 @@ namespace Components.Calendar.DayCal.GUI
         /// </summary>
         protected void Redraw(System.Drawing.Graphics g)
         {
-            foreach (DayRectangleInfo rectangleInfo in vHours.Recalculate())
-            {
-                // Every rectangle first gets a horizontal gradient. LinearGradientBrush throws for
-                // a rectangle of zero width or height. Positions other than the three below keep
-                // only this gradient.
-                LinearGradientBrush brush = new LinearGradientBrush(rectangleInfo.Rectangle, rectangleInfo.BackgroundColor, rectangleInfo.BackColor2, LinearGradientMode.Horizontal);
-                g.FillRectangle(brush, rectangleInfo.Rectangle);
-
-                switch (rectangleInfo.Position)
-                {
-                    case MeetingPosition.StartingMeeting:
-                        // The first row of a meeting gets a black top line across the full
-                        // component width and the meeting title.
-                        g.DrawLine(new Pen(Color.Black), rectangleInfo.Rectangle.Location, new Point(rectangleInfo.Rectangle.Location.X + vHours.SizeOfComponent.Width, rectangleInfo.Rectangle.Location.Y));
-                        g.DrawString(rectangleInfo.Text, rectangleInfo.TextFont, new SolidBrush(rectangleInfo.TextColor), rectangleInfo.Rectangle.Location);
-                        break;
-                    case MeetingPosition.EndingMeeting:
-                        // The last row of a meeting gets a black line HeaderHeight below its top.
-                        // X - 1 + Width ends it on the rectangle's last pixel column.
-                        g.DrawLine(new Pen(Color.Black), new Point(rectangleInfo.Rectangle.X, rectangleInfo.Rectangle.Y + vHours.HeaderHeight), new Point(rectangleInfo.Rectangle.X - 1 + rectangleInfo.Rectangle.Width, rectangleInfo.Rectangle.Y + vHours.HeaderHeight));
-                        break;
-                    case MeetingPosition.OutOfMeeting:
-                        // Free slots are repainted flat over the gradient, then get border lines
-                        // at the top and HeaderHeight below it, then their text.
-                        g.FillRectangle(new SolidBrush(rectangleInfo.BackgroundColor), rectangleInfo.Rectangle);
-                        g.DrawLine(rectangleInfo.BorderPen, rectangleInfo.Rectangle.Location, new Point(rectangleInfo.Rectangle.Location.X + rectangleInfo.Rectangle.Width, rectangleInfo.Rectangle.Location.Y));
-                        g.DrawLine(rectangleInfo.BorderPen, new Point(rectangleInfo.Rectangle.X, rectangleInfo.Rectangle.Y + vHours.HeaderHeight), new Point(rectangleInfo.Rectangle.X - 1 + rectangleInfo.Rectangle.Width, rectangleInfo.Rectangle.Y + vHours.HeaderHeight));
-                        g.DrawString(rectangleInfo.Text, rectangleInfo.TextFont, new SolidBrush(rectangleInfo.TextColor), rectangleInfo.Rectangle.Location);
-                        break;
-                }
-            }
+            // ImgHours draws the whole day into its bitmap, which the picture box shows.
+            vHours.Draw();
+            pb_Day.Image = vHours.Image;
         }
 
         /// <summary>
         /// Used when the mouse wheel is used
         /// </summary>
-        protected void Wheel(ScrollDirection _ScrollDirection)
+        private void Wheel(ScrollDirection _ScrollDirection)
         {
             System.Drawing.Graphics g = pb_Day.CreateGraphics();
             switch (_ScrollDirection)
@@ -137,29 +109,7 @@ namespace Components.Calendar.DayCal.GUI
             // is cleared.
             if (vIsResized)
             {
-                foreach (DayRectangleInfo rectangleInfo in vHours.Recalculate())
-                {
-                    // Same drawing as Redraw.
-                    LinearGradientBrush brush = new LinearGradientBrush(rectangleInfo.Rectangle, rectangleInfo.BackgroundColor, rectangleInfo.BackColor2, LinearGradientMode.Horizontal);
-                    g.FillRectangle(brush, rectangleInfo.Rectangle);
-
-                    switch (rectangleInfo.Position)
-                    {
-                        case MeetingPosition.StartingMeeting:
-                            g.DrawLine(new Pen(Color.Black), rectangleInfo.Rectangle.Location, new Point(rectangleInfo.Rectangle.Location.X + vHours.SizeOfComponent.Width, rectangleInfo.Rectangle.Location.Y));
-                            g.DrawString(rectangleInfo.Text, rectangleInfo.TextFont, new SolidBrush(rectangleInfo.TextColor), rectangleInfo.Rectangle.Location);
-                            break;
-                        case MeetingPosition.EndingMeeting:
-                            g.DrawLine(new Pen(Color.Black), new Point(rectangleInfo.Rectangle.X, rectangleInfo.Rectangle.Y + vHours.HeaderHeight), new Point(rectangleInfo.Rectangle.X - 1 + rectangleInfo.Rectangle.Width, rectangleInfo.Rectangle.Y + vHours.HeaderHeight));
-                            break;
-                        case MeetingPosition.OutOfMeeting:
-                            g.FillRectangle(new SolidBrush(rectangleInfo.BackgroundColor), rectangleInfo.Rectangle);
-                            g.DrawLine(rectangleInfo.BorderPen, rectangleInfo.Rectangle.Location, new Point(rectangleInfo.Rectangle.Location.X + rectangleInfo.Rectangle.Width, rectangleInfo.Rectangle.Location.Y));
-                            g.DrawLine(rectangleInfo.BorderPen, new Point(rectangleInfo.Rectangle.X, rectangleInfo.Rectangle.Y + vHours.HeaderHeight), new Point(rectangleInfo.Rectangle.X - 1 + rectangleInfo.Rectangle.Width, rectangleInfo.Rectangle.Y + vHours.HeaderHeight));
-                            g.DrawString(rectangleInfo.Text, rectangleInfo.TextFont, new SolidBrush(rectangleInfo.TextColor), rectangleInfo.Rectangle.Location);
-                            break;
-                    }
-                }
+                Redraw(g);
                 vIsResized = false;
             }
             if (vIsScrolled)
@@ -192,7 +142,7 @@ namespace Components.Calendar.DayCal.GUI
                             // The slot index is the rectangle's top divided by the row height
                             // HeaderHeight. If HeaderHeight were 25, a rectangle at Y 425 would
                             // map to slot 17.
-                            vMeetingRow.StartingDate = vHours.GetDate(info.Rectangle.Y / vHours.HeaderHeight);
+                            vMeetingRow.Start = vHours.GetDate(info.Rectangle.Y / vHours.HeaderHeight);
                             vStartingFocusePoint = info.Rectangle.Location;
                             break;
                         }
@@ -251,9 +201,9 @@ namespace Components.Calendar.DayCal.GUI
                         {
                             if (info.Rectangle.Contains(e.Location))
                             {
-                                vMeetingRow.EndingDate = vHours.GetDate(info.Rectangle.Y / vHours.HeaderHeight);
+                                vMeetingRow.End = vHours.GetDate(info.Rectangle.Y / vHours.HeaderHeight);
                                 vPreviousFocusePoint = info.Rectangle.Location;
-                                tmp = info.InternalID;
+                                tmp = info.IDMeeting;
                                 break;
                             }
                         }
@@ -271,40 +221,48 @@ namespace Components.Calendar.DayCal.GUI
                 ControlPaint.FillReversibleRectangle(rectangle2, Color.Black);
 
                 // A drag that ends before its start is dropped. One that ends after it raises a
-                // creation request. When both dates are equal and the release hit a slot, it is
-                // treated as a click on a meeting and looked up for modification.
+                // creation request. When both dates are equal, a click on a meeting asks for its
+                // modification and a click on a free slot asks for a meeting of that half hour.
                 if(vIsMeetingCreating)
-                    if (vMeetingRow.EndingDate < vMeetingRow.StartingDate)
+                    if (vMeetingRow.End < vMeetingRow.Start)
                     {
                         vIsMeetingCreating = false;
                     }
-                    else if (vMeetingRow.StartingDate < vMeetingRow.EndingDate)
+                    else if (vMeetingRow.Start < vMeetingRow.End)
                     {
-                        OnMeetingCreation(new MeetingEventArgs(vMeetingRow));
+                        vMeetingRow.Creating = true;
+                        vMeetingRow.Identifiant = 0;
+                        OnMeetingAsked(new MeetingEventArgs(vMeetingRow));
                     }
-                    else if (tmp != -1)
+                    else if (tmp > 0)
                     {
                         bool test = false;
 
-                        // Only a meeting whose ID matches the released slot's InternalID is copied
+                        // Only a meeting whose ID matches the released slot's IDMeeting is copied
                         // into vMeetingRow. If none matches, test stays false and no event fires.
                         foreach (MeetingRow item in vHours.Hour)
                         {
-                            if (item.ID == tmp)
+                            if (item.IDMeeting == tmp)
                             {
-                                vMeetingRow.StartingDate = item.StartingDate;
-                                vMeetingRow.EndingDate = item.EndingDate;
-                                vMeetingRow.Title = item.Title;
-                                vMeetingRow.MeetingData = item.MeetingData;
-                                vMeetingRow.SetID(tmp);
+                                vMeetingRow.Start = item.StartDate;
+                                vMeetingRow.End = item.EndDate;
+                                vMeetingRow.Creating = false;
+                                vMeetingRow.Identifiant = tmp;
                                 test = true;
                             }
                         }
 
                         if (test)
                         {
-                            OnMeetingModification(new MeetingEventArgs(vMeetingRow));
+                            OnMeetingModificationAsked(new MeetingModificationEventArgs(vMeetingRow, tmp));
                         }
+                    }
+                    else if (tmp == 0)
+                    {
+                        vMeetingRow.End = vMeetingRow.Start.AddMinutes(TimeOfMeeting);
+                        vMeetingRow.Creating = true;
+                        vMeetingRow.Identifiant = 0;
+                        OnMeetingAsked(new MeetingEventArgs(vMeetingRow));
                     }
 
                 vIsMeetingCreating = false;
@@ -315,12 +273,10 @@ namespace Components.Calendar.DayCal.GUI
         {
             // Marks the next OnPaint for a full redraw and gives vHours the new picture box size.
             vIsResized = true;
-            vHours.SizeOfComponent = pb_Day.Size;
-        }
-
-        private void Event_Paint(object sender, PaintEventArgs e)
-        {
-            Redraw(e.Graphics);
+            // ImgHours draws at every new size; a picture box narrower than the hour column has
+            // no meeting column to draw.
+            if (pb_Day.Width > vHours.HeaderWidth)
+                vHours.SizeOfComponent = pb_Day.Size;
         }
 
         #endregion
@@ -331,51 +287,22 @@ namespace Components.Calendar.DayCal.GUI
         /// <summary>
         /// Event thrown when a meeting creation is asked
         /// </summary>
-        [Description("Event thrown when a meeting creation is asked"), Category("DayCal - Event")]
-        public event MeetingEventHandler MeetingCreation;
-        /// <summary>
-        /// Event called if need to be
-        /// </summary>
-        /// <param name="args">the arguments related to the event is stored</param>
-        protected virtual void OnMeetingCreation(MeetingEventArgs args)
+        [Description("Event thrown when a meeting creation is asked"), Category("DayAgenda - Event")]
+        public event MeetingAskedHandler MeetingAsked;
+        protected virtual void OnMeetingAsked(MeetingEventArgs args)
         {
             // With no subscriber the request is silently dropped.
-            if (MeetingCreation != null)
-                MeetingCreation(this, args);
+            if (MeetingAsked != null)
+                MeetingAsked(this, args);
         }
 
-
-        /// <summary>
-        /// Event thrown when a meeting modification is asked
-        /// </summary>
-        [Description("Event thrown when a meeting modification is asked"), Category("DayCal - Event")]
-        public event MeetingEventHandler MeetingModification;
-        /// <summary>
-        /// Event called if need to be
-        /// </summary>
-        /// <param name="args">the arguments related to the event is stored</param>
-        protected virtual void OnMeetingModification(MeetingEventArgs args)
+        [Description("Event thrown when a meeting modification is asked"), Category("DayAgenda - Event")]
+        public event MeetingModificationAskedHandler MeetingModificationAsked;
+        protected virtual void OnMeetingModificationAsked(MeetingModificationEventArgs args)
         {
             // With no subscriber the request is silently dropped.
-            if (MeetingModification != null)
-                MeetingModification(this, args);
-        }
-
-
-        /// <summary>
-        /// Event thrown when the displayed date changes
-        /// </summary>
-        [Description("Event thrown when a meeting modification is asked"), Category("DayCal - Event")]
-        public event Components.Calendar.DayCal.Class.Event.DisplayDateEventHandler DisplayDateChanged;
-        /// <summary>
-        /// Event called if need to be
-        /// </summary>
-        /// <param name="args">the arguments related to the event is stored</param>
-        protected virtual void OnDisplayDateChanged(DisplayDateEventArgs args)
-        {
-            // With no subscriber the change is not reported.
-            if (DisplayDateChanged != null)
-                DisplayDateChanged(this, args);
+            if (MeetingModificationAsked != null)
+                MeetingModificationAsked(this, args);
         }
 
         #endregion
@@ -383,29 +310,9 @@ namespace Components.Calendar.DayCal.GUI
         #region Properties
 
         /// <summary>
-        /// Set a string of the DateTime when scrolled
-        /// </summary>
-		[Editor(typeof(Components.TypeEditors.UIHourEditor), typeof(System.Drawing.Design.UITypeEditor))]
-        [Description("The first hour to display in the calendar"), Category("DayAgenda-Options")]
-        public string FirstHourToDisplay
-        {
-            get { return vFirstHourToDisplay.ToShortTimeString(); }
-            set
-            {
-                // DateTime.Parse throws on null or an unparseable string. Only the hour and minute
-                // are used afterwards.
-                DateTime tmp = DateTime.Parse(value);
-                vFirstHourToDisplay = tmp;
-                // The flag makes the next OnPaint apply the new scroll position.
-                vIsScrolled = true;
-                DisplayFirstHour();
-            }
-        }
-
-        /// <summary>
         /// The DayConcerned
         /// </summary>
-        [Description("The date to display in the DayCal"), Category("DayAgenda-Options")]
+        [Description("The date to display in the DayAgenda"), Category("DayAgenda-Options")]
         [Browsable(true)]
         public DateTime DateToDisplay
         {
@@ -415,34 +322,36 @@ namespace Components.Calendar.DayCal.GUI
             }
             set
             {
-                // The old date is read before assignment so the event carries both the new and the
-                // previous date. The event is raised even when the value does not change.
-                DateTime dt = vHours.DateToDisplay;
+                // Set before MeetingList, which keeps the meetings of this day only.
                 vHours.DateToDisplay = value;
-                OnDisplayDateChanged(new DisplayDateEventArgs(value, dt));
             }
         }
 
         /// <summary>
-        /// Data of the DayCal widget
+        /// Meetings of the DayAgenda widget: the ones of DateToDisplay are kept and drawn.
         /// </summary>
         [Browsable(false)]
-        public IMeetingRowList MeetingSource
+        public System.Collections.Generic.List<MeetingRow> MeetingList
         {
             get
             {
-                RootMeetingSet set = new RootMeetingSet(vHours.MeetingList);
-                return set;
+                return vHours.MeetingList;
             }
             set
             {
-                // value must not be null. The new list is drawn straight away on a new Graphics
-                // for the picture box.
-                vHours.MeetingList = value.MeetingList;
-                Redraw(this.pb_Day.CreateGraphics());
+                vHours.MeetingList = value;
+                pb_Day.Image = vHours.Image;
             }
         }
 
+        /// <summary>
+        /// Redraws the day with the current colours and fonts.
+        /// </summary>
+        public void RefreshComponent()
+        {
+            Redraw(null);
+            pb_Day.Invalidate();
+        }
 
         /// <summary>
         /// Return the Time of a meeting
@@ -489,7 +398,7 @@ namespace Components.Calendar.DayCal.GUI
         /// Second color of the meeting slot
         /// </summary>
         [Description("Second Color a the fading color of a meeting"), Category("DayAgenda-Options Color")]
-        public Color MeetingFadeColorTwo
+        public Color SecondMeetingFadeColor
         {
             get
             {
@@ -508,7 +417,7 @@ namespace Components.Calendar.DayCal.GUI
         /// First color of the meeting slot
         /// </summary>
         [Description("First Color a the fading color of a meeting"), Category("DayAgenda-Options Color")]
-        public Color MeetingFadeColorOne
+        public Color FirstMeetingFadeColor
         {
             get
             {
@@ -564,54 +473,6 @@ namespace Components.Calendar.DayCal.GUI
         /// <summary>
         /// Color of the background of the header
         /// </summary>
-        [Description("Background color of the header"), Category("DayAgenda-Options Color")]
-        public Color HeaderBackgroundColor
-        {
-            get
-            {
-                return vHours.HeaderBackgroundColor;
-            }
-            set
-            {
-                vHours.HeaderBackgroundColor = value;
-                Refresh();
-            }
-        }
-
-        /// <summary>
-        /// Color of the text of the header
-        /// </summary>
-        [Description("Color of the header's text"), Category("DayAgenda-Options Color")]
-        public Color HeaderTextColor
-        {
-            get
-            {
-                return vHours.HeaderTextColor;
-            }
-            set
-            {
-                vHours.HeaderTextColor = value;
-                Refresh();
-            }
-        }
-
-        /// <summary>
-        /// Font of the text of the header
-        /// </summary>
-        [Description("Font of the header's text"), Category("DayAgenda-Options")]
-        public Font HeaderTextFont
-        {
-            get
-            {
-                return vHours.HeaderTextFont;
-            }
-            set
-            {
-                vHours.HeaderTextFont = value;
-                Refresh();
-            }
-        }
-
         #endregion
 
         #region Component Designer generated code
@@ -649,17 +510,16 @@ namespace Components.Calendar.DayCal.GUI
             this.pb_Day.TabStop = false;
             this.pb_Day.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Event_MouseDown);
             this.pb_Day.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Event_MouseMove);
-            this.pb_Day.Paint += new System.Windows.Forms.PaintEventHandler(this.Event_Paint);
             this.pb_Day.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Event_MouseUp);
             this.pb_Day.SizeChanged += new System.EventHandler(this.Event_SizeChanged);
             // 
-            // DayCal
+            // DayAgenda
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Controls.Add(this.pb_Day);
-            this.Name = "DayCal";
+            this.Name = "DayAgenda";
             this.Size = new System.Drawing.Size(279, 431);
             ((System.ComponentModel.ISupportInitialize)(this.pb_Day)).EndInit();
             this.ResumeLayout(false);

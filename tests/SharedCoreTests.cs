@@ -1,0 +1,101 @@
+// The shared core (002 agenda parts, 005 options and registry) as the programs use it.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using Components.Agenda.Management;
+using Microsoft.Win32;
+using PhoenixDLL.Class;
+using PhoenixDLL.RegistryConfiguration;
+using Utils.Misc;
+using Xunit;
+
+namespace Phoenix.Tests
+{
+    public class SharedCoreTests
+    {
+        static MeetingRow Meeting(int id, DateTime start, int minutes, string title)
+        {
+            MeetingRow row = new MeetingRow();
+            row.IDMeeting = id; row.StartDate = start; row.EndDate = start.AddMinutes(minutes); row.Title = title;
+            return row;
+        }
+
+        [Fact]
+        public void MonthGridStartsOnMondayAndCountsMeetingsOfEachDay()
+        {
+            Days days = new Days(new Size(705, 421), 20);
+            days.MeetingList = new List<MeetingRow> {
+                Meeting(1, new DateTime(2026, 12, 5, 9, 0, 0), 30, "a"),
+                Meeting(2, new DateTime(2026, 12, 5, 11, 0, 0), 30, "b"),
+                Meeting(3, new DateTime(2027, 1, 5, 9, 0, 0), 30, "other month") };
+            days.Date = new DateTime(2026, 12, 1);   // a Tuesday
+
+            Assert.Equal(CasePositionInMonth.Before, days[0].Position);
+            Assert.Equal("1", days[1].DayNumber);
+            Assert.Equal("31", days[31].DayNumber);
+            Assert.Equal(CasePositionInMonth.After, days[32].Position);
+            Assert.Equal("2 rdv", days[5].Text);
+            Assert.Equal("", days[6].Text);
+        }
+
+        [Fact]
+        public void DayLayoutGivesOverlappingMeetingsTheirOwnColumn()
+        {
+            Hours hours = new Hours();
+            hours.SizeOfComponent = new Size(650, 1200);
+            hours.DateToDisplay = new DateTime(2026, 12, 5);
+            hours.MeetingList = new List<MeetingRow> {
+                Meeting(2, new DateTime(2026, 12, 5, 9, 30, 0), 60, "Second rdv"),
+                Meeting(1, new DateTime(2026, 12, 5, 9, 0, 0), 60, "Premier rdv"),
+                Meeting(3, new DateTime(2026, 12, 6, 9, 0, 0), 60, "autre jour") };
+
+            Assert.Equal(2, hours.Hour.Count);
+            Assert.Equal(1, hours.Hour[0].IDMeeting);   // sorted by start
+            List<DayRectangleInfo> first = hours.ListToDraw.FindAll(r => r.IDMeeting == 1);
+            List<DayRectangleInfo> second = hours.ListToDraw.FindAll(r => r.IDMeeting == 2);
+            Assert.Equal(2, first.Count);
+            Assert.Equal(2, second.Count);
+            Assert.Equal(MeetingPosition.StartingMeeting, first[0].Position);
+            Assert.Equal("Premier rdv", first[0].Text);
+            Assert.Equal(18 * Hours.HEADER_HEIGHT, first[0].Rectangle.Y);
+            Assert.Equal(300, first[0].Rectangle.Width);
+            Assert.True(second[0].Rectangle.X > first[0].Rectangle.X);
+        }
+
+        [Fact]
+        public void OptionsAreSavedAndReadBackThroughTheSerializer()
+        {
+            Options options = Options.GetInstance();
+            options.SMTPServer = "127.0.0.1";
+            options.SMTPPort = 2525;
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".srz");
+            Serializer.Serialize(options, file);
+
+            Options read = (Options)Serializer.Deserialize(file);
+            Assert.Equal("127.0.0.1", read.SMTPServer);
+            Assert.Equal(2525, read.SMTPPort);
+            Assert.Equal(options.DaysBackColor, read.DaysBackColor);
+            Assert.Throws<FileNotFoundException>(() => Serializer.Deserialize(file + ".missing"));
+        }
+
+        [Fact]
+        public void RegistryRecordsTheFirstStartAndTellsAMovedInstall()
+        {
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\Phoenix\Dela", false);
+            Options.GetInstance().IsFirstInstance = false;
+
+            Assert.True(new RegistryManager(PhoenixSuite.Dela).ProcessRegistry());
+            RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\Phoenix\Dela", true);
+            Assert.Equal(ApplicationPath.CommandPath, key.GetValue("Path"));
+            Assert.True(new RegistryManager(PhoenixSuite.Dela).ProcessRegistry());
+
+            key.SetValue("Path", "/elsewhere");
+            RegistryManager moved = new RegistryManager(PhoenixSuite.Dela);
+            Assert.False(moved.ProcessRegistry());
+            moved.ResetPath();
+            Assert.Equal(ApplicationPath.CommandPath, Registry.CurrentUser.OpenSubKey(@"Software\Phoenix\Dela").GetValue("Path"));
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\Phoenix\Dela", false);
+        }
+    }
+}

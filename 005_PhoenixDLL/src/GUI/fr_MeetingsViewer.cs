@@ -36,10 +36,6 @@ namespace PhoenixDLL.GUI
             get { return vPatientManager; }
             set
             {
-                // This returns when the current set is empty, and the set starts empty.
-                if (ms.MeetingList.Count < 1)
-                    return;
-
                 vPatientManager = value;
                 lbl_Nom.Text = value.ToString();
                 ms = new MeetingSet();

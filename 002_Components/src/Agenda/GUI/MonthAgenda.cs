@@ -321,7 +321,10 @@ namespace Components.Agenda.GUI
 
         private void Event_PictureBox_SizeChanged(object sender, EventArgs e)
         {
-            Resized();
+            // Mono scales the picture box inside InitializeComponent, before the constructor has
+            // made the days and headers; the constructor lays them out itself.
+            if (vDays != null)
+                Resized();
         }
 
         private void Event_PictureBox_MouseMove(object sender, MouseEventArgs e)

@@ -144,6 +144,9 @@ namespace PhoenixAgenda.GUI
             set 
 			{ 
 				this.vIDPatient = value;
+				// The lookup hands its rows to the grid through Invoke, which needs the grid's
+				// window handle; the setter runs before the dialog shows, so it is made here.
+				IntPtr gridHandle = dgv_Patient.Handle;
 				tsPB_ProgressBar.Style = ProgressBarStyle.Marquee;
             	// Both branches start a fresh lookup thread, so at most one filler thread runs at
             	// a time. A still-running lookup is aborted first. When no thread exists yet, the
@@ -311,7 +314,6 @@ namespace PhoenixAgenda.GUI
 				else 
 					MessageBox.Show(error,"Attention",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
 			}
-			this.DialogResult = DialogResult.OK;
 		}
 		/// <summary>
 		/// Event called when the user want to remove a meeting 
@@ -324,15 +326,13 @@ namespace PhoenixAgenda.GUI
 			DialogResult res = MessageBox.Show("Voulez-vous supprimer ce rendez-vous?", "Attention",MessageBoxButtons.YesNo,MessageBoxIcon.Question);
 			if (res == DialogResult.Yes)
 			{
-				// Removal goes through a new MeetingSet pointed at the configured path, not
-				// through the set given to MeetingSet. The row carries only the meeting and
-				// patient identifiers.
-				MeetingSet meeting = new MeetingSet();
-				meeting.Path = Options.GetInstance().Path;
+				// Removal goes through the set given to MeetingSet, so the meeting leaves the views'
+				// list too. The row carries only the meeting and patient identifiers.
+				vMeetingSet.Path = Options.GetInstance().Path;
 				MeetingRow row = new MeetingRow();
 				row.IDMeeting = vMeetingInfo.Identifiant;
 				row.IDPatient = vIDPatient;
-				meeting.Remove(row);
+				vMeetingSet.Remove(row);
 				this.DialogResult = DialogResult.OK;
 				Close();
 			}

@@ -34,6 +34,8 @@ namespace Phoenix.Tests
         [Fact]
         public void DoctorIsAddedReadChangedAndDeleted()
         {
+            TestSupport.OnUiThread(() =>
+            {
             DoctorManager doctor = new DoctorManager();
             doctor.Nom = "House"; doctor.Prenom = "Greg"; doctor.Fax = ""; doctor.IsHomeo = true;
             doctor.Add();
@@ -49,11 +51,14 @@ namespace Phoenix.Tests
 
             read.Delete();
             Assert.NotEqual("House", DoctorManager.Create(doctor.ID).Nom);
+            });
         }
 
         [Fact]
         public void DrugTypesAndDrugsAreKept()
         {
+            TestSupport.OnUiThread(() =>
+            {
             DrugsTypeManager type = new DrugsTypeManager();
             type.Type = "Granules"; type.Remark = "";
             type.Add();
@@ -73,11 +78,14 @@ namespace Phoenix.Tests
 
             drug.Delete(); type.Delete();
             Assert.Equal(-1, DrugsManager.Create(drug.ID).ID);
+            });
         }
 
         [Fact]
         public void MutuellesAndReputationsAreKept()
         {
+            TestSupport.OnUiThread(() =>
+            {
             MutuelleManager mutuelle = new MutuelleManager();
             mutuelle.Type = "MAAF"; mutuelle.Add();
             mutuelle.Type = "MACIF"; mutuelle.Update();
@@ -91,11 +99,14 @@ namespace Phoenix.Tests
             Assert.Equal("En retard", ReputationManager.Create(reputation.ID).Label);
             reputation.Delete();
             Assert.Equal("", ReputationManager.Create(reputation.ID).Label ?? "");
+            });
         }
 
         [Fact]
         public void PatientIsReadBackWithItsLinksAndDeletedWithItsMeetings()
         {
+            TestSupport.OnUiThread(() =>
+            {
             ReputationManager reputation = new ReputationManager();
             reputation.Label = "Fidèle"; reputation.Add();
             PatientManager patient = NewPatient("Dupont", "Marie", Sex.Femme, new DateTime(1980, 3, 4));
@@ -124,11 +135,14 @@ namespace Phoenix.Tests
             MeetingSet left = new MeetingSet();
             left.Fill(patient.IDPatient);
             Assert.Empty(left.MeetingList);
+            });
         }
 
         [Fact]
         public void PrescriptionIsAddedChangedByItsOwnIdAndDeleted()
         {
+            TestSupport.OnUiThread(() =>
+            {
             PatientManager patient = NewPatient("Martin", "Paul", Sex.Homme, new DateTime(1970, 1, 1));
             DrugsManager drug = new DrugsManager();
             drug.Name = "Arnica"; drug.DrugsType = new DrugsTypeManager(); drug.Add();
@@ -150,11 +164,14 @@ namespace Phoenix.Tests
 
             second.Delete();
             Assert.Equal(-1, PrescriptionManager.Create(second.IDPrescription).IDPrescription);
+            });
         }
 
         [Fact]
         public void MeetingsRaiseAndLowerThePatientsDebt()
         {
+            TestSupport.OnUiThread(() =>
+            {
             PatientManager patient = NewPatient("Durand", "Luc", Sex.Homme, new DateTime(1990, 6, 1));
             patient.Honoraire = 30; patient.Update();
 
@@ -183,11 +200,14 @@ namespace Phoenix.Tests
             Assert.Equal(0, PatientManager.Create(patient.IDPatient).Debt);
             again.Fill(patient.IDPatient);
             Assert.Empty(again.MeetingList);
+            });
         }
 
         [Fact]
         public void ExtraCardsAreCountedAndClearedWhenTheirVisibilityChanges()
         {
+            TestSupport.OnUiThread(() =>
+            {
             PatientManager patient = NewPatient("Petit", "Anne", Sex.Femme, new DateTime(1985, 2, 2));
             new OleDbSql(Options.GetInstance().Path).ExecuteNonQuery("UPDATE Patient SET FICHE_SUPPL_2 = 'notes' WHERE id_Patient = " + patient.IDPatient);
 
@@ -198,16 +218,20 @@ namespace Phoenix.Tests
             options.IsVisible2 = true;   // card 2 holds text: asked, then cleared
             Assert.True(options.IsVisible2);
             Assert.Equal(DBNull.Value, Read("SELECT FICHE_SUPPL_2 FROM Patient WHERE id_Patient = " + patient.IDPatient));
+            });
         }
 
         [Fact]
         public void AMissingDatabaseFileIsAnOleDbException()
         {
+            TestSupport.OnUiThread(() =>
+            {
             OleDbSql sql = new OleDbSql(Path.Combine(Path.GetTempPath(), "absent-" + Guid.NewGuid().ToString("N") + ".mdb"));
             System.Data.DataSet set = new System.Data.DataSet();
             Assert.Throws<OleDbException>(() => sql.ExecuteSql("SELECT * FROM Patient", ref set));
             Assert.False(sql.Open());
             Assert.IsType<OleDbException>(sql.OpenError);
+            });
         }
 
         internal static object Read(string query)

@@ -24,6 +24,8 @@ namespace Phoenix.Tests
         [Fact]
         public void MonthGridStartsOnMondayAndCountsMeetingsOfEachDay()
         {
+            TestSupport.OnUiThread(() =>
+            {
             Days days = new Days(new Size(705, 421), 20);
             days.MeetingList = new List<MeetingRow> {
                 Meeting(1, new DateTime(2026, 12, 5, 9, 0, 0), 30, "a"),
@@ -37,11 +39,14 @@ namespace Phoenix.Tests
             Assert.Equal(CasePositionInMonth.After, days[32].Position);
             Assert.Equal("2 rdv", days[5].Text);
             Assert.Equal("", days[6].Text);
+            });
         }
 
         [Fact]
         public void DayLayoutGivesOverlappingMeetingsTheirOwnColumn()
         {
+            TestSupport.OnUiThread(() =>
+            {
             Hours hours = new Hours();
             hours.SizeOfComponent = new Size(650, 1200);
             hours.DateToDisplay = new DateTime(2026, 12, 5);
@@ -61,11 +66,14 @@ namespace Phoenix.Tests
             Assert.Equal(18 * Hours.HEADER_HEIGHT, first[0].Rectangle.Y);
             Assert.Equal(300, first[0].Rectangle.Width);
             Assert.True(second[0].Rectangle.X > first[0].Rectangle.X);
+            });
         }
 
         [Fact]
         public void OptionsAreSavedAndReadBackThroughTheSerializer()
         {
+            TestSupport.OnUiThread(() =>
+            {
             Options options = Options.GetInstance();
             options.SMTPServer = "127.0.0.1";
             options.SMTPPort = 2525;
@@ -77,11 +85,14 @@ namespace Phoenix.Tests
             Assert.Equal(2525, read.SMTPPort);
             Assert.Equal(options.DaysBackColor, read.DaysBackColor);
             Assert.Throws<FileNotFoundException>(() => Serializer.Deserialize(file + ".missing"));
+            });
         }
 
         [Fact]
         public void RegistryRecordsTheFirstStartAndTellsAMovedInstall()
         {
+            TestSupport.OnUiThread(() =>
+            {
             Registry.CurrentUser.DeleteSubKeyTree(@"Software\Phoenix\Dela", false);
             Options.GetInstance().IsFirstInstance = false;
 
@@ -96,6 +107,7 @@ namespace Phoenix.Tests
             moved.ResetPath();
             Assert.Equal(ApplicationPath.CommandPath, Registry.CurrentUser.OpenSubKey(@"Software\Phoenix\Dela").GetValue("Path"));
             Registry.CurrentUser.DeleteSubKeyTree(@"Software\Phoenix\Dela", false);
+            });
         }
     }
 }

@@ -10,16 +10,78 @@ using PhoenixDLL.Class;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: AssemblyFixture(typeof(Phoenix.Tests.WindowsCleanup))]
 
 namespace Phoenix.Tests
 {
+    /// <summary>
+    /// At the end of the run, closes the windows the tests left open and lets their finalizers
+    /// run while the display is still there.
+    /// </summary>
+    public sealed class WindowsCleanup : IDisposable
+    {
+        public void Dispose()
+        {
+            TestSupport.OnUiThread(delegate()
+            {
+                List<Form> open = new List<Form>();
+                foreach (Form form in Application.OpenForms) open.Add(form);
+                foreach (Form form in open) form.Dispose();
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+            });
+        }
+    }
+
     static class TestSupport
     {
+        static readonly List<Timer> vPending = new List<Timer>();
+        static readonly System.Collections.Concurrent.BlockingCollection<Action> vUiWork = new System.Collections.Concurrent.BlockingCollection<Action>();
+        static System.Threading.Thread vUiThread;
+
+        /// <summary>
+        /// Runs a test's body on the one thread that owns every window of the tests, as a program
+        /// has one UI thread; a failure is thrown again to the test.
+        /// </summary>
+        public static void OnUiThread(Action body)
+        {
+            lock (vUiWork)
+                if (vUiThread == null)
+                {
+                    vUiThread = new System.Threading.Thread(delegate()
+                    {
+                        // Between tests the thread goes on handling its windows' messages, so a
+                        // lookup thread's Invoke still gets through.
+                        while (true)
+                        {
+                            Action work;
+                            if (vUiWork.TryTake(out work, 20)) work();
+                            else Application.DoEvents();
+                        }
+                    });
+                    vUiThread.IsBackground = true;
+                    vUiThread.SetApartmentState(System.Threading.ApartmentState.STA);
+                    vUiThread.Start();
+                }
+            Exception failure = null;
+            using (System.Threading.ManualResetEventSlim done = new System.Threading.ManualResetEventSlim())
+            {
+                vUiWork.Add(delegate() { try { body(); } catch (Exception e) { failure = e; } finally { done.Set(); } });
+                done.Wait();
+            }
+            if (failure != null)
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
+        }
+
         /// <summary>
         /// A new database from the schema, in a temporary folder, set as the options' database.
         /// </summary>
         public static string FreshDatabase()
         {
+            // Answers a test left unused must not answer the next test's windows.
+            foreach (Timer pending in vPending)
+                pending.Stop();
+            vPending.Clear();
             string folder = Path.Combine(Path.GetTempPath(), "phoenix-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             string file = Path.Combine(folder, "GestionPatient.mdb");
@@ -74,12 +136,13 @@ namespace Phoenix.Tests
                 if (queue.Count == 0) { timer.Stop(); return; }
                 Form top = null;
                 foreach (Form form in Application.OpenForms)
-                    if (form.Modal && form.Visible) top = form;
+                    if ((form.Modal || (form.Name == "fr_Main" && !form.IsMdiChild)) && form.Visible) top = form;
                 if (top == null) return;
-                seen.Add(top.Text + "|" + MessageText(top));
+                seen.Add(top.Name + "|" + top.Text + "|" + MessageText(top));
                 queue.Dequeue()(top);
             };
             timer.Start();
+            vPending.Add(timer);
             return seen;
         }
 
@@ -90,6 +153,37 @@ namespace Phoenix.Tests
         {
             FieldInfo info = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
             return info == null ? "" : (string)info.GetValue(form);
+        }
+
+        /// <summary>
+        /// Lets the forms' events run until the condition holds (at most 10 s).
+        /// </summary>
+        public static void Pump(Func<bool> until)
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!until() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.True(until(), "the window did not reach the expected state");
+        }
+
+        /// <summary>
+        /// Runs the Main of a built program of bin/ (the README's build makes them) in this process.
+        /// </summary>
+        public static void RunProgram(string exe)
+        {
+            string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(TestSupport).Assembly.Location), "..", "..", "..", ".."));
+            Assembly program = Assembly.LoadFrom(Path.Combine(root, "bin", exe));
+            try
+            {
+                program.EntryPoint.Invoke(null, null);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
         }
 
         public static Action<Form> Close(DialogResult result)

@@ -238,7 +238,10 @@ namespace PhoenixDLL.Class
 				// The path is stored only if the file exists, so the shared Options path always
 				// names an existing file.
 				if (System.IO.File.Exists(value))
+				{
 					Options.GetInstance().Path = value;
+					SqlManager.DbPath = value;
+				}
 				else
 					throw new System.IO.FileNotFoundException("La base de données n'a pas été trouvée", value);
 			}

@@ -139,7 +139,10 @@ namespace Phoenix.Tests
                     if ((form.Modal || (form.Name == "fr_Main" && !form.IsMdiChild)) && form.Visible) top = form;
                 if (top == null) return;
                 seen.Add(top.Name + "|" + top.Text + "|" + MessageText(top));
+                // An answer may itself wait for the window (Pump): no other tick meanwhile.
+                timer.Stop();
                 queue.Dequeue()(top);
+                timer.Start();
             };
             timer.Start();
             vPending.Add(timer);
@@ -184,6 +187,35 @@ namespace Phoenix.Tests
             {
                 throw e.InnerException;
             }
+        }
+
+        /// <summary>
+        /// An answer that types a name into a patient seeker, waits for its rows and picks the
+        /// first one by a double-click.
+        /// </summary>
+        public static Action<Form> PickPatient(string name)
+        {
+            return delegate(Form form)
+            {
+                Field<TextBox>(form, "tb_Name").Text = name;
+                DataGridView grid = Field<DataGridView>(form, "dgv_Results");
+                Pump(() => grid.Rows.Count > 0);
+                grid.Rows[0].Selected = true;
+                Call(form, "ExecuteDoubleClick");
+            };
+        }
+
+        /// <summary>
+        /// An answer that presses OK on a manager form (fr_RootManager) after changing its manager.
+        /// </summary>
+        public static Action<Form> SaveManager<T>(Action<T> change)
+        {
+            return delegate(Form form)
+            {
+                change((T)form.GetType().GetProperty("Manager").GetValue(form, null));
+                // Pressed after this answer returns, so the next answers can meet its messages.
+                form.BeginInvoke(new Action(() => Call(form, "ProcessOK")));
+            };
         }
 
         public static Action<Form> Close(DialogResult result)

@@ -51,6 +51,13 @@ namespace System.Data.OleDb
             {
                 SqliteConnection connection = new SqliteConnection("Data Source=" + file + ";Version=3;");
                 connection.Open();
+                // Like Jet, a reader or writer waits for another connection's lock instead of
+                // failing at once.
+                using (SqliteCommand wait = connection.CreateCommand())
+                {
+                    wait.CommandText = "PRAGMA busy_timeout = 10000";
+                    wait.ExecuteNonQuery();
+                }
                 vConnection = connection;
             }
             catch (Exception e)

@@ -236,6 +236,10 @@ namespace PhoenixDLL.GUI.Seekers {
                     vPatientManager.LastUpdate = (DateTime)(dgv_Results.SelectedRows[0].Cells["derniere_MAJ"].Value);
                 if (!dgv_Results.SelectedRows[0].Cells["Honoraire"].Value.Equals(DBNull.Value))
                     vPatientManager.Honoraire = (int)dgv_Results.SelectedRows[0].Cells["Honoraire"].Value;
+                // The first consultation and the debt are kept as stored, so a modification of
+                // this patient writes them back unchanged.
+                vPatientManager.DateInscription = (DateTime)dgv_Results.SelectedRows[0].Cells["Prem_Consult"].Value;
+                vPatientManager.Debt = (float)dgv_Results.SelectedRows[0].Cells["Dette_Patient"].Value;
                 #endregion
             }
         }
@@ -247,6 +251,7 @@ namespace PhoenixDLL.GUI.Seekers {
             fr_PatientManager lFrame = new fr_PatientManager();
 
             lFrame.Manager = new PatientManager();
+            lFrame.Use = Use.Add;
             // The form keeps its width and is given a fixed height of 600.
             lFrame.Size = new System.Drawing.Size(lFrame.Size.Width, 600);
             // The new patient is not added to the results. Typing again reruns the search and

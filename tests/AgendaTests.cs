@@ -194,21 +194,11 @@ namespace Phoenix.Tests
         {
             TestSupport.OnUiThread(() =>
             {
-            RegistryKey phoenix = Registry.CurrentUser.CreateSubKey(@"Software\Phoenix\");
-            object options = phoenix.GetValue("Options");
-            phoenix.SetValue("Options", System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".srz"));
             Registry.CurrentUser.DeleteSubKeyTree(@"Software\Phoenix\Cala", false);
-            try
-            {
-                List<string> seen = TestSupport.Answer(TestSupport.Close(DialogResult.OK), TestSupport.Close(DialogResult.Cancel));
-                TestSupport.RunProgram("PhoenixAgenda.exe");
-                Assert.Contains("Veuillez indiquer dans les options où se trouve la base de données.", seen[0]);
-                Assert.StartsWith("fr_Options|", seen[1]);
-            }
-            finally
-            {
-                phoenix.SetValue("Options", options);
-            }
+            List<string> seen = TestSupport.Answer(TestSupport.Close(DialogResult.OK), TestSupport.Close(DialogResult.Cancel));
+            TestSupport.RunProgram("PhoenixAgenda.exe", null);
+            Assert.Contains("Veuillez indiquer dans les options où se trouve la base de données.", seen[0]);
+            Assert.StartsWith("fr_Options|", seen[1]);
             });
         }
     }

@@ -173,19 +173,34 @@ namespace Phoenix.Tests
         }
 
         /// <summary>
-        /// Runs the Main of a built program of bin/ (the README's build makes them) in this process.
+        /// Runs the Main of a built program of bin/ (the README's build makes them) in this
+        /// process, on its own options file, with its options pointed at the database given (none:
+        /// the program's default, next to this test exe, where there is none).
         /// </summary>
-        public static void RunProgram(string exe)
+        public static void RunProgram(string exe, string database)
         {
             string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(TestSupport).Assembly.Location), "..", "..", "..", ".."));
             Assembly program = Assembly.LoadFrom(Path.Combine(root, "bin", exe));
+            Microsoft.Win32.RegistryKey phoenix = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Phoenix\");
+            object options = phoenix.GetValue("Options");
+            phoenix.SetValue("Options", Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".srz"));
             try
             {
+                if (database != null)
+                {
+                    object programOptions = program.GetType("PhoenixDLL.Class.Options").GetMethod("GetInstance").Invoke(null, null);
+                    programOptions.GetType().GetProperty("Path").SetValue(programOptions, database, null);
+                    programOptions.GetType().GetProperty("IsFirstInstance").SetValue(programOptions, false, null);
+                }
                 program.EntryPoint.Invoke(null, null);
             }
             catch (TargetInvocationException e)
             {
                 throw e.InnerException;
+            }
+            finally
+            {
+                phoenix.SetValue("Options", options);
             }
         }
 

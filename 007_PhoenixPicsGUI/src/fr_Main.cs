@@ -42,9 +42,10 @@ namespace PhoenixPics.GUI
         /// <param name="e"></param>
         private void MenuClick_SelectionPatient(object sender, System.EventArgs e)
         {
-            // The thumbnails are cleared before the dialog, so cancelling the selection also
-            // leaves an empty view.
+            // The thumbnails and their ids are cleared before the dialog, so cancelling the
+            // selection also leaves an empty view.
             ThumbList.Images.Clear();
+            lb_Thumb.Items.Clear();
             try
             {
                 pb_Picture.Image = null;

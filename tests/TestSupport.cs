@@ -106,7 +106,8 @@ namespace Phoenix.Tests
             }
             catch (TargetInvocationException e)
             {
-                throw e.InnerException;
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
             }
         }
 
@@ -210,9 +211,17 @@ namespace Phoenix.Tests
         /// </summary>
         public static Action<Form> PickPatient(string name)
         {
+            return PickFirst("tb_Name", name);
+        }
+
+        /// <summary>
+        /// The same for a seeker whose search box has another name (tb_Nom for the drugs).
+        /// </summary>
+        public static Action<Form> PickFirst(string box, string name)
+        {
             return delegate(Form form)
             {
-                Field<TextBox>(form, "tb_Name").Text = name;
+                Field<TextBox>(form, box).Text = name;
                 DataGridView grid = Field<DataGridView>(form, "dgv_Results");
                 Pump(() => grid.Rows.Count > 0);
                 grid.Rows[0].Selected = true;

@@ -156,8 +156,13 @@ namespace PhoenixPrescription.GUI
 
             // Every rebind regenerates one column per public property, so the hiding must be
             // redone after each assignment of DataSource.
+            // Mono names a generated column after the property's DisplayName: the columns are
+            // named after their properties again, as the lookups below expect.
             for (int i = 0; i < dgv_Prescription.Columns.Count; i++)
+            {
+                dgv_Prescription.Columns[i].Name = dgv_Prescription.Columns[i].DataPropertyName;
                 dgv_Prescription.Columns[i].Visible = false;
+            }
 
             // Only the drug and the remark are shown. DisplayIndex puts the drug in the first
             // column whatever order the properties are declared in.
@@ -306,7 +311,10 @@ namespace PhoenixPrescription.GUI
                     // Rebinding regenerated the columns, so the same visibility and order rules as
                     // on add are applied again.
                     for (int i = 0; i < dgv_Prescription.Columns.Count; i++)
+                    {
+                        dgv_Prescription.Columns[i].Name = dgv_Prescription.Columns[i].DataPropertyName;
                         dgv_Prescription.Columns[i].Visible = false;
+                    }
 
                     dgv_Prescription.Columns["DrugsManager"].Visible = true;
                     dgv_Prescription.Columns["DrugsManager"].DisplayIndex = 0;
@@ -318,8 +326,8 @@ namespace PhoenixPrescription.GUI
 
         private void MenuClick_APropos(object sender, EventArgs e)
         {
-            fr_Main frMain = new fr_Main();
-            frMain.ShowDialog();
+            PhoenixDLL.GUI.fr_About frAbout = new PhoenixDLL.GUI.fr_About();
+            frAbout.ShowDialog();
         }
 
         private void MenuClick_HistoriquePatient(object sender, EventArgs e)

@@ -90,9 +90,14 @@ namespace Phoenix.Tests
             TestSupport.OnUiThread(() =>
             {
             fr_AddMeeting fr = OpenedFor(Slot(8));
-            TextBox name = fr.tb_Nom;
-            name.Text = "dur";
-            TestSupport.Pump(() => fr.dgv_Patient.Rows.Count == 1);
+            fr.tb_Nom.Text = "dur";
+            TestSupport.Pump(() => fr.dgv_Patient.Rows.Count == 1 && !TestSupport.Field<System.Threading.Thread>(fr, "th_Filler").IsAlive);
+            // The names the double-click writes are typed first, each search let to its end, so
+            // that the double-click starts no search that closing the dialog would abort.
+            fr.tb_Nom.Text = "DURAND";
+            TestSupport.Pump(() => !TestSupport.Field<System.Threading.Thread>(fr, "th_Filler").IsAlive);
+            fr.tb_Prenom.Text = "Luc";
+            TestSupport.Pump(() => !TestSupport.Field<System.Threading.Thread>(fr, "th_Filler").IsAlive);
             TestSupport.Call(fr, "Dgv_DoubleClick", null, EventArgs.Empty);
             Assert.Equal("Luc DURAND", TestSupport.Field<TextBox>(fr, "tb_Titre").Text);
 
@@ -114,7 +119,7 @@ namespace Phoenix.Tests
             {
             fr_AddMeeting fr = OpenedFor(Slot(8));
             fr.tb_Nom.Text = "dur";
-            TestSupport.Pump(() => fr.dgv_Patient.Rows.Count == 1);
+            TestSupport.Pump(() => fr.dgv_Patient.Rows.Count == 1 && !TestSupport.Field<System.Threading.Thread>(fr, "th_Filler").IsAlive);
             TestSupport.Field<TextBox>(fr, "tb_Titre").Text = "";
             List<string> seen = TestSupport.Answer(TestSupport.Close(DialogResult.OK));
             TestSupport.Call(fr, "Click_AddMeeting", null, EventArgs.Empty);
@@ -141,7 +146,7 @@ namespace Phoenix.Tests
             fr.MeetingInfo = info;
             fr.MeetingSet.MeetingList = vMeetings.MeetingList;
             fr.Show();
-            TestSupport.Pump(() => fr.dgv_Patient.Rows.Count == 1);
+            TestSupport.Pump(() => fr.dgv_Patient.Rows.Count == 1 && !TestSupport.Field<System.Threading.Thread>(fr, "th_Filler").IsAlive);
             TestSupport.Call(fr, "Click_AddMeeting", null, EventArgs.Empty);
             Assert.Equal("Contrôle", vMeetings.MeetingList[0].Title);
 
@@ -151,7 +156,7 @@ namespace Phoenix.Tests
             fr.MeetingInfo = info;
             fr.MeetingSet.MeetingList = vMeetings.MeetingList;
             fr.Show();
-            TestSupport.Pump(() => fr.dgv_Patient.Rows.Count == 1);
+            TestSupport.Pump(() => fr.dgv_Patient.Rows.Count == 1 && !TestSupport.Field<System.Threading.Thread>(fr, "th_Filler").IsAlive);
             TestSupport.Answer(TestSupport.Close(DialogResult.Yes));
             TestSupport.Call(fr, "Click_RemoveMeeting", null, EventArgs.Empty);
             Assert.Empty(vMeetings.MeetingList);

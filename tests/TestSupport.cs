@@ -137,7 +137,8 @@ namespace Phoenix.Tests
                 if (queue.Count == 0) { timer.Stop(); return; }
                 Form top = null;
                 foreach (Form form in Application.OpenForms)
-                    if ((form.Modal || (form.Name == "fr_Main" && !form.IsMdiChild)) && form.Visible) top = form;
+                    // A dialog, or the main window of a program that RunProgram started.
+                    if ((form.Modal || (form.Name == "fr_Main" && !form.IsMdiChild && form.GetType().Assembly != typeof(TestSupport).Assembly)) && form.Visible) top = form;
                 if (top == null) return;
                 seen.Add(top.Name + "|" + top.Text + "|" + MessageText(top));
                 // An answer may itself wait for the window (Pump): no other tick meanwhile.

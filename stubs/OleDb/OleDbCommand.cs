@@ -80,10 +80,20 @@ namespace System.Data.OleDb
             {
                 throw;
             }
-            catch (Exception e) when (e is SqliteException || e is FormatException || e is InvalidCastException || e is IndexOutOfRangeException)
+            catch (Exception e) when ((e is SqliteException || e is FormatException || e is InvalidCastException || e is IndexOutOfRangeException) && !Aborted(e))
             {
                 throw new OleDbException(e.Message, e);
             }
+        }
+
+        /// <summary>
+        /// An abort of the calling thread stays a ThreadAbortException, as under Jet, even where
+        /// SQLite reports it as its own error.
+        /// </summary>
+        internal static bool Aborted(Exception _Error)
+        {
+            return _Error.InnerException is System.Threading.ThreadAbortException
+                || (System.Threading.Thread.CurrentThread.ThreadState & System.Threading.ThreadState.AbortRequested) != 0;
         }
 
         private static string SavedQuery(SqliteConnection _Connection, string _Name)

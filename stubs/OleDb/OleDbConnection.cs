@@ -60,7 +60,7 @@ namespace System.Data.OleDb
                 }
                 vConnection = connection;
             }
-            catch (Exception e)
+            catch (Exception e) when (!OleDbCommand.Aborted(e))
             {
                 throw new OleDbException(e.Message, e);
             }

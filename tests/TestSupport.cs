@@ -188,9 +188,12 @@ namespace Phoenix.Tests
             phoenix.SetValue("Options", Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".srz"));
             try
             {
+                // The program's options are read anew from the options file named above.
+                Type optionsType = program.GetType("PhoenixDLL.Class.Options");
+                optionsType.GetField("refOptions", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
                 if (database != null)
                 {
-                    object programOptions = program.GetType("PhoenixDLL.Class.Options").GetMethod("GetInstance").Invoke(null, null);
+                    object programOptions = optionsType.GetMethod("GetInstance").Invoke(null, null);
                     programOptions.GetType().GetProperty("Path").SetValue(programOptions, database, null);
                     programOptions.GetType().GetProperty("IsFirstInstance").SetValue(programOptions, false, null);
                 }

@@ -27,26 +27,27 @@ namespace PhoenixUninstaller.GUI
                 string[] r_SubKeyNames = r_MainKey.GetSubKeyNames();
                 foreach (string subKey in r_SubKeyNames)
                 {
-                    // Names are matched case-sensitively, and unknown subkeys are ignored. The
-                    // suite itself lives in a subkey that is also named Phoenix.
-                    switch (subKey)
+                    // Names are matched ignoring case, as Mono's registry gives them in lower
+                    // case, and unknown subkeys are ignored. The suite itself lives in a subkey
+                    // that is also named Phoenix.
+                    switch (subKey.ToLower())
                     {
-                        case "Cala":
+                        case "cala":
                             cb_Cala.Enabled = true;
                             break;
-                        case "Pata":
+                        case "pata":
                             cb_Pata.Enabled = true;
                             break;
-                        case "Poto":
+                        case "poto":
                             cb_Poto.Enabled = true;
                             break;
-                        case "Paga":
+                        case "paga":
                             cb_Paga.Enabled = true;
                             break;
-                        case "Stata":
+                        case "stata":
                             cb_Stata.Enabled = true;
                             break;
-                        case "Phoenix":
+                        case "phoenix":
                             cb_PhoenixSuite.Enabled = true;
                             break;
                     }

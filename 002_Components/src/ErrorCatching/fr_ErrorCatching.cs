@@ -99,6 +99,9 @@ namespace Components.ErrorCatching
 				// TypeFrame is protected, so only code inside this class can switch a form to note
 				// mode.
 				form.TypeFrame = TypeFrame.InformationAdder;
+				form.SMTPServer = vSMTPServeur;
+				form.SMTPPort = vSMTPPort;
+				form.SMTPPassword = vSMTPPassword;
 				form.ShowDialog();
 
 				this.Close();
@@ -114,7 +117,7 @@ namespace Components.ErrorCatching
 					tb_Error.ReadOnly = true;
 				}
 
-				Mailer mailer = new Mailer(vSMTPServeur, vSMTPPassword,vSMTPPort, vSMTPServeur);
+				Mailer mailer = new Mailer("error.reports@mail.example", vSMTPPassword, vSMTPPort, vSMTPServeur);
                 // A false return is shown to the user with SendingError. The form closes whether
                 // or not the mail went out.
                 if(!mailer.SendMail("error.reports@mail.example", "Error Reporting", vMessage))
@@ -136,7 +139,7 @@ namespace Components.ErrorCatching
 			// button only closes the form.
 			if (vTypeFrame == TypeFrame.InformationAdder)
 			{
-				Mailer mailer = new Mailer(vSMTPServeur, vSMTPPassword, vSMTPPort, vSMTPServeur);
+				Mailer mailer = new Mailer("error.reports@mail.example", vSMTPPassword, vSMTPPort, vSMTPServeur);
                 if(!mailer.SendMail("error.reports@mail.example", "Error Reporting", vMessage))
                     MessageBox.Show("Erreur d'envoi de mail:\r\n" + mailer.SendingError, "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}

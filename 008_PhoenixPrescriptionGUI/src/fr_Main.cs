@@ -157,9 +157,11 @@ namespace PhoenixPrescription.GUI
             // Every rebind regenerates one column per public property, so the hiding must be
             // redone after each assignment of DataSource.
             // Mono names a generated column after the property's DisplayName: the columns are
-            // named after their properties again, as the lookups below expect.
+            // named after their properties again, as the lookups below expect, and keep their
+            // headers.
             for (int i = 0; i < dgv_Prescription.Columns.Count; i++)
             {
+                dgv_Prescription.Columns[i].HeaderText = dgv_Prescription.Columns[i].HeaderText;
                 dgv_Prescription.Columns[i].Name = dgv_Prescription.Columns[i].DataPropertyName;
                 dgv_Prescription.Columns[i].Visible = false;
             }
@@ -312,7 +314,8 @@ namespace PhoenixPrescription.GUI
                     // on add are applied again.
                     for (int i = 0; i < dgv_Prescription.Columns.Count; i++)
                     {
-                        dgv_Prescription.Columns[i].Name = dgv_Prescription.Columns[i].DataPropertyName;
+                        dgv_Prescription.Columns[i].HeaderText = dgv_Prescription.Columns[i].HeaderText;
+                dgv_Prescription.Columns[i].Name = dgv_Prescription.Columns[i].DataPropertyName;
                         dgv_Prescription.Columns[i].Visible = false;
                     }
 

@@ -1,9 +1,3 @@
-using System;
-using System.Drawing.Design;
-using System.ComponentModel;
-using System.Windows.Forms.Design;
-using System.Windows.Forms;
-
 using PhoenixDLL.GUI.Seekers;
 
 namespace PhoenixDLL.Editors
@@ -11,29 +5,11 @@ namespace PhoenixDLL.Editors
     /// <summary>
     /// Editeur de l'UI pour type de médicament.
     /// </summary>
-    class UIDrugsTypeEditor : UITypeEditor
+    class UIDrugsTypeEditor : UISeekerEditor<fr_DrugsTypeSeeker>
     {
-        /// <summary>
-        /// Donne le type d'édition.
-        /// </summary>
-        public override UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context)
+        protected override object SelectedItem(fr_DrugsTypeSeeker _Seeker)
         {
-            return UITypeEditorEditStyle.Modal;
-        }
-
-        /// <summary>
-        /// Invoque la boite de dialog.
-        /// </summary>
-        public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
-        {
-            if (provider != null && provider.GetService(typeof(IWindowsFormsEditorService)) != null)
-            {
-                fr_DrugsTypeSeeker frSeeker = new fr_DrugsTypeSeeker();
-                if (frSeeker.ShowDialog() == DialogResult.OK)
-                    value = frSeeker.SelectedItem;
-                frSeeker.Dispose();
-            }
-            return value;
+            return _Seeker.SelectedItem;
         }
     }
 }

@@ -43,11 +43,12 @@ namespace PhoenixStatistics.Class
 		public void CalculateAges()
 		{
 			List<double> tAges = new List<double>();
-			foreach (KeyValuePair<int, bool> tPatient in ReadPatients())
+			List<KeyValuePair<int, bool>> tPatients = ReadPatients();
+			foreach (KeyValuePair<int, bool> tPatient in tPatients)
 				if (!tAges.Contains(tPatient.Key)) tAges.Add(tPatient.Key);
 			tAges.Sort();
 			vAgeList = tAges.ToArray();
-			vAges = CountOnAges(null);
+			vAges = CountOnAges(tPatients, null);
 		}
 
 		/// <summary>
@@ -55,7 +56,7 @@ namespace PhoenixStatistics.Class
 		/// </summary>
 		public void CalculateWomenAges()
 		{
-			vWomenAges = CountOnAges(false);
+			vWomenAges = CountOnAges(ReadPatients(), false);
 		}
 
 		/// <summary>
@@ -63,7 +64,7 @@ namespace PhoenixStatistics.Class
 		/// </summary>
 		public void CalculateMenAges()
 		{
-			vMenAges = CountOnAges(true);
+			vMenAges = CountOnAges(ReadPatients(), true);
 		}
 
 		/// <summary>
@@ -99,10 +100,10 @@ namespace PhoenixStatistics.Class
 			vAverageMenAge = tCountMen == 0 ? 0 : tMen / tCountMen;
 		}
 
-		private double[] CountOnAges(bool? _IsMan)
+		private double[] CountOnAges(List<KeyValuePair<int, bool>> _Patients, bool? _IsMan)
 		{
 			double[] tCounts = new double[vAgeList.Length];
-			foreach (KeyValuePair<int, bool> tPatient in ReadPatients())
+			foreach (KeyValuePair<int, bool> tPatient in _Patients)
 			{
 				int tIndex = Array.IndexOf(vAgeList, (double)tPatient.Key);
 				if (tIndex >= 0 && (_IsMan == null || _IsMan == tPatient.Value)) tCounts[tIndex]++;

@@ -40,7 +40,7 @@ namespace System.Data.OleDb
 
         public int ExecuteNonQuery()
         {
-            return Run(delegate(SqliteCommand _Command) { return (object)_Command.ExecuteNonQuery(); }) is int i ? i : 0;
+            return (int)Run(delegate(SqliteCommand _Command) { return _Command.ExecuteNonQuery(); });
         }
 
         public object ExecuteScalar()

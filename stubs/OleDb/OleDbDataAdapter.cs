@@ -56,9 +56,10 @@ namespace System.Data.OleDb
                     for (int i = 0; i < count; i++)
                     {
                         object value = reader.IsDBNull(i) ? DBNull.Value : OleDbCommand.ToJet(reader.GetValue(i));
-                        // A column without a declared type takes the type of its values.
+                        // A column without a declared type takes the type of its first row's value;
+                        // values of different types make it an object column.
                         if (!(value is DBNull) && value.GetType() != types[i])
-                            types[i] = rows.Count == 0 || types[i] == typeof(object) ? value.GetType() : typeof(object);
+                            types[i] = rows.Count == 0 ? value.GetType() : typeof(object);
                         values[i] = value;
                     }
                     rows.Add(values);

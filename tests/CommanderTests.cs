@@ -51,6 +51,42 @@ namespace Phoenix.Tests
             });
         }
 
+        static object ProgramOptions(Form main)
+        {
+            return main.GetType().Assembly.GetType("PhoenixDLL.Class.Options").GetMethod("GetInstance").Invoke(null, null);
+        }
+
+        [Fact]
+        public void TheAgendaAndTheCardsStartOnTheOptionsTheSuiteWrote()
+        {
+            TestSupport.OnUiThread(() =>
+            {
+                string optionsFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".srz");
+                object suiteOptions = null;
+                TestSupport.Answer(delegate(Form main)
+                {
+                    suiteOptions = ProgramOptions(main);
+                    suiteOptions.GetType().GetProperty("TodayBackColor").SetValue(suiteOptions, System.Drawing.Color.Blue, null);
+                    main.Close();
+                });
+                TestSupport.RunProgram("PhoenixCommander.exe", vDatabase, optionsFile);
+                // What the suite's options write when it ends.
+                ((IDisposable)suiteOptions).Dispose();
+
+                List<object> read = new List<object>();
+                TestSupport.Answer(
+                    delegate(Form main) { read.Add(ProgramOptions(main)); main.Close(); },
+                    delegate(Form main) { read.Add(ProgramOptions(main)); main.Close(); });
+                TestSupport.RunProgram("PhoenixAgenda.exe", null, optionsFile);
+                TestSupport.RunProgram("PhoenixCards.exe", null, optionsFile);
+                Assert.Equal(2, read.Count);
+                Assert.Equal("PhoenixAgenda", read[0].GetType().Assembly.GetName().Name);
+                Assert.Equal(vDatabase, Get(read[0], "Path"));
+                Assert.Equal(System.Drawing.Color.Blue, Get(read[0], "TodayBackColor"));
+                Assert.Equal("PhoenixCards", read[1].GetType().Assembly.GetName().Name);
+            });
+        }
+
         [Fact]
         public void EachButtonOpensItsModuleOnceInsideTheSuite()
         {

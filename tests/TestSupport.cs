@@ -176,16 +176,17 @@ namespace Phoenix.Tests
 
         /// <summary>
         /// Runs the Main of a built program of bin/ (the README's build makes them) in this
-        /// process, on its own options file, with its options pointed at the database given (none:
-        /// the program's default, next to this test exe, where there is none).
+        /// process, on its own options file (or the one given), with its options pointed at the
+        /// database given (none: the program's default, next to this test exe, where there is none,
+        /// or the one the options file holds).
         /// </summary>
-        public static void RunProgram(string exe, string database)
+        public static void RunProgram(string exe, string database, string optionsFile = null)
         {
             string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(TestSupport).Assembly.Location), "..", "..", "..", ".."));
             Assembly program = Assembly.LoadFrom(Path.Combine(root, "bin", exe));
             Microsoft.Win32.RegistryKey phoenix = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Phoenix\");
             object options = phoenix.GetValue("Options");
-            phoenix.SetValue("Options", Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".srz"));
+            phoenix.SetValue("Options", optionsFile ?? Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".srz"));
             try
             {
                 // The program's options are read anew from the options file named above.

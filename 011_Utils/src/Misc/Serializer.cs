@@ -42,6 +42,9 @@ namespace Utils.Misc {
         public static Object Deserialize(String _FilePath) {
             try {
                 BinaryFormatter formatteur = new BinaryFormatter();
+                // Each program of the suite compiles its own copy of these classes: a type that
+                // another program wrote is read as the type of that name in this program.
+                formatteur.Binder = new SuiteBinder();
                 FileStream fichier = new
                   FileStream(_FilePath, FileMode.Open, FileAccess.Read);
 
@@ -64,6 +67,11 @@ namespace Utils.Misc {
             }
         }
 
+        private class SuiteBinder : SerializationBinder {
+            public override Type BindToType(String _AssemblyName, String _TypeName) {
+                return typeof(Serializer).Assembly.GetType(_TypeName);
+            }
+        }
         #endregion
         #region Nom Static Methodes
         public void Serialize(Object _ToSerialize) {

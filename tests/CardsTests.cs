@@ -209,13 +209,31 @@ namespace Phoenix.Tests
                 TestSupport.Answer(
                     delegate(Form seeker) { TestSupport.Call(seeker, "PerformSelect"); },
                     delegate(Form seeker) { TestSupport.Call(seeker, "PerformSelect"); },
-                    TestSupport.Close(DialogResult.Cancel));
+                    TestSupport.Close(DialogResult.Cancel),
+                    delegate(Form seeker)
+                    {
+                        TestSupport.Call(seeker, "btn_NoneDoctor_Click", null, EventArgs.Empty);
+                        if (seeker.DialogResult != DialogResult.OK) seeker.Close();
+                    });
                 object picked = new UIReputationEditor().EditValue(null, new EditorService(), null);
                 Assert.Equal("Fidèle", ((ReputationManager)picked).Label);
                 picked = new UIDrugsTypeEditor().EditValue(null, new EditorService(), null);
                 Assert.Equal(type.ID, ((DrugsTypeManager)picked).ID);
                 DrugsTypeManager kept = new DrugsTypeManager();
                 Assert.Same(kept, new UIDrugsTypeEditor().EditValue(null, new EditorService(), kept));
+
+                // "Sans Médecin" takes the patient's doctor off, as the patient form then saves it.
+                DoctorManager doctor = new DoctorManager();
+                doctor.Nom = "House"; doctor.Prenom = "Greg"; doctor.Fax = ""; doctor.IsMedecin = true; doctor.Add();
+                vPatient.MedecinTraitant = doctor; vPatient.Update();
+                PatientManager patient = PatientManager.Create(vPatient.IDPatient);
+                Assert.Equal(doctor.ID, patient.MedecinTraitant.ID);
+                patient.MedecinTraitant = (DoctorManager)new UIDoctorEditor().EditValue(null, new EditorService(), patient.MedecinTraitant);
+                PhoenixDLL.GUI.Managers.fr_PatientManager form = new PhoenixDLL.GUI.Managers.fr_PatientManager();
+                form.Use = PhoenixDLL.GUI.Managers.Use.Modify;
+                form.Manager = patient;
+                TestSupport.Call(form, "ProcessOK");
+                Assert.Null(PatientManager.Create(vPatient.IDPatient).MedecinTraitant);
             });
         }
     }

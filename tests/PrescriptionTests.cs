@@ -29,12 +29,18 @@ namespace Phoenix.Tests
         {
             PhoenixPrescription.GUI.fr_Main main = new PhoenixPrescription.GUI.fr_Main();
             main.Show();
-            TestSupport.Answer(TestSupport.PickPatient("dup"), TestSupport.PickFirst("tb_Nom", "arn"));
+            TestSupport.Answer(TestSupport.PickPatient("dup"));
             TestSupport.Call(main, "MenuClick_SelectPatient", null, EventArgs.Empty);
+            AddPrescription(main, remark);
+            return main;
+        }
+
+        static void AddPrescription(PhoenixPrescription.GUI.fr_Main main, string remark)
+        {
+            TestSupport.Answer(TestSupport.PickFirst("tb_Nom", "arn"));
             TestSupport.Call(main, "MenuClick_SelectDrug", null, EventArgs.Empty);
             TestSupport.Field<TextBox>(main, "tb_Remarks").Text = remark;
             TestSupport.Call(main, "MenuClick_AddPrescription", null, EventArgs.Empty);
-            return main;
         }
 
         [Fact]
@@ -58,25 +64,38 @@ namespace Phoenix.Tests
         }
 
         [Fact]
-        public void APrescriptionIsChangedThenDeletedFromTheGridsMenu()
+        public void APrescriptionIsChangedThenTheBottomAndTheOnlyOneAreDeleted()
         {
             TestSupport.OnUiThread(() =>
             {
-                PhoenixPrescription.GUI.fr_Main first = WithPrescription("matin");
-                first.Dispose();
                 PhoenixPrescription.GUI.fr_Main main = WithPrescription("soir");
+                AddPrescription(main, "nuit");
                 DataGridView grid = TestSupport.Field<DataGridView>(main, "dgv_Prescription");
                 grid.Rows[0].Selected = true;
                 TestSupport.Answer(TestSupport.SaveManager<PrescriptionManager>(p => p.Remark = "midi"));
                 TestSupport.Call(main, "MenuClick_ModificationPrescription", null, EventArgs.Empty);
                 Assert.Equal(1, DataTests.Read("SELECT COUNT(*) FROM Prescription WHERE Rmq = 'midi'"));
-                Assert.Equal(1, DataTests.Read("SELECT COUNT(*) FROM Prescription WHERE Rmq = 'matin'"));
+                Assert.Equal(1, DataTests.Read("SELECT COUNT(*) FROM Prescription WHERE Rmq = 'nuit'"));
 
-                List<string> seen = TestSupport.Answer(TestSupport.Close(DialogResult.Yes));
+                // The bottom row is current when another patient empties the list.
+                grid.CurrentCell = grid.Rows[1].Cells["Remark"];
+                TestSupport.Answer(TestSupport.PickPatient("dup"));
+                TestSupport.Call(main, "MenuClick_SelectPatient", null, EventArgs.Empty);
+                AddPrescription(main, "matin");
+                AddPrescription(main, "soir");
+                Assert.Equal(2, grid.Rows.Count);
+
+                grid.CurrentCell = grid.Rows[1].Cells["Remark"];
+                List<string> seen = TestSupport.Answer(TestSupport.Close(DialogResult.Yes), TestSupport.Close(DialogResult.Yes));
                 TestSupport.Call(main, "MenuClick_SuppressionPrescription", null, EventArgs.Empty);
                 Assert.Contains("Voulez-vous supprimer cette prescription?", seen[0]);
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal("matin", grid.Rows[0].Cells["Remark"].Value);
+                grid.Rows[0].Selected = true;
+                TestSupport.Call(main, "MenuClick_SuppressionPrescription", null, EventArgs.Empty);
                 Assert.Equal(0, grid.Rows.Count);
-                Assert.Equal(1, DataTests.Read("SELECT COUNT(*) FROM Prescription"));
+                Assert.Equal(0, DataTests.Read("SELECT COUNT(*) FROM Prescription WHERE Rmq IN ('matin', 'soir')"));
+                Assert.Equal(2, DataTests.Read("SELECT COUNT(*) FROM Prescription"));
                 main.Dispose();
             });
         }

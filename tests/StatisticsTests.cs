@@ -86,7 +86,7 @@ namespace Phoenix.Tests
         }
 
         [Fact]
-        public void AnEmptyDatabaseGivesEmptyFiguresThatDraw()
+        public void AnEmptyDatabaseGivesEmptyFiguresThatDrawAndAboutOpens()
         {
             TestSupport.OnUiThread(() =>
             {
@@ -96,6 +96,9 @@ namespace Phoenix.Tests
                 Assert.Equal(0, main.StatManager.CountAll);
                 Assert.Empty(main.StatManager.AgeList);
                 Assert.Equal(0, main.StatManager.AverageAge);
+                List<string> seen = TestSupport.Answer(TestSupport.Close(DialogResult.OK));
+                TestSupport.Call(main, "Click_About", null, EventArgs.Empty);
+                Assert.StartsWith("fr_About|", seen[0]);
                 main.Dispose();
             });
         }

@@ -148,6 +148,9 @@ namespace PhoenixPrescription.GUI
 
             vPrescriptionManager.Add();
             vPrescriptionList.Add(vPrescriptionManager);
+            // Mono keeps the list's current position across the rebinding, also after another
+            // patient emptied the list: its currency manager is refreshed to the rows there are.
+            ((CurrencyManager)BindingContext[vPrescriptionList]).Refresh();
             // A List<T> raises no change notifications, so the grid only shows the added item if
             // the source is cleared and then reassigned.
             dgv_Prescription.DataSource = null;
@@ -306,6 +309,9 @@ namespace PhoenixPrescription.GUI
                     // would delete the next prescription instead.
                     vPrescriptionList[index].Delete();
                     vPrescriptionList.RemoveAt(index);
+                    // Mono keeps the list's current position across the rebinding: its currency
+                    // manager is refreshed so that the position stays within the rows left.
+                    ((CurrencyManager)BindingContext[vPrescriptionList]).Refresh();
 
                     //Affichage 
                     dgv_Prescription.DataSource = vPrescriptionList;

@@ -31,7 +31,8 @@ namespace PhoenixStatistics.GUI
 
 		private void Click_About(object sender, EventArgs e)
 		{
-			
+			PhoenixDLL.GUI.fr_About about = new PhoenixDLL.GUI.fr_About();
+			about.ShowDialog();
 		}
 
 		#region Méthodes

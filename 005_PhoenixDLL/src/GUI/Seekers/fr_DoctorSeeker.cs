@@ -272,6 +272,10 @@ namespace PhoenixDLL.GUI.Seekers
 
         private void btn_NoneDoctor_Click(object sender, EventArgs e)
         {
+            // An empty doctor (id 0) is stored by PatientManager as no doctor.
+            vDoctorManager = new DoctorManager();
+            DialogResult = DialogResult.OK;
+            Close();
         }
 
         #endregion

@@ -12,14 +12,14 @@ namespace Phoenix.Tests
 {
     public class MoneyTests
     {
-        readonly PatientManager vPatient;
+        readonly PatientManager vPatient, vOther;
 
         public MoneyTests()
         {
             TestSupport.FreshDatabase();
             vPatient = DataTests.NewPatient("Durand", "Luc", Sex.Homme, new DateTime(1990, 6, 1));
             vPatient.Debt = 50; vPatient.Update();
-            DataTests.NewPatient("Petit", "Anne", Sex.Femme, new DateTime(2001, 9, 9));
+            vOther = DataTests.NewPatient("Petit", "Anne", Sex.Femme, new DateTime(2001, 9, 9));
             MeetingSet meetings = new MeetingSet();
             foreach (DateTime start in new[] { DateTime.Today.AddHours(9), DateTime.Today.AddDays(-1).AddHours(9) })
             {
@@ -61,24 +61,51 @@ namespace Phoenix.Tests
             });
         }
 
+        static void Load(PhoenixMoney.GUI.fr_Main money, DataGridView today, string name)
+        {
+            foreach (DataGridViewRow row in today.Rows)
+                row.Selected = name.Equals(row.Cells["Nom"].Value);
+            TestSupport.Call(money, "EventDoubleClick_DGV_Today", null, EventArgs.Empty);
+        }
+
+        static void Set(PhoenixMoney.GUI.fr_Main money, bool came, bool paid, string amount)
+        {
+            TestSupport.Field<RadioButton>(money, came ? "rb_Came_Yes" : "rb_Came_No").Checked = true;
+            TestSupport.Field<RadioButton>(money, "rb_Payed_Yes").Checked = true;
+            if (amount != null) TestSupport.Field<TextBox>(money, "tb_APayer").Text = amount;
+            TestSupport.Field<RadioButton>(money, paid ? "rb_Payed_Yes" : "rb_Payed_No").Checked = true;
+            TestSupport.Call(money, "Click_OK", null, EventArgs.Empty);
+        }
+
         [Fact]
-        public void AMeetingPaidLowersTheDebtAndStoresCameAndPaid()
+        public void OnlyAMeetingPaidTakesItsAmountOffTheDebt()
         {
             TestSupport.OnUiThread(() =>
             {
+                MeetingRow meeting = new MeetingRow();
+                meeting.IDPatient = vOther.IDPatient; meeting.StartDate = DateTime.Today.AddHours(11); meeting.EndDate = meeting.StartDate.AddHours(1); meeting.Title = "Suivi";
+                new MeetingSet().Add(meeting);
                 DataGridView today, debts;
                 PhoenixMoney.GUI.fr_Main money = Opened(out today, out debts);
-                today.Rows[0].Selected = true;
-                TestSupport.Call(money, "EventDoubleClick_DGV_Today", null, EventArgs.Empty);
+                Load(money, today, "DURAND");
                 Assert.Equal("Gestion de Luc DURAND", TestSupport.Field<Label>(money, "lbl_Nom_Prenom").Text);
-                TestSupport.Field<RadioButton>(money, "rb_Came_Yes").Checked = true;
-                TestSupport.Field<RadioButton>(money, "rb_Payed_Yes").Checked = true;
-                TestSupport.Field<TextBox>(money, "tb_APayer").Text = "50";
-                TestSupport.Call(money, "Click_OK", null, EventArgs.Empty);
+                Set(money, true, true, "30");
+                Assert.Equal(20, PatientManager.Create(vPatient.IDPatient).Debt);
+                Assert.Equal(1, DataTests.Read("SELECT came_To_rdv AND a_paye FROM RendezVous WHERE ID_Patient = " + vPatient.IDPatient + " AND Debut LIKE '" + DateTime.Today.ToString("yyyy-MM-dd") + "%'"));
 
-                Assert.Equal(0, PatientManager.Create(vPatient.IDPatient).Debt);
-                Assert.Equal(1, DataTests.Read("SELECT came_To_rdv AND a_paye FROM RendezVous WHERE Debut LIKE '" + DateTime.Today.ToString("yyyy-MM-dd") + "%'"));
-                Assert.Equal(0, Rows(debts));
+                // An unpaid meeting, also after an amount was typed under OUI, takes nothing off.
+                Load(money, today, "PETIT");
+                Set(money, true, false, null);
+                Load(money, today, "PETIT");
+                Set(money, true, false, "15");
+                Assert.Equal(0, PatientManager.Create(vOther.IDPatient).Debt);
+                Assert.Equal(1, DataTests.Read("SELECT came_To_rdv AND NOT a_paye FROM RendezVous WHERE ID_Patient = " + vOther.IDPatient));
+
+                // A meeting loaded as paid does not take the amount typed for another one.
+                Load(money, today, "DURAND");
+                Set(money, true, true, null);
+                Assert.Equal(20, PatientManager.Create(vPatient.IDPatient).Debt);
+                Assert.Equal(1, Rows(debts));
                 money.Dispose();
             });
         }
@@ -93,6 +120,7 @@ namespace Phoenix.Tests
                 today.Rows[0].Selected = true;
                 TestSupport.Call(money, "EventDoubleClick_DGV_Today", null, EventArgs.Empty);
                 TestSupport.Field<RadioButton>(money, "rb_Came_Yes").Checked = true;
+                TestSupport.Field<RadioButton>(money, "rb_Payed_Yes").Checked = true;
                 TestSupport.Field<TextBox>(money, "tb_APayer").Text = "dix";
                 debts.Rows[0].Selected = true;
                 TestSupport.Call(money, "EventDoubleClick_DGV_Dette", null, EventArgs.Empty);

@@ -747,6 +747,9 @@ namespace PhoenixMoney.GUI
 					this.rb_BadPayeur_Yes.Checked = mp;
 					this.rb_BadPayeur_No.Checked  = !mp;
 
+					// The amount typed for an earlier meeting is not kept for this one.
+					this.tb_APayer.Text = "0";
+
 					// This id is set last, so OK only acts once every field above has been filled
 					// from the same row.
 					this.vIDPatient = (int)dgv_Today.SelectedRows[0].Cells["id_patient"].Value;
@@ -780,7 +783,9 @@ namespace PhoenixMoney.GUI
 					// 20 entered gives a new balance of 100.
 					int dette = (int)(float)dgv_Today.SelectedRows[0].Cells["Dette_Patient"].Value;
                     int newDette = 0;
-                    bool success = int.TryParse(this.tb_APayer.Text, out newDette);
+                    // The amount is only read while OUI is ticked for payment, as only then can it
+                    // be typed: a meeting saved as unpaid takes nothing off the debt.
+                    bool success = !this.rb_Payed_Yes.Checked || int.TryParse(this.tb_APayer.Text, out newDette);
 					dette = dette - newDette;
                     // The new balance is computed before this check, but a failed parse returns
                     // before any database write. The finally block still resets the progress bar.

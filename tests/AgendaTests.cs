@@ -92,6 +92,7 @@ namespace Phoenix.Tests
             fr_AddMeeting fr = OpenedFor(Slot(8));
             fr.tb_Nom.Text = "dur";
             TestSupport.Pump(() => fr.dgv_Patient.Rows.Count == 1 && !TestSupport.Field<System.Threading.Thread>(fr, "th_Filler").IsAlive);
+            TestSupport.ShownColumnsFill(fr.dgv_Patient);
             // The names the double-click writes are typed first, each search let to its end, so
             // that the double-click starts no search that closing the dialog would abort.
             fr.tb_Nom.Text = "DURAND";

@@ -41,6 +41,36 @@ namespace Phoenix.Tests
         }
 
         [Fact]
+        public void TheSeekersShowTheirColumnsAcrossTheGrid()
+        {
+            TestSupport.OnUiThread(() =>
+            {
+                DoctorManager doctor = new DoctorManager();
+                doctor.Nom = "House"; doctor.Prenom = "Greg"; doctor.Fax = ""; doctor.IsMedecin = true; doctor.Add();
+                DrugsTypeManager type = new DrugsTypeManager();
+                type.Type = "Granules"; type.Remark = ""; type.Add();
+                DrugsManager drug = new DrugsManager();
+                drug.Name = "Arnica"; drug.Remark = ""; drug.DrugsType = type; drug.Add();
+                fr_Main main = new fr_Main();
+                Action<Form> searched = delegate(Form seeker)
+                {
+                    DataGridView grid = TestSupport.Field<DataGridView>(seeker, "dgv_Results");
+                    bool patients = seeker is PhoenixDLL.GUI.Seekers.fr_PatientSeeker;
+                    TestSupport.Field<TextBox>(seeker, patients ? "tb_Name" : "tb_Nom").Text = patients ? "dup" : seeker is PhoenixDLL.GUI.Seekers.fr_DoctorSeeker ? "hou" : "arn";
+                    TestSupport.Pump(() => grid.Rows.Count > 0);
+                    TestSupport.ShownColumnsFill(grid);
+                    seeker.Close();
+                };
+                List<string> seen = TestSupport.Answer(searched, searched, searched);
+                TestSupport.Call(main, "MenuClick_SeekPatient", null, EventArgs.Empty);
+                new UIDoctorEditor().EditValue(null, new EditorService(), null);
+                new UIDrugsEditor().EditValue(null, new EditorService(), null);
+                Assert.Equal(3, seen.Count);
+                main.Dispose();
+            });
+        }
+
+        [Fact]
         public void CardsAreSavedUndoneAndAskedForOnClosing()
         {
             TestSupport.OnUiThread(() =>

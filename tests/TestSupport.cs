@@ -247,6 +247,20 @@ namespace Phoenix.Tests
             };
         }
 
+        /// <summary>
+        /// The columns a search grid shows share its width: each is wider than its share with one
+        /// more column.
+        /// </summary>
+        public static void ShownColumnsFill(DataGridView grid)
+        {
+            List<DataGridViewColumn> shown = new List<DataGridViewColumn>();
+            foreach (DataGridViewColumn column in grid.Columns)
+                if (column.Visible) shown.Add(column);
+            Assert.NotEmpty(shown);
+            foreach (DataGridViewColumn column in shown)
+                Assert.True(column.Width > grid.ClientSize.Width / (shown.Count + 1), column.Name + " is " + column.Width + " pixels wide in " + grid.ClientSize.Width);
+        }
+
         public static Action<Form> Close(DialogResult result)
         {
             return delegate(Form form) { form.DialogResult = result; };

@@ -196,6 +196,9 @@ namespace PhoenixAgenda.GUI
             vDgv.Columns["Prenom"].HeaderText = "Prénom";
             vDgv.Columns["DateNaissance"].Visible = true;
             vDgv.Columns["DateNaissance"].HeaderText = "Date de naissance";
+            // Mono shares the fill width among the hidden columns too: only the shown ones fill.
+            foreach (DataGridViewColumn column in vDgv.Columns)
+                column.AutoSizeMode = column.Visible ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.None;
 
             // Returns the bar from its busy animation to normal once the result is shown.
             vProgressBar.Style = ProgressBarStyle.Blocks;

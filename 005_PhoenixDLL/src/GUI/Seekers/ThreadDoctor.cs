@@ -143,6 +143,9 @@ namespace PhoenixDLL.GUI.Seekers
 
                 vDoctorSeeker.dgv_Results.Columns["MedecinTraitant"].Visible = true;
                 vDoctorSeeker.dgv_Results.Columns["MedecinTraitant"].HeaderText = "Médecin traitant";
+                // Mono shares the fill width among the hidden columns too: only the shown ones fill.
+                foreach (DataGridViewColumn column in vDoctorSeeker.dgv_Results.Columns)
+                    column.AutoSizeMode = column.Visible ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.None;
 
                 // Switching to Blocks marks the end of the search in the status bar.
                 vDoctorSeeker.tsPB_ProgressBar.Style = ProgressBarStyle.Blocks;

@@ -111,6 +111,9 @@ namespace PhoenixDLL.GUI.Seekers
                 // progress bar keeps spinning.
                 vFrame.dgv_Results.Columns["Nom"].Visible = true;
                 vFrame.dgv_Results.Columns["Nom"].HeaderText = "Médicament";
+                // Mono shares the fill width among the hidden columns too: only the shown ones fill.
+                foreach (DataGridViewColumn column in vFrame.dgv_Results.Columns)
+                    column.AutoSizeMode = column.Visible ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.None;
                 vFrame.tsPB_ProgressBar.Style = ProgressBarStyle.Blocks;
             }
             catch (Exception e)

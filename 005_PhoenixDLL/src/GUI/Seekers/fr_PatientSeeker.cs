@@ -386,6 +386,9 @@ namespace PhoenixDLL.GUI.Seekers {
             vFrame.dgv_Results.Columns["Prenom"].HeaderText = "Prénom";
             vFrame.dgv_Results.Columns["DateNaissance"].Visible = true;
             vFrame.dgv_Results.Columns["DateNaissance"].HeaderText = "Date de naissance";
+            // Mono shares the fill width among the hidden columns too: only the shown ones fill.
+            foreach (DataGridViewColumn column in vFrame.dgv_Results.Columns)
+                column.AutoSizeMode = column.Visible ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.None;
             // Blocks ends the marquee started in Event_TextChanged. If the query fails, this line
             // never runs and the marquee keeps going.
             vFrame.tsPB_ProgressBar.Style = ProgressBarStyle.Blocks;

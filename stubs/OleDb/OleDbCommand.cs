@@ -69,12 +69,20 @@ namespace System.Data.OleDb
                 throw new InvalidOperationException("La connexion doit être ouverte.");
             try
             {
-                using (SqliteCommand command = Connection.Inner.CreateCommand())
+                // Jet works in native code, where an abort of the calling thread waits for the call
+                // to return; a finally block defers it the same way, so SQLite is never left half-way.
+                object result = null;
+                try { }
+                finally
                 {
-                    string sql = CommandType == CommandType.StoredProcedure ? SavedQuery(Connection.Inner, CommandText) : TranslateJetText(CommandText);
-                    command.CommandText = BindPlaceholders(sql, command);
-                    return _Action(command);
+                    using (SqliteCommand command = Connection.Inner.CreateCommand())
+                    {
+                        string sql = CommandType == CommandType.StoredProcedure ? SavedQuery(Connection.Inner, CommandText) : TranslateJetText(CommandText);
+                        command.CommandText = BindPlaceholders(sql, command);
+                        result = _Action(command);
+                    }
                 }
+                return result;
             }
             catch (OleDbException)
             {

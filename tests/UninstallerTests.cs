@@ -10,6 +10,19 @@ namespace Phoenix.Tests
 {
     public class UninstallerTests
     {
+        /// <summary>
+        /// Leaves no Software\Phoenix key, whatever earlier tests or the window left. The key is
+        /// deleted under the name the window opens it by, with the trailing backslash: under Mono
+        /// a key left open under that name (by the window, by the programs that tests run in this
+        /// process, and by RunProgram) stays reachable under it, even once deleted, until it is
+        /// deleted so. It is made first, so that this deletion finds its folder.
+        /// </summary>
+        static void NoPhoenixKey()
+        {
+            Registry.CurrentUser.CreateSubKey(@"Software\Phoenix").Close();
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\Phoenix\", false);
+        }
+
         static string Registered(string part)
         {
             string folder = Path.Combine(Path.GetTempPath(), "phoenix-" + part + "-" + Guid.NewGuid().ToString("N"));
@@ -31,6 +44,7 @@ namespace Phoenix.Tests
         {
             TestSupport.OnUiThread(() =>
             {
+                NoPhoenixKey();
                 string cala = Registered("Cala");
                 string pata = Registered("Pata");
                 PhoenixUninstaller.GUI.fr_Main window = new PhoenixUninstaller.GUI.fr_Main();
@@ -47,6 +61,7 @@ namespace Phoenix.Tests
                 Assert.DoesNotContain("phoenix", Array.ConvertAll(Registry.CurrentUser.OpenSubKey("Software").GetSubKeyNames(), name => name.ToLower()));
                 Assert.False(Box(window, "cb_Cala").Enabled);
                 window.Dispose();
+                NoPhoenixKey();
                 Directory.Delete(pata, true);
             });
         }
@@ -56,7 +71,9 @@ namespace Phoenix.Tests
         {
             TestSupport.OnUiThread(() =>
             {
-                Registry.CurrentUser.DeleteSubKeyTree(@"Software\Phoenix", false);
+                NoPhoenixKey();
+                // What Event_Load opens, so that the window takes its branch for a missing key.
+                Assert.Null(Registry.CurrentUser.OpenSubKey(@"Software\Phoenix\", true));
                 PhoenixUninstaller.GUI.fr_Main window = new PhoenixUninstaller.GUI.fr_Main();
                 window.Show();
                 foreach (string box in new[] { "cb_PhoenixSuite", "cb_Cala", "cb_Pata", "cb_Poto", "cb_Paga", "cb_Stata" })

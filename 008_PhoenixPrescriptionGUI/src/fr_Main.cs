@@ -321,7 +321,7 @@ namespace PhoenixPrescription.GUI
                     for (int i = 0; i < dgv_Prescription.Columns.Count; i++)
                     {
                         dgv_Prescription.Columns[i].HeaderText = dgv_Prescription.Columns[i].HeaderText;
-                dgv_Prescription.Columns[i].Name = dgv_Prescription.Columns[i].DataPropertyName;
+                        dgv_Prescription.Columns[i].Name = dgv_Prescription.Columns[i].DataPropertyName;
                         dgv_Prescription.Columns[i].Visible = false;
                     }
 

@@ -47,6 +47,14 @@ namespace Phoenix.Tests
             return fr;
         }
 
+        /// <summary>
+        /// The dialog's patient search has ended.
+        /// </summary>
+        static bool Searched(fr_AddMeeting fr)
+        {
+            return !TestSupport.Field<System.Threading.Thread>(fr, "th_Filler").IsAlive;
+        }
+
         [Fact]
         public void StartsOnTheCurrentMonthAndOpensTheClickedDay()
         {
@@ -91,14 +99,14 @@ namespace Phoenix.Tests
             {
             fr_AddMeeting fr = OpenedFor(Slot(8));
             fr.tb_Nom.Text = "dur";
-            TestSupport.Pump(() => fr.dgv_Patient.Rows.Count == 1 && !TestSupport.Field<System.Threading.Thread>(fr, "th_Filler").IsAlive);
+            TestSupport.Pump(() => fr.dgv_Patient.Rows.Count == 1 && Searched(fr));
             TestSupport.ShownColumnsFill(fr.dgv_Patient);
             // The names the double-click writes are typed first, each search let to its end, so
             // that the double-click starts no search that closing the dialog would abort.
             fr.tb_Nom.Text = "DURAND";
-            TestSupport.Pump(() => !TestSupport.Field<System.Threading.Thread>(fr, "th_Filler").IsAlive);
+            TestSupport.Pump(() => Searched(fr));
             fr.tb_Prenom.Text = "Luc";
-            TestSupport.Pump(() => !TestSupport.Field<System.Threading.Thread>(fr, "th_Filler").IsAlive);
+            TestSupport.Pump(() => Searched(fr));
             TestSupport.Call(fr, "Dgv_DoubleClick", null, EventArgs.Empty);
             Assert.Equal("Luc DURAND", TestSupport.Field<TextBox>(fr, "tb_Titre").Text);
 
@@ -120,7 +128,7 @@ namespace Phoenix.Tests
             {
             fr_AddMeeting fr = OpenedFor(Slot(8));
             fr.tb_Nom.Text = "dur";
-            TestSupport.Pump(() => fr.dgv_Patient.Rows.Count == 1 && !TestSupport.Field<System.Threading.Thread>(fr, "th_Filler").IsAlive);
+            TestSupport.Pump(() => fr.dgv_Patient.Rows.Count == 1 && Searched(fr));
             TestSupport.Field<TextBox>(fr, "tb_Titre").Text = "";
             List<string> seen = TestSupport.Answer(TestSupport.Close(DialogResult.OK));
             TestSupport.Call(fr, "Click_AddMeeting", null, EventArgs.Empty);
@@ -147,7 +155,7 @@ namespace Phoenix.Tests
             fr.MeetingInfo = info;
             fr.MeetingSet.MeetingList = vMeetings.MeetingList;
             fr.Show();
-            TestSupport.Pump(() => fr.dgv_Patient.Rows.Count == 1 && !TestSupport.Field<System.Threading.Thread>(fr, "th_Filler").IsAlive);
+            TestSupport.Pump(() => fr.dgv_Patient.Rows.Count == 1 && Searched(fr));
             TestSupport.Call(fr, "Click_AddMeeting", null, EventArgs.Empty);
             Assert.Equal("Contrôle", vMeetings.MeetingList[0].Title);
 
@@ -157,7 +165,7 @@ namespace Phoenix.Tests
             fr.MeetingInfo = info;
             fr.MeetingSet.MeetingList = vMeetings.MeetingList;
             fr.Show();
-            TestSupport.Pump(() => fr.dgv_Patient.Rows.Count == 1 && !TestSupport.Field<System.Threading.Thread>(fr, "th_Filler").IsAlive);
+            TestSupport.Pump(() => fr.dgv_Patient.Rows.Count == 1 && Searched(fr));
             TestSupport.Answer(TestSupport.Close(DialogResult.Yes));
             TestSupport.Call(fr, "Click_RemoveMeeting", null, EventArgs.Empty);
             Assert.Empty(vMeetings.MeetingList);

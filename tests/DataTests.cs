@@ -234,6 +234,30 @@ namespace Phoenix.Tests
             });
         }
 
+        [Fact]
+        public void APreparedProcedureRunsAgainAfterItsIdAndFillsOnAnOpenConnection()
+        {
+            TestSupport.OnUiThread(() =>
+            {
+            OleDbSql sql = new OleDbSql(Options.GetInstance().Path);
+            sql.PrepareProcedure("INSERT_Reputation");
+            foreach (string label in new[] { "Bouche à oreille", "Annuaire" })
+            {
+                sql.Parameters.Add("[_Label]", OleDbType.VarChar).Value = label;
+                object id = null;
+                sql.ExecuteNonQueryProcedure(ref id);
+                Assert.True((int)id > 0);
+            }
+            Assert.Equal(2, Read("SELECT COUNT(*) FROM Reputation"));
+
+            Assert.True(sql.Open());
+            sql.PrepareProcedure("SELECT_AllReputation", false);
+            System.Data.DataSet set = new System.Data.DataSet();
+            Assert.Equal(2, sql.ExecuteSqlProcedure(ref set));
+            sql.Close();
+            });
+        }
+
         internal static object Read(string query)
         {
             return new OleDbSql(Options.GetInstance().Path).ExecuteScalar(query);

@@ -1,10 +1,14 @@
 // The error report dialog (002 fr_ErrorCatching) mailing through Utils.Misc.Mailer to a small
-// SMTP receiver that this test runs on 127.0.0.1.
+// SMTP receiver that this test runs on 127.0.0.1: it takes mail only after STARTTLS, with a
+// certificate made for the test, which the test alone trusts.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Diagnostics;
 using System.Net;
+using System.Net.Security;
 using System.Net.Sockets;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -44,10 +48,22 @@ namespace Phoenix.Tests
                         StreamWriter writer = new StreamWriter(stream, Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" };
                         writer.WriteLine("220 localhost");
                         string line;
+                        bool secure = false;
                         while ((line = reader.ReadLine()) != null)
                         {
                             string verb = line.Split(' ')[0].ToUpperInvariant();
-                            if (verb == "DATA")
+                            if (verb == "EHLO") { writer.WriteLine("250-localhost"); writer.WriteLine("250 STARTTLS"); }
+                            else if (verb == "STARTTLS")
+                            {
+                                writer.WriteLine("220 go on");
+                                SslStream tls = new SslStream(stream);
+                                tls.AuthenticateAsServer(Certificate);
+                                reader = new StreamReader(tls, Encoding.ASCII);
+                                writer = new StreamWriter(tls, Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" };
+                                secure = true;
+                            }
+                            else if (verb == "MAIL" && !secure) writer.WriteLine("530 STARTTLS first");
+                            else if (verb == "DATA")
                             {
                                 writer.WriteLine("354 go on");
                                 StringBuilder data = new StringBuilder();
@@ -61,6 +77,29 @@ namespace Phoenix.Tests
                     }
                 }
             }
+        }
+
+        static readonly X509Certificate2 Certificate = MakeCertificate();
+
+        static X509Certificate2 MakeCertificate()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "phoenix-tls-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            foreach (string args in new[] {
+                "req -x509 -newkey rsa:2048 -nodes -subj /CN=localhost -days 2 -keyout key.pem -out cert.pem",
+                "pkcs12 -export -inkey key.pem -in cert.pem -out cert.pfx -passout pass:phoenix -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1" })
+                using (Process openssl = Process.Start(new ProcessStartInfo("openssl", args) { WorkingDirectory = folder, UseShellExecute = false, RedirectStandardError = true }))
+                {
+                    openssl.StandardError.ReadToEnd();
+                    openssl.WaitForExit();
+                }
+            return new X509Certificate2(Path.Combine(folder, "cert.pfx"), "phoenix");
+        }
+
+        static ErrorReportTests()
+        {
+            ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, errors) =>
+                certificate != null && certificate.GetCertHashString() == Certificate.GetCertHashString();
         }
 
         static Exception Thrown()
@@ -108,6 +147,8 @@ namespace Phoenix.Tests
                 Assert.Contains("Base introuvable", receiver.Messages[0]);
                 Assert.Contains("La base a disparu", receiver.Messages[0]);
                 Assert.Contains("error.reports@mail.example", receiver.Messages[0]);
+                Assert.Contains("Subject: Error Reporting", receiver.Messages[0]);
+                Assert.DoesNotContain("From: \"Error Reporting\"", receiver.Messages[0]);
                 Assert.Contains("Base introuvable", receiver.Messages[1]);
                 Assert.DoesNotContain("Non envoy", receiver.Messages[1]);
             });

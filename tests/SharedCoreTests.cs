@@ -85,7 +85,27 @@ namespace Phoenix.Tests
             Assert.Equal(2525, read.SMTPPort);
             Assert.Equal(options.DaysBackColor, read.DaysBackColor);
             Assert.Throws<FileNotFoundException>(() => Serializer.Deserialize(file + ".missing"));
+            Assert.Throws<DirectoryNotFoundException>(() => new Serializer(Path.Combine(file + ".missing", "Options.srz")).Serialize(options));
             });
+        }
+
+        [Fact]
+        public void LogGoesOnInTheFileWrittenLast()
+        {
+            string folder = Path.Combine(ApplicationPath.CommandPath, "Log");
+            Utils.Log.Log.Instance.Write("start");
+            foreach (string old in Directory.GetFiles(folder)) File.Delete(old);
+            DateTime written = DateTime.Now.AddHours(-1);
+            for (int i = 0; i <= 10; i++)
+            {
+                string file = Path.Combine(folder, i == 0 ? "Log.wlg" : "Log_" + i + ".wlg");
+                File.WriteAllText(file, new string('x', i == 10 ? 10 : 250001));
+                File.SetLastWriteTime(file, written.AddMinutes(i));
+            }
+
+            Utils.Log.Log.Instance.Write("onzième fichier", "SharedCoreTests");
+            Assert.Equal(11, Directory.GetFiles(folder).Length);
+            Assert.Contains("onzième fichier", File.ReadAllText(Path.Combine(folder, "Log_10.wlg")));
         }
 
         [Fact]

@@ -90,7 +90,9 @@ namespace PhoenixDLL.Class
 		/// </summary>
 		~Options()
 		{
-			Serialize(this);
+			// A failure is already in the log, and an exception thrown here would end the process.
+			try { Serialize(this); }
+			catch (Exception) { }
 		}
 
 		/// <summary>

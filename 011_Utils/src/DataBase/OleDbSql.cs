@@ -39,12 +39,13 @@ namespace Utils.DataBase {
             {
                 SqlQuery = "SELECT @@IDENTITY";
 
-                oCom = new OleDbCommand(SqlQuery, oConn);
-                oCom.CommandType = CommandType.Text;
+                // A command of its own: the prepared procedure stays in oCom.
+                OleDbCommand _Com = new OleDbCommand(SqlQuery, oConn);
+                _Com.CommandType = CommandType.Text;
 
                 Object i;
 
-                i = oCom.ExecuteScalar();
+                i = _Com.ExecuteScalar();
 
                 return i;
             }
@@ -207,8 +208,7 @@ namespace Utils.DataBase {
 
             try
             {
-                if (vIsManagedPrepared)
-                    oDa = new OleDbDataAdapter(oCom);
+                oDa = new OleDbDataAdapter(oCom);
 
                 int i = oDa.Fill(_ds);
                 oCom.Parameters.Clear();

@@ -142,6 +142,8 @@ namespace Utils.Log
                 if (Directory.GetFiles(CommandPath + @"\Log\").Length != 0) /* Il existe non vide*/
                 {
                     string[] FilesInDirectory = Directory.GetFiles(CommandPath + @"\Log\");
+                    // The file written last is the current one: the names (Log_10 before Log_2) do not give that order.
+                    Array.Sort(FilesInDirectory, (a, b) => File.GetLastWriteTime(a).CompareTo(File.GetLastWriteTime(b)));
                     /*
                      Récupération du fichier correspondant au processus type:
                     Log_1
@@ -227,9 +229,9 @@ namespace Utils.Log
             get
             {
                 string s;
-                s = CommandLine;
-                s = s.Remove(s.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
-                s = s.Trim('\"');
+                // The program's own file, without the arguments that follow it on the command line.
+                s = Environment.GetCommandLineArgs()[0];
+                s = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(s));
 
                 return s;
             }

@@ -13,9 +13,9 @@ namespace Utils.Misc {
             get
             {
                 String s;
-                s = CommandLine;
-                s = s.Remove(s.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
-                s = s.Trim('\"');
+                // The program's own file, without the arguments that follow it on the command line.
+                s = Environment.GetCommandLineArgs()[0];
+                s = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(s));
 
                 return s;
             }

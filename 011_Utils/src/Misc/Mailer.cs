@@ -66,12 +66,12 @@ namespace Utils.Misc
                 smtp.Credentials = new NetworkCredential(this.vAddress, this.vPassword);
                 smtp.Port = this.vPort;
                 smtp.Host = this.vSMTPServer;
-                smtp.EnableSsl = false;
+                smtp.EnableSsl = true;
 
                 MailMessage mail = new MailMessage();
-                mail.From = new MailAddress(vAddress, subject, System.Text.Encoding.UTF8);
+                mail.From = new MailAddress(vAddress);
                 mail.To.Add(to);
-                mail.Subject = "Error Reporting";
+                mail.Subject = subject;
                 mail.Body = message;
                 mail.DeliveryNotificationOptions = DeliveryNotificationOptions.OnFailure;                
                 mail.ReplyTo = new MailAddress(vAddress);

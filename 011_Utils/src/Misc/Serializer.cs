@@ -29,14 +29,17 @@ namespace Utils.Misc {
             catch (SerializationException e)
             {
                 Log.Log.Instance.Write(e.Message, "Serializer.Serialize", Log.LogType.Erreur);
+                throw;
             }
             catch (ArgumentNullException e)
             {
                 Log.Log.Instance.Write(e.Message, "Serializer.Serialize", Log.LogType.Erreur);
+                throw;
             }
             catch (Exception e)
             {
                 Log.Log.Instance.Write(e.Message, "Serializer.Serialize", Log.LogType.Erreur);
+                throw;
             }
         }
         public static Object Deserialize(String _FilePath) {

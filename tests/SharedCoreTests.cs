@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Windows.Forms;
 using Components.Agenda.Management;
 using Microsoft.Win32;
 using PhoenixDLL.Class;
@@ -39,6 +40,15 @@ namespace Phoenix.Tests
             Assert.Equal(CasePositionInMonth.After, days[32].Position);
             Assert.Equal("2 rdv", days[5].Text);
             Assert.Equal("", days[6].Text);
+
+            days.Date = new DateTime(2027, 2, 1);   // a Monday: cell 5 is the 6th, with no meeting
+            Assert.Equal("", days[5].Text);
+            days.Date = DateTime.Today;
+            Assert.True(days.IsActualMonth);
+            Assert.Equal(DateTime.Today.Day.ToString(), days[days.TodayIndex].DayNumber);
+            days.Date = DateTime.Today.AddMonths(1);
+            Assert.False(days.IsActualMonth);
+            Assert.Equal(-1, days.TodayIndex);
             });
         }
 
@@ -66,6 +76,59 @@ namespace Phoenix.Tests
             Assert.Equal(18 * Hours.HEADER_HEIGHT, first[0].Rectangle.Y);
             Assert.Equal(300, first[0].Rectangle.Width);
             Assert.True(second[0].Rectangle.X > first[0].Rectangle.X);
+            });
+        }
+
+        [Fact]
+        public void DayLayoutShortensTitlesInThreeColumnsAndKeepsASingleMeetingInside()
+        {
+            TestSupport.OnUiThread(() =>
+            {
+            Hours hours = new Hours();
+            hours.SizeOfComponent = new Size(650, 1200);
+            hours.DateToDisplay = new DateTime(2026, 12, 5);
+            hours.MeetingList = new List<MeetingRow> {
+                Meeting(1, new DateTime(2026, 12, 5, 9, 0, 0), 90, "Contrôle"),
+                Meeting(2, new DateTime(2026, 12, 5, 9, 30, 0), 60, "Point  administration départementale"),
+                Meeting(3, new DateTime(2026, 12, 5, 10, 0, 0), 60, "Visite annuelle"),
+                Meeting(4, new DateTime(2026, 12, 5, 14, 0, 0), 60, "Seul") };
+
+            Assert.Equal("C", hours.ListToDraw.Find(r => r.IDMeeting == 1).Text);
+            Assert.Equal("PAD", hours.ListToDraw.Find(r => r.IDMeeting == 2).Text);
+            Assert.Equal("annuelle", hours.ListToDraw.Find(r => r.IDMeeting == 3).Text);
+            DayRectangleInfo single = hours.ListToDraw.Find(r => r.IDMeeting == 4);
+            Assert.Equal(Hours.COLUMN_WIDTH, single.Rectangle.X);
+            Assert.Equal(650, single.Rectangle.Right);
+            });
+        }
+
+        [Fact]
+        public void ADragOnTheDayAsksForItsHalfHoursAndAReleaseOutsideAsksForNothing()
+        {
+            TestSupport.OnUiThread(() =>
+            {
+            Form form = new Form();
+            form.ClientSize = new Size(700, 500);
+            Components.Agenda.GUI.DayAgenda day = new Components.Agenda.GUI.DayAgenda();
+            day.Dock = DockStyle.Fill;
+            form.Controls.Add(day);
+            form.Show();
+            day.DateToDisplay = new DateTime(2026, 12, 5);
+            day.MeetingList = new List<MeetingRow>();
+            List<Components.Agenda.GUI.MeetingEventArgs> asked = new List<Components.Agenda.GUI.MeetingEventArgs>();
+            day.MeetingAsked += (sender, e) => asked.Add(e);
+            Func<int, int, MouseEventArgs> at = (x, y) => new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
+
+            TestSupport.Call(day, "Event_MouseDown", null, at(100, 18 * Hours.HEADER_HEIGHT + 5));
+            TestSupport.Call(day, "Event_MouseUp", null, at(100, 20 * Hours.HEADER_HEIGHT + 5));
+            Assert.Single(asked);
+            Assert.Equal(new DateTime(2026, 12, 5, 9, 0, 0), asked[0].StartingHour);
+            Assert.Equal(new DateTime(2026, 12, 5, 10, 0, 0), asked[0].EndingHour);
+
+            TestSupport.Call(day, "Event_MouseDown", null, at(100, 18 * Hours.HEADER_HEIGHT + 5));
+            TestSupport.Call(day, "Event_MouseUp", null, at(100, 60 * Hours.HEADER_HEIGHT));
+            Assert.Single(asked);
+            form.Dispose();
             });
         }
 

@@ -180,7 +180,7 @@ namespace Components.Agenda.GUI
         {
             get
             {
-                if (vMonth > 1 || vMonth <= 12)
+                if (vMonth >= 0 && vMonth < 12)
                     return vMonth + 1;
                 else
                     return DateTime.Today.Month;

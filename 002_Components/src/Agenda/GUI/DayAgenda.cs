@@ -197,6 +197,9 @@ namespace Components.Agenda.GUI
                 {
                     if (vIsMeetingCreating)
                     {
+                        // A release outside every slot asks for nothing, whatever an earlier drag
+                        // ended on.
+                        vMeetingRow.End = vMeetingRow.Start;
                         foreach (DayRectangleInfo info in vHours.ListToDraw)
                         {
                             if (info.Rectangle.Contains(e.Location))

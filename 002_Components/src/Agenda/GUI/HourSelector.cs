@@ -335,7 +335,8 @@ namespace Components.Agenda.GUI
             // Rebuilds the layout for the new size and redraws at once through a temporary
             // Graphics.
             Recalculate();
-            DrawHour(this.pb_Hour.CreateGraphics());
+            using (Graphics g = this.pb_Hour.CreateGraphics())
+                DrawHour(g);
         }
 
         // Control the hour click

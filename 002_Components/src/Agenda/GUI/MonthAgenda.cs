@@ -129,10 +129,10 @@ namespace Components.Agenda.GUI
                 sz.Width = (vHeader[i].Rectangle.Width / 2) - (sz.Width/2);
                 sz.Height = (vHeader[i].Rectangle.Height / 2) - (sz.Height/2);
                 
-                // The centring above is measured from the rectangle's own origin. The right
-                // arrow's box starts at pb_Agenda.Width - 51, so its text is moved by that amount.
-                if (i == 2)
-                    sz.Width += pb_Agenda.Width - 51;
+                // The centring above is measured from the rectangle's own origin, so the text is
+                // moved by the box's X: 51 for the month and year, pb_Agenda.Width - 51 for the
+                // right arrow.
+                sz.Width += vHeader[i].Rectangle.X;
                 g.DrawString(vHeader[i].DayNumber, vHeader[i].TextFont, new SolidBrush(vHeader[i].TextColor), new Point((int)sz.Width, (int)sz.Height));
             }
 
@@ -185,6 +185,7 @@ namespace Components.Agenda.GUI
             vDays.ComponentSize = pb_Agenda.Size;
             Graphics g = pb_Agenda.CreateGraphics();
             Redraw(g);
+            g.Dispose();
         }
 
         protected bool IsCursorOnMonth(MouseEventArgs e, out ClickOnMenu _ClickOnMenu)
@@ -238,10 +239,11 @@ namespace Components.Agenda.GUI
 
         public void DisplayToday()
         {
-            // Sets the date without redrawing, and raises MonthChanged even when today is already
-            // in the displayed month.
+            // Sets the date and redraws, and raises MonthChanged even when today is already in
+            // the displayed month.
             DateTime oldDate = vDays.Date;
             vDays.Date = DateTime.Today;
+            using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
             OnMonthChanged(new MonthEventArgs(oldDate, vDays.Date));
         }
 
@@ -264,7 +266,7 @@ namespace Components.Agenda.GUI
                 {
                     case ClickOnMenu.NextMonth:
                         vDays.Date = vDays.Date.AddMonths(1);
-                        Redraw(pb_Agenda.CreateGraphics());
+                        using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
                         // The old date is derived, not saved. From 31 March, AddMonths(1) gives 30
                         // April, and stepping back gives 30 March, so the event reports 30 March
                         // as the old value.
@@ -272,7 +274,7 @@ namespace Components.Agenda.GUI
                         break;
                     case ClickOnMenu.PreviousMonth:
                         vDays.Date = vDays.Date.AddMonths(-1);
-                        Redraw(pb_Agenda.CreateGraphics());
+                        using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
                         OnMonthChanged(new MonthEventArgs(vDays.Date.AddMonths(1), vDays.Date));
                         break;
                     case ClickOnMenu.MenuDate:
@@ -290,7 +292,7 @@ namespace Components.Agenda.GUI
                             return;
 
                         vDays.Date = new DateTime(fDateSelector.Year, fDateSelector.Month, 1);
-                        Redraw(pb_Agenda.CreateGraphics());
+                        using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
                         OnMonthChanged(new MonthEventArgs(OldVal, DateToDisplay));
                         break;
                 }
@@ -307,13 +309,13 @@ namespace Components.Agenda.GUI
                 else if (_MonthRectangleInfo.Position == CasePositionInMonth.After)
                 {
                     vDays.Date = vDays.Date.AddMonths(1);
-                    Redraw(pb_Agenda.CreateGraphics());
+                    using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
                     OnMonthChanged(new MonthEventArgs(vDays.Date.AddMonths(-1), vDays.Date));
                 }
                 else
                 {
                     vDays.Date = vDays.Date.AddMonths(-1);
-                    Redraw(pb_Agenda.CreateGraphics());
+                    using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
                     OnMonthChanged(new MonthEventArgs(vDays.Date.AddMonths(1), vDays.Date));
                 }
             }
@@ -423,7 +425,7 @@ namespace Components.Agenda.GUI
             set
             {
                 vHeader[1].TextColor = value;
-                Redraw(pb_Agenda.CreateGraphics());
+                using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
             }
         }
         
@@ -442,7 +444,7 @@ namespace Components.Agenda.GUI
                 if (value.Size > 32)
                     value = new System.Drawing.Font(value.Name, 32);
                 vHeader[1].TextFont = value;
-                Redraw(pb_Agenda.CreateGraphics());
+                using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
             }
         }
         
@@ -458,7 +460,7 @@ namespace Components.Agenda.GUI
             {
                 for (int i = 0; i < vHeader.Length; i++)
                     vHeader[i].BackColor = value;
-                Redraw(pb_Agenda.CreateGraphics());
+                using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
             }
         }
         
@@ -476,7 +478,7 @@ namespace Components.Agenda.GUI
             {
                 for (int i = 0; i < vHeaderDays.Length; i++)
                     vHeaderDays[i].TextColor = value;
-                Redraw(pb_Agenda.CreateGraphics());
+                using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
             }
         }
         
@@ -496,7 +498,7 @@ namespace Components.Agenda.GUI
                     value = new System.Drawing.Font(value.Name, 20);
                 for (int i = 0; i < vHeaderDays.Length; i++)
                     vHeaderDays[i].TextFont = value;
-                Redraw(pb_Agenda.CreateGraphics());
+                using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
             }
         }
         
@@ -512,7 +514,7 @@ namespace Components.Agenda.GUI
             {
                 for (int i = 0; i < vHeaderDays.Length; i++)
                     vHeaderDays[i].BackColor = value;
-                Redraw(pb_Agenda.CreateGraphics());
+                using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
             }
         }
 
@@ -531,7 +533,7 @@ namespace Components.Agenda.GUI
                 Pen p = new Pen(value);
                 for (int i = 0; i < vHeaderDays.Length; i++)
                     vHeaderDays[i].BorderPen = p;
-                Redraw(pb_Agenda.CreateGraphics());
+                using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
             }
         }
 
@@ -546,7 +548,7 @@ namespace Components.Agenda.GUI
             set
             {
                 vDays.ColorText = value;
-                Redraw(pb_Agenda.CreateGraphics());
+                using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
             }
         }
 
@@ -561,7 +563,7 @@ namespace Components.Agenda.GUI
             set
             {
                 vDays.Font = value;
-                Redraw(pb_Agenda.CreateGraphics());
+                using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
             }
         }
 
@@ -576,7 +578,7 @@ namespace Components.Agenda.GUI
             set
             {
                 vDays.ColorBack = value;
-                Redraw(pb_Agenda.CreateGraphics());
+                using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
             }
         }
 
@@ -591,7 +593,7 @@ namespace Components.Agenda.GUI
             set
             {
                 vDays.ColorNonMonthBack = value;
-                Redraw(pb_Agenda.CreateGraphics());
+                using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
             }
         }
 
@@ -610,7 +612,7 @@ namespace Components.Agenda.GUI
                 // setting.
                 for (int i = 0; i < vHeaderDays.Length; i++)
                     vHeaderDays[i].BorderPen = new Pen(value);
-                Redraw(pb_Agenda.CreateGraphics());
+                using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
             }
         }
 
@@ -628,7 +630,7 @@ namespace Components.Agenda.GUI
                 vDays.Date = value;
                 // Redraws only. MonthChanged is never raised here, so callers that change the
                 // month raise it themselves.
-                Redraw(pb_Agenda.CreateGraphics());
+                using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
             }
         }
 
@@ -643,7 +645,7 @@ namespace Components.Agenda.GUI
             set
             {
                 vDays.TodayBackColor = value;
-                Redraw(pb_Agenda.CreateGraphics());
+                using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
             }
         }
 

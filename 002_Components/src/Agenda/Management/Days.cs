@@ -126,10 +126,14 @@ namespace Components.Agenda.Management
             // Continuer avec un compteur pour les jours de rendez-vous.
             int RendezVous = 0; 
 
+            // Set again below only when today is in the month shown.
+            vTodayIndex = -1;
+
             for (int i = 0; i < 42; i++)
             {
                 if (vDays[i] == null)
                     vDays[i] = new MonthRectangleInfo();
+                vDays[i].Text = string.Empty;
 
                 if (i < BoxSkip)
                 {
@@ -209,15 +213,15 @@ namespace Components.Agenda.Management
             get { return vTodayIndex; }
         }
         /// <summary>
-        /// Returns false when a today index is set, true otherwise.
+        /// Returns true when a today index is set (today is in the month shown), false otherwise.
         /// </summary>
         public bool IsActualMonth
         {
             get
             {
                 if (vTodayIndex != -1)
-                    return false;
-                return true;
+                    return true;
+                return false;
             }
         }
         #endregion

@@ -247,7 +247,7 @@ namespace Components.Agenda.Management
                                     tr.TextColor = vRdvTextColor;
                                     tr.BackColor = vFirstMeetingFadeColor;
                                     tr.BackColor2 = vSecondMeetingFadeColor;
-                                    tr.Rectangle = new Rectangle(new Point(COLUMN_WIDTH, j2 * HEADER_HEIGHT), new Size(vSizeOfComponent.Width - vColumns, HEADER_HEIGHT));
+                                    tr.Rectangle = new Rectangle(new Point(COLUMN_WIDTH, j2 * HEADER_HEIGHT), new Size(vSizeOfComponent.Width - COLUMN_WIDTH, HEADER_HEIGHT));
                                     tr.IDMeeting = vList[index].IDMeeting;
                                     // The first row carries the title and StartingMeeting. Later
                                     // rows are Meeting and the last one is EndingMeeting; a
@@ -458,10 +458,11 @@ namespace Components.Agenda.Management
             // Returns the second word when it is shorter than 11 characters. Otherwise it returns
             // the first letter of each word, upper-cased, so "Point administration départementale"
             // gives "PAD".
+            // A one-word title has no second word; repeated spaces give no empty word.
             string[] arr = { "", "" };
-            arr = _Name.Split(' ');
+            arr = _Name.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
             string Result = "";
-            if (arr[1].Length < 11)
+            if (arr.Length > 1 && arr[1].Length < 11)
                 return arr[1];
             foreach (string s in arr)
             {

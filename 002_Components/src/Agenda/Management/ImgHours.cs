@@ -38,27 +38,32 @@ namespace Components.Agenda.Management
             foreach (DayRectangleInfo info in Result)
             {
                 LinearGradientBrush lgb = new LinearGradientBrush(info.Rectangle, info.BackColor, info.BackColor2, LinearGradientMode.Horizontal);
+                SolidBrush textBrush = new SolidBrush(info.TextColor);
                 g.FillRectangle(lgb, info.Rectangle);
                 switch (info.Position)
                 {
                     case MeetingPosition.StartingMeeting:
                         // The top border runs the full component width from the row's X, not just
                         // the column's width.
-                        g.DrawLine(new Pen(Color.Black), info.Rectangle.Location, new Point(info.Rectangle.Location.X + SizeOfComponent.Width, info.Rectangle.Location.Y));
-                        g.DrawString(info.Text, info.TextFont, new SolidBrush(info.TextColor), info.Rectangle.Location);
+                        g.DrawLine(Pens.Black, info.Rectangle.Location, new Point(info.Rectangle.Location.X + SizeOfComponent.Width, info.Rectangle.Location.Y));
+                        g.DrawString(info.Text, info.TextFont, textBrush, info.Rectangle.Location);
                         break;
                     case MeetingPosition.EndingMeeting:
-                        g.DrawLine(new Pen(Color.Black), new Point(info.Rectangle.X, info.Rectangle.Y + HeaderHeight), new Point(info.Rectangle.X - 1 + info.Rectangle.Width, info.Rectangle.Y + HeaderHeight));
+                        g.DrawLine(Pens.Black, new Point(info.Rectangle.X, info.Rectangle.Y + HeaderHeight), new Point(info.Rectangle.X - 1 + info.Rectangle.Width, info.Rectangle.Y + HeaderHeight));
                         break;
                     case MeetingPosition.OutOfMeeting:
                         // Out-of-meeting rows cover the gradient with a solid BackColor.
-                        g.FillRectangle(new SolidBrush(info.BackColor), info.Rectangle);
+                        using (SolidBrush backBrush = new SolidBrush(info.BackColor))
+                            g.FillRectangle(backBrush, info.Rectangle);
                         g.DrawLine(info.BorderPen, info.Rectangle.Location, new Point(info.Rectangle.Location.X + info.Rectangle.Width, info.Rectangle.Location.Y));
                         g.DrawLine(info.BorderPen, new Point(info.Rectangle.X, info.Rectangle.Y + HeaderHeight), new Point(info.Rectangle.X - 1 + info.Rectangle.Width, info.Rectangle.Y + HeaderHeight));
-                        g.DrawString(info.Text, info.TextFont, new SolidBrush(info.TextColor), info.Rectangle.Location);
+                        g.DrawString(info.Text, info.TextFont, textBrush, info.Rectangle.Location);
                         break;
                 }
+                lgb.Dispose();
+                textBrush.Dispose();
             }
+            g.Dispose();
         }
 
         public Bitmap Image

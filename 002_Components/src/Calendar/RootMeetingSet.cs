@@ -18,7 +18,8 @@ namespace Components.Calendar
         //FOR ENUMERATION
         private int Index = -1;
         /// <summary>
-        /// Last ID handed out. It starts at -1 so the first Add gives ID 0.
+        /// Last ID handed out, or the highest in the list. It starts at -1 so the first Add to an
+        /// empty list gives ID 0.
         /// </summary>
         private int vMaxID = -1;
         #endregion
@@ -153,6 +154,10 @@ namespace Components.Calendar
         public virtual void Add(MeetingRow _Value)
         {
             MeetingRow _mr = (MeetingRow)_Value.Clone();
+            // A list handed in by Fill or the constructor already holds IDs.
+            foreach (MeetingRow _Row in vMeetingList)
+                if (_Row.ID > vMaxID)
+                    vMaxID = _Row.ID;
             _mr.SetID(vMaxID = vMaxID + 1);
             vMeetingList.Add(_mr);
             Sort();

@@ -77,9 +77,9 @@ namespace Components.TypeEditors
                     // Blocks until the drop-down closes.
                     svc.DropDownControl(_ComboBox);
 
-                    // Only indexes above 0 are applied. No choice (-1) and the first item (0) both
-                    // leave the language as it was.
-                    if (_ComboBox.SelectedIndex > 0)
+                    // Any chosen index is applied, the first item (0) too; no choice (-1) leaves
+                    // the language as it was.
+                    if (_ComboBox.SelectedIndex >= 0)
                         this.vCalendarLanguage.SelectLanguage(_ComboBox.SelectedIndex);
                 }
             }

@@ -299,7 +299,9 @@ namespace Components.Webcam
 						vTempImg = (Bitmap) vIDataObject.GetData(DataFormats.Bitmap);
 
 						// Scaled to the capture size, 320 by 240 by default.
-						l_EventArg.WebcamImage = vTempImg.GetThumbnailImage(vWidth, vHeight, null, System.IntPtr.Zero);
+						l_EventArg.WebCamImage = vTempImg.GetThumbnailImage(vWidth, vHeight, null, System.IntPtr.Zero);
+						// The handlers get the thumbnail, a copy: the clipboard's bitmap is freed.
+						vTempImg.Dispose();
 						ImageCaptured(this, l_EventArg);
 					}
 
@@ -320,6 +322,9 @@ namespace Components.Webcam
 				if(vCatchException)
 				{
 					MessageBox.Show("Une erreur est survenue pendant la capture de la vidéo!\r\n"+_e.Message,"Erreur",MessageBoxButtons.OK,MessageBoxIcon.Error);
+					// The capture goes on at the next tick, unless Stop ran meanwhile.
+					if(!vIsStopped)
+						timer1.Start();
 					return;
 				}
 

@@ -300,9 +300,9 @@ namespace Components.Calendar.DayCal.Class
                                 ri.TextColor = vRdvTextColor;
                                 ri.BackgroundColor = vFirstMeetingFadeColor;
                                 ri.BackColor2 = vSecondMeetingFadeColor;
-                                // The width subtracts vColumns, not COLUMN_WIDTH.
+                                // The row fills the width right of the hour column.
                                 ri.Rectangle = new Rectangle(new Point(COLUMN_WIDTH, ConstIndex * HEADER_HEIGHT),
-                                                                 new Size(vSizeOfComponent.Width - vColumns, HEADER_HEIGHT));
+                                                                 new Size(vSizeOfComponent.Width - COLUMN_WIDTH, HEADER_HEIGHT));
                                 ri.InternalID = vList[i].ID;
 
                                 if (!WriteDone)
@@ -447,8 +447,8 @@ namespace Components.Calendar.DayCal.Class
             string h, m;
             int i = 0;
 
-            // The result is thrown away; the call has no effect on the headers.
-            GetColumnsNumber();
+            // Kept for the Columns property; the headers do not use it.
+            vColumns = GetColumnsNumber();
 
             //Setting header text
             for (; i < vHourHeader.Length; i++)

@@ -105,9 +105,9 @@ namespace Components.Calendar.MonthCal.Class
                 this.vXmlDocument.Load(this.vXmlPath);
 
                 //Set the everything else to default
-                this.vLanguagesNodes = this.vXmlDocument.ChildNodes[1].ChildNodes;
-                // Each child of the second top-level node is one language, named by its first
-                // attribute. The code assumes that the first top-level node is the XML
+                this.vLanguagesNodes = this.vXmlDocument.ChildNodes[1].SelectNodes("*");
+                // Each child element of the second top-level node is one language, named by its
+                // first attribute; comments and text between them are skipped. The code assumes that the first top-level node is the XML
                 // declaration.
                 this.vLanguages = new string[this.vLanguagesNodes.Count];             // The square brackets where handled in the xml document
 
@@ -143,7 +143,7 @@ namespace Components.Calendar.MonthCal.Class
                 this.vXmlDocument.Load(this.vXmlPath);
 
                 //Set the everything else to default
-                this.vLanguagesNodes = this.vXmlDocument.ChildNodes[1].ChildNodes;
+                this.vLanguagesNodes = this.vXmlDocument.ChildNodes[1].SelectNodes("*");
                 this.vLanguages = new string[this.vLanguagesNodes.Count];             // The square brackets where handled in the xml document
 
                 for (int i = 0; i < this.vLanguages.Length; i++)
@@ -323,13 +323,12 @@ namespace Components.Calendar.MonthCal.Class
                 // Each language node holds days in child 0 and months in child 1, as a
                 // comma-separated list.
                 string str = this.vLanguagesNodes[vSelectedLanguage].ChildNodes[1].InnerText;
-                // The result of Trim is discarded; spaces around the names stay in the split
-                // entries.
-                str.Trim();
+                // Spaces and line breaks around the names are trimmed.
+                str = str.Trim();
 
                 // RemoveEmptyEntries drops a trailing comma, so the result can have fewer than 12
                 // names.
-                return str.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                return Array.ConvertAll(str.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries), _Name => _Name.Trim());
             }
         }
         /// <summary>
@@ -349,9 +348,9 @@ namespace Components.Calendar.MonthCal.Class
                 ;
 
                 string str = this.vLanguagesNodes[vSelectedLanguage].ChildNodes[0].InnerText;
-                str.Trim();
+                str = str.Trim();
 
-                return str.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                return Array.ConvertAll(str.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries), _Name => _Name.Trim());
             }
         }
         /// <summary>
@@ -378,8 +377,9 @@ namespace Components.Calendar.MonthCal.Class
             {
                 try
                 {
+                    // Load and TryLoad keep the document only when it was read.
                     if (this.vXmlDocument != null)
-                        return bool.Parse(this.vXmlDocument.ChildNodes[1].ChildNodes[1].Value);
+                        return true;
                     else
                         return false;
                 }

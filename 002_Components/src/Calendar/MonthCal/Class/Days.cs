@@ -130,12 +130,16 @@ namespace Components.Calendar.MonthCal.Class
             // Continuer avec un compteur pour les jours de rendez-vous.
             int RendezVous = 0; 
 
+            // Set again below only when today is in the month shown.
+            vTodayIndex = -1;
+
             // RendezVous advances once per in-month cell while a list is set, so RendezVous + 1 is
             // that cell's day number.
             for (int i = 0; i < 42; i++)
             {
                 if (vDays[i] == null)
                     vDays[i] = new MonthRectangleInfo();
+                vDays[i].Text = string.Empty;
 
                 if (i < BoxSkip)
                 {
@@ -215,15 +219,15 @@ namespace Components.Calendar.MonthCal.Class
             get { return vTodayIndex; }
         }
         /// <summary>
-        /// Returns false when a today index is set, true otherwise.
+        /// Returns true when a today index is set (today is in the month shown), false otherwise.
         /// </summary>
         public bool IsActualMonth
         {
             get
             {
                 if (vTodayIndex != -1)
-                    return false;
-                return true;
+                    return true;
+                return false;
             }
         }
         #endregion

@@ -27,6 +27,8 @@ namespace Components.Calendar.MonthCal.GUI
 
             //PARAM INITIALIZATION
             this.cb_Month.DataSource = (string[])vLanguage.Months;
+            // The year box starts on this year, not on 0, which is no year for a DateTime.
+            this.nud_Year.Value = vDateToDisplay.Year;
         }
 
         public DateTime DateToDisplay
@@ -134,6 +136,7 @@ namespace Components.Calendar.MonthCal.GUI
             this.nud_Year.Dock = DockStyle.Fill;
             this.nud_Year.Location = new System.Drawing.Point(236, 3);
             this.nud_Year.Maximum = new decimal(new int[] { 2999, 0, 0, 0 });
+            this.nud_Year.Minimum = 1;
             this.nud_Year.Name = "nud_Year";
             this.nud_Year.Size = new System.Drawing.Size(228, 20);
             this.nud_Year.TabIndex = 1;

@@ -5,7 +5,7 @@ namespace Components.Calendar.DayCal.Class.Event
 	/// <summary>
 	/// Argument de l'évenement appeler lors d'un changement de jour dans l'agencda journalier
 	/// </summary>
-	public class DisplayDateEventArgs : EventArgs
+	public partial class DisplayDateEventArgs : EventArgs
 	{
 		private DateTime vCurrentDate;
 

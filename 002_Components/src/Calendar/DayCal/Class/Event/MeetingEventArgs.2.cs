@@ -5,11 +5,11 @@ using Components.Calendar;
 namespace Components.Calendar.DayCal.Class.Event
 {
 	/// <summary>
-	/// Argument de l'évenement appeler lors d'un créneau
+	/// Argument de l'évenement appeler lors d'un créneau : la date clé de la case, en plus du
+	/// créneau de MeetingEventArgs.cs.
 	/// </summary>
-	public class MeetingEventArgs : EventArgs
+	public partial class MeetingEventArgs : EventArgs
 	{
-		private MeetingRow vMeetingRow;
 		private DateTime vKeyDate;
 
 		/// <summary>
@@ -23,17 +23,6 @@ namespace Components.Calendar.DayCal.Class.Event
 			// MeetingData. A null row throws here.
 			vMeetingRow = (MeetingRow)_mr.Clone();
 			vKeyDate = _DateKey;
-		}
-
-		/// <summary>
-		/// Getter permettant de récupérer le créneau concerné du l'agenda
-		/// </summary>
-		public MeetingRow MeetingRow
-		{
-			get
-			{
-				return vMeetingRow;
-			}
 		}
 
 		/// <summary>

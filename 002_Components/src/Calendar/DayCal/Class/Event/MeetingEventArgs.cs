@@ -5,7 +5,7 @@ namespace Components.Calendar.DayCal.Class.Event
 	/// Parameter of Meeting event of Days class.
 	/// The class gives us the MeetingRow of the event.
 	/// </summary>
-	public class MeetingEventArgs : EventArgs 
+	public partial class MeetingEventArgs : EventArgs 
 	{
 		/// <summary>
 		/// Read-only after construction. Only the constructor assigns it.
@@ -34,7 +34,7 @@ namespace Components.Calendar.DayCal.Class.Event
 	/// Parameter of Display_Date event of Days class.
 	/// The class give us DateToDisplay and DateBeforeChanged.
 	/// </summary>
-	public class DisplayDateEventArgs : EventArgs 
+	public partial class DisplayDateEventArgs : EventArgs 
 	{
 		private DateTime vDateToDisplay; // The date to display from 1 to days of month.
 		/// <summary>

@@ -3,26 +3,11 @@ using System;
 namespace Components.Calendar.MonthCal.Class.Event
 {
 	/// <summary>
-	/// Argument de l'événement appeler lors du déclenchement de l'évenement de changement de mois
+	/// Argument de l'événement appeler lors du déclenchement de l'évenement de changement de mois :
+	/// les noms Current et New des dates de MonthChangedEventArgs.cs.
 	/// </summary>
-	public class MonthChangedEventArgs : EventArgs
+	public partial class MonthChangedEventArgs : EventArgs
 	{
-		//Variable contenant la date courante
-		private DateTime vCurrentDate;
-		//Variable contenant la date après le chagement de mois
-		private DateTime vNewDate;
-		
-		/// <summary>
-		/// Constructeur d'argument d"venement pour le chagement de jour dans l'agenda mensuel
-		/// </summary>
-		/// <param name="_DateBeforeClick">Date courante</param>
-		/// <param name="_DateAfterClick">Date aprs le changement de mois</param>
-		public MonthChangedEventArgs(DateTime _DateBeforeClick,DateTime _DateAfterClick)
-		{
-			// Both dates are kept as passed; nothing checks that the month actually changed.
-			vCurrentDate = _DateBeforeClick;
-			vNewDate = _DateAfterClick;
-		}
 
 		/// <summary>
 		/// Getter permettant de récupérer le mois courant

@@ -5,7 +5,7 @@ namespace Components.Calendar.MonthCal.Class.Event
     /// <summary>
     /// Carries the dates before and after a calendar move, and which way the move went.
     /// </summary>
-    public class MonthChangedEventArgs: EventArgs
+    public partial class MonthChangedEventArgs: EventArgs
     {
         private DateTime vCurrentDate;
         private DateTime vNewDate;

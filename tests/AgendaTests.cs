@@ -185,6 +185,26 @@ namespace Phoenix.Tests
             DataGridView grid = TestSupport.Field<DataGridView>(viewer, "dgv_Results");
             Assert.Equal(1, grid.Rows.Count - (grid.AllowUserToAddRows ? 1 : 0));
             Assert.Contains(" de 09:00 à 10:00", (string)grid.Rows[0].Cells[0].Value);
+
+            // A page 150 high holds the header or one meeting: the header on the first page only,
+            // and a second job (the print after a preview) prints the list again.
+            PhoenixDLL.Print.MeetingPrint print = TestSupport.Field<PhoenixDLL.Print.MeetingPrint>(viewer, "vMeetingPrint");
+            Func<bool> page = () =>
+            {
+                using (System.Drawing.Bitmap sheet = new System.Drawing.Bitmap(850, 1100))
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(sheet))
+                {
+                    System.Drawing.Printing.PageSettings settings = new System.Drawing.Printing.PageSettings();
+                    settings.Margins = new System.Drawing.Printing.Margins(50, 50, 50, 50);
+                    System.Drawing.Printing.PrintPageEventArgs e = new System.Drawing.Printing.PrintPageEventArgs(g, new System.Drawing.Rectangle(50, 50, 750, 150), new System.Drawing.Rectangle(0, 0, 850, 1100), settings);
+                    TestSupport.Call(print, "ProcessPrint", e);
+                    return e.HasMorePages;
+                }
+            };
+            Assert.True(page());
+            Assert.False(page());
+            Assert.True(page());
+            Assert.False(page());
             });
         }
 

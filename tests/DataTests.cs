@@ -75,6 +75,8 @@ namespace Phoenix.Tests
             drug.Name = "Calendula"; drug.Update();
             Assert.Equal("Teintures", DrugsTypeManager.Create(type.ID).Type);
             Assert.Equal("Calendula", DrugsManager.Create(drug.ID).Name);
+            read.Name = "Belladonna"; read.Update();   // a drug read back keeps its type
+            Assert.Equal(type.ID, DrugsManager.Create(drug.ID).DrugsType.ID);
 
             drug.Delete(); type.Delete();
             Assert.Equal(-1, DrugsManager.Create(drug.ID).ID);
@@ -90,6 +92,9 @@ namespace Phoenix.Tests
             mutuelle.Type = "MAAF"; mutuelle.Add();
             mutuelle.Type = "MACIF"; mutuelle.Update();
             Assert.Equal("MACIF", MutuelleManager.Create(mutuelle.ID).Type);
+            new OleDbSql(Options.GetInstance().Path).ExecuteNonQuery("UPDATE Honoraire SET Prix = 25 WHERE id_honoraire = " + mutuelle.ID);
+            MutuelleManager.Create(mutuelle.ID).Update();   // a fee read back keeps its price
+            Assert.Equal(25, Read("SELECT Prix FROM Honoraire WHERE id_honoraire = " + mutuelle.ID));
             mutuelle.Delete();
             Assert.NotEqual("MACIF", MutuelleManager.Create(mutuelle.ID).Type);
 
@@ -124,7 +129,17 @@ namespace Phoenix.Tests
             Assert.Null(read.MedecinTraitant);
 
             read.UpdateDebt(25);
-            Assert.Equal(25, PatientManager.Create(patient.IDPatient).Debt);
+            read.UpdateDebt(5);
+            Assert.Equal(30, PatientManager.Create(patient.IDPatient).Debt);
+            PatientManager copy = new PatientManager(PatientManager.Create(patient.IDPatient));
+            copy.Update();   // a copy keeps the fees and the debt
+            Assert.Equal(30, PatientManager.Create(patient.IDPatient).Debt);
+            Assert.Equal(40, PatientManager.Create(patient.IDPatient).Honoraire);
+
+            PatientManager uninsured = new PatientManager();
+            uninsured.FamillyName = "Sans"; uninsured.Surname = "Mutuelle"; uninsured.DateOfBirth = new DateTime(2000, 1, 1);
+            uninsured.Add();
+            Assert.Equal(DBNull.Value, Read("SELECT id_honoraire FROM Patient WHERE id_Patient = " + uninsured.IDPatient));
 
             MeetingSet meetings = new MeetingSet();
             MeetingRow row = new MeetingRow();

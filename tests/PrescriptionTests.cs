@@ -154,7 +154,13 @@ namespace Phoenix.Tests
                 prescription.DrugsManager.DrugsType = DrugsTypeManager.Create(1);
                 prescription.Remark = "matin\r\net soir";
                 prescription.Date = new DateTime(2026, 12, 13);
-                PrescriptionPrint print = new PrescriptionPrint(new List<PrescriptionManager> { prescription });
+                PrescriptionManager longer = new PrescriptionManager();
+                longer.PatientManager = prescription.PatientManager;
+                longer.DrugsManager = new DrugsManager();
+                longer.DrugsManager.Name = "Belladonna 9CH, flacon de trente millilitres";
+                longer.DrugsManager.DrugsType = prescription.DrugsManager.DrugsType;
+                longer.Remark = "le soir";
+                PrescriptionPrint print = new PrescriptionPrint(new List<PrescriptionManager> { prescription, longer });
                 using (Bitmap page = new Bitmap(850, 1100))
                 using (Graphics g = Graphics.FromImage(page))
                 {
@@ -168,7 +174,17 @@ namespace Phoenix.Tests
                     Assert.Equal("matin et soir", lines[0, 1]);
                     Assert.False(e.HasMorePages);
                     Assert.NotEqual(Color.White.ToArgb(), FirstInk(page));   // the header is drawn
+                    // The remarks start right of the margin and the widest name.
+                    using (Font font = new Font("Times New Roman", 12))
+                        Assert.Equal(50 + g.MeasureString(lines[1, 0], font).Width, TestSupport.Field<SizeF>(print, "MaxWidth").Width, 1);
                 }
+
+                // A document handed in later is printed through the same sheet.
+                PrescriptionPrint again = new PrescriptionPrint(new List<PrescriptionManager> { prescription });
+                again.Document = new PrintDocument();
+                again.Document.PrintController = new PreviewPrintController();
+                again.Print();
+                Assert.Equal("Arnica (Granules)", TestSupport.Field<string[,]>(again, "Buffer")[0, 0]);
             });
         }
 

@@ -189,6 +189,11 @@ namespace Phoenix.Tests
             Assert.False(moved.ProcessRegistry());
             moved.ResetPath();
             Assert.Equal(ApplicationPath.CommandPath, Registry.CurrentUser.OpenSubKey(@"Software\Phoenix\Dela").GetValue("Path"));
+            key.SetValue("Path", "/elsewhere");
+            RegistryManager named = new RegistryManager();
+            named.PhoenixSuite = PhoenixSuite.Dela;
+            named.ResetPath();
+            Assert.Equal(ApplicationPath.CommandPath, Registry.CurrentUser.OpenSubKey(@"Software\Phoenix\Dela").GetValue("Path"));
             Registry.CurrentUser.DeleteSubKeyTree(@"Software\Phoenix\Dela", false);
             });
         }

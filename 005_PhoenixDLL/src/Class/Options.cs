@@ -539,10 +539,9 @@ namespace PhoenixDLL.Class
 			command.CommandType = CommandType.StoredProcedure;
 			connection.Open();
 			// The cast assumes the procedure returns an Int32 scalar; a null or another numeric
-			// type throws InvalidCastException and leaves the connection open.
-			int count = (int)command.ExecuteScalar();
-			connection.Close();
-			return count;
+			// type throws InvalidCastException, and the connection is closed all the same.
+			try { return (int)command.ExecuteScalar(); }
+			finally { connection.Close(); }
 		}
 
 		/// <summary>

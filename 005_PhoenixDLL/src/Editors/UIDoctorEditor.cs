@@ -64,6 +64,7 @@ namespace PhoenixDLL.Editors
                         value = ds.SelectedItem;
                         dm = ds.SelectedItem;
                     }
+                    ds.Dispose();
                 }
             }
             return value;

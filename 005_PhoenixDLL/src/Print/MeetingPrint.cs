@@ -22,7 +22,7 @@ namespace PhoenixDLL.Print
 
 		/// <summary>
 		/// Index carries over between page events, so each new page resumes at the first meeting
-		/// not yet printed.
+		/// not yet printed; it goes back to 0 once the list is printed.
 		/// </summary>
 		private int Index = 0;
 		public MeetingPrint()
@@ -69,6 +69,7 @@ namespace PhoenixDLL.Print
 
 					_upLeftPoint = new PointF(e.PageSettings.Margins.Left, _upLeftPoint.Y + (2*_tempFont.Height));
 					e.Graphics.DrawLine(new Pen(Color.Gray), _upLeftPoint, new PointF(_upLeftPoint.X+e.PageSettings.Margins.Right, _upLeftPoint.Y));
+					vIsFirstPage = false;
 				}// ENDIF
 
 				else
@@ -95,6 +96,10 @@ namespace PhoenixDLL.Print
 					e.Graphics.DrawString((Index+1)+"- "+vMeetingSet[Index].ToString(), _tempFont, new SolidBrush(Color.Black), _upLeftPoint);
 					Index ++;
 				}// Ende_WHILE
+
+				// The list is printed: a next job (the print after a preview) starts again.
+				Index = 0;
+				vIsFirstPage = true;
 
 			}// Ende_TRY
 			catch (OutOfPageException Ex)

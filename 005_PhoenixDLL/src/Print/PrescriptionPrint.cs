@@ -146,10 +146,10 @@ namespace PhoenixDLL.Print
                         // Measured in the regular font, while names are drawn underlined, so
                         // widths may differ slightly.
                         SizeF size = e.Graphics.MeasureString(Buffer[i, 0], drawFont);
-                        // A wider name adds its width to the running value rather than replacing
-                        // it, e.g. margin 100 and a 150 name give 250.
-                        if (size.Width > MaxWidth.Width)
-                            MaxWidth = new SizeF(size.Width + MaxWidth.Width, 0);
+                        // The remark column starts at the left margin plus the widest name, e.g.
+                        // margin 100 and names of 150 and 80 give 250.
+                        if (size.Width + e.PageSettings.Margins.Left > MaxWidth.Width)
+                            MaxWidth = new SizeF(size.Width + e.PageSettings.Margins.Left, 0);
                         #endregion
 
                     }
@@ -204,9 +204,8 @@ namespace PhoenixDLL.Print
                     else /* L'indication doit être écrit sur plusieurs lignes */
                     {
                         currentPos = new PointF(currentPos.X, currentPos.Y + drawFont.Height * 2);
-                        // Integer division rounds down, e.g. a 1500-wide remark in a 650-wide area
-                        // gives 2 lines.
-                        int NbLignes = (int)(size.Width / e.MarginBounds.Width);
+                        // Rounded up, e.g. a 1500-wide remark in a 650-wide area gives 3 lines.
+                        int NbLignes = (int)Math.Ceiling(size.Width / e.MarginBounds.Width);
 
                         // Thrown when even an empty page cannot hold this remark together with the
                         // margins and the 60-unit signature space.

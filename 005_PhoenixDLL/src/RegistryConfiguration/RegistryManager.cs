@@ -176,9 +176,10 @@ namespace PhoenixDLL.RegistryConfiguration
             set
             {
                 vPhoenixSuite = value;
-                // Changing the product only recomputes FullPath; RKey still points to the key
-                // opened in the constructor.
+                // The product's key is opened as in the constructor (null when it does not exist
+                // yet).
                 FullPath = RegistryPath + value.ToString();
+                RKey = Registry.CurrentUser.OpenSubKey(FullPath, true);
             }
         }
 

@@ -113,9 +113,8 @@ namespace PhoenixDLL.Class.Managers
                 DrugsManager drug   = new DrugsManager();
 				drug.ID     = (int)dataSet.Tables[0].Rows[0]["id_Medicament"];
 				drug.Name   =   (string)dataSet.Tables[0].Rows[0]["Nom"];
-				// The drug type is not read here, so the returned drug keeps a fresh
-				// DrugsTypeManager with ID -1.
-				drug.Remark =   (string)dataSet.Tables[0].Rows[0]["Rmq"];
+				drug.DrugsType = DrugsTypeManager.Create((int)dataSet.Tables[0].Rows[0]["id_Type"]);
+				drug.Remark =   dataSet.Tables[0].Rows[0]["Rmq"] as string ?? "";
 
 				return drug;
 				}

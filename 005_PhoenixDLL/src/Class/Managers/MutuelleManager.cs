@@ -108,10 +108,9 @@ namespace PhoenixDLL.Class.Managers
                 if (NumRow > 0)
                 {
                     MutuelleManager TempManager = new MutuelleManager();
-                    // Only ID and Type are copied from the row, so Prix on the returned instance
-                    // stays at 0.
                     TempManager.ID = (int)Result.Tables[0].Rows[0]["id_honoraire"];
                     TempManager.Type = (string)Result.Tables[0].Rows[0]["Type"];
+                    TempManager.vPrix = (int)Result.Tables[0].Rows[0]["Prix"];
                     return TempManager;
                 }
                 else

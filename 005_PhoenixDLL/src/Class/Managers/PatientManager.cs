@@ -378,8 +378,7 @@ namespace PhoenixDLL.Class.Managers
             // The getter returns this same instance and not a copy.
             get { return this; }
             // This copies field by field. The doctor, reputation and insurance managers are shared
-            // by reference, not duplicated. Honoraire and Debt are not in the list and keep this
-            // instance's values.
+            // by reference, not duplicated.
             set {
                 Address = value.Address;
                 City = value.City;
@@ -402,6 +401,8 @@ namespace PhoenixDLL.Class.Managers
                 Sex = value.Sex;
                 ZipCode = value.ZipCode;
                 LastUpdate = value.LastUpdate;
+                Honoraire = value.Honoraire;
+                Debt = value.Debt;
             }
         }
 
@@ -664,6 +665,8 @@ namespace PhoenixDLL.Class.Managers
                 // written. For example, a loaded debt of 30 and _Sum of 20 store 50.
                 _Sum += (int)vDette;
                 SqlManager.ExecuteNonQuery("UPDATE Patient SET dette_Patient = " + _Sum + " WHERE id_Patient = " + this.IDPatient);
+                // The debt in memory follows, so a second call adds to the stored sum.
+                vDette = _Sum;
             }
             else
             {
@@ -705,9 +708,9 @@ namespace PhoenixDLL.Class.Managers
             SqlManager.Parameters.Add("[_Motif1]", OleDbType.Variant).Value = Motif1;
             SqlManager.Parameters.Add("[_Motif2]", OleDbType.Variant).Value = Motif2;
             SqlManager.Parameters.Add("[INSC]", OleDbType.Date).Value = this.DateInscription;
-            // The insurance ID is sent as it is, so the 0 and -1 values are not turned into DBNull
-            // here.
-            SqlManager.Parameters.Add("[_idho]", OleDbType.Integer).Value = Mutuelle.ID;
+            // As in Update, no insurance (0 or -1) is sent as DBNull.
+            if (Mutuelle.ID == -1 || Mutuelle.ID == 0) SqlManager.Parameters.Add("[_idho]", OleDbType.Integer).Value = DBNull.Value;
+            else SqlManager.Parameters.Add("[_idho]", OleDbType.Integer).Value = Mutuelle.ID;
             try
             {
                 object id = new object();

@@ -143,9 +143,9 @@ namespace PhoenixDLL.Class.Managers
 			}
 			catch(Exception e)
 			{
-				// Update failures are only logged and never rethrown, so callers cannot tell the
-				// save failed.
-				Log.GetInstance().Write(e.Message, "PrescriptionManager.Add()",LogType.Exception);
+				// Logged and rethrown, as in Add, so callers can tell the save failed.
+				Log.GetInstance().Write(e.Message, "PrescriptionManager.Update()",LogType.Exception);
+				throw;
 			}
 		}
 		/// <summary>

@@ -252,6 +252,9 @@ namespace PhoenixDLL.GUI.Managers
                 System.Data.DataSet Ds = new System.Data.DataSet();
                 // Fill opens and closes the connection itself, so no explicit Open is needed.
                 Odda.Fill(Ds);
+                Odda.Dispose();
+                Cmd.Dispose();
+                Con.Dispose();
 
                 // Row 0 is read without checking the row count, so an unknown ID throws
                 // IndexOutOfRangeException.

@@ -33,6 +33,7 @@ namespace PhoenixDLL.GUI.Managers
                         DialogResult = DialogResult.OK;
                         break;
                     case Use.Modify: vPrescriptionManager.Update();
+                        DialogResult = DialogResult.OK;
                         break;
                     case Use.Delete:
                         DialogResult result = MessageBox.Show("Etes-vous sur de vouloir supprimer cette prescription?", "Question", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);

@@ -335,6 +335,7 @@ namespace PhoenixDLL.GUI.Seekers
             // Only the height is forced to 400; the width keeps the designer value.
             fr_Doctor.Size = new System.Drawing.Size(fr_Doctor.Size.Width, 400);
             fr_Doctor.ShowDialog();
+            fr_Doctor.Dispose();
         }
 
         #endregion

@@ -100,7 +100,8 @@ namespace PhoenixDLL.GUI.Seekers
             vDrugsManager.DrugsType = DrugsTypeManager.Create(vDrugsManager.DrugsType.ID);
             vDrugsManager.ID = (int)dgv_Results.SelectedRows[0].Cells["id_Medicament"].Value;
             vDrugsManager.Name = (string)dgv_Results.SelectedRows[0].Cells["Nom"].Value;
-            vDrugsManager.Remark = (string)dgv_Results.SelectedRows[0].Cells["Rmq"].Value;
+            // An empty remark may be stored as null.
+            vDrugsManager.Remark = dgv_Results.SelectedRows[0].Cells["Rmq"].Value as string ?? "";
           
             base.ExecuteDoubleClick();
         }

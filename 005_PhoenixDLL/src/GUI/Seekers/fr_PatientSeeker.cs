@@ -370,9 +370,9 @@ namespace PhoenixDLL.GUI.Seekers {
             // filled with that patient's names. Setting Text fires TextChanged, which starts
             // another search filtered on those names.
             if ((vFrame.tb_Name.Text == "" && vFrame.tb_Surname.Text == "") && (_ds.Tables[0].Rows.Count == 1)) {
-                // These casts assume Nom and Prenom are never DBNull in a single-row result.
-                vFrame.tb_Name.Text = (string)_ds.Tables[0].Rows[0]["Nom"];
-                vFrame.tb_Surname.Text = (string)_ds.Tables[0].Rows[0]["Prenom"];
+                // A null Nom or Prenom gives an empty box.
+                vFrame.tb_Name.Text = Convert.ToString(_ds.Tables[0].Rows[0]["Nom"]);
+                vFrame.tb_Surname.Text = Convert.ToString(_ds.Tables[0].Rows[0]["Prenom"]);
             }
             vFrame.dgv_Results.DataSource = _ds.Tables[0];
             // Every column from the query is hidden first, then only Nom, Prenom and DateNaissance

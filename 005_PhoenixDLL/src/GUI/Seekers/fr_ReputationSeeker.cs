@@ -43,6 +43,7 @@ namespace PhoenixDLL.GUI.Seekers
             frManager.Use = Use.Add;
             frManager.Manager = vReputationManager;
             frManager.ShowDialog();
+            frManager.Dispose();
             // Reloads the list once the dialog closes, so a newly added reputation appears.
             SqlManager.PrepareProcedure("SELECT_AllReputation");
             DataSet Result = new DataSet();

@@ -15,8 +15,8 @@ namespace PhoenixDLL.Print.Root
         /// </summary>
         public RootPrint()
         {
-            // The handler is wired to the document made at construction; a document set later
-            // through Document is not wired to it.
+            // The handler is wired to the document made at construction; Document wires it to a
+            // document set later.
             vDocument.PrintPage += new PrintPageEventHandler(Event_PrintPage);
         }
         /// <summary>
@@ -66,7 +66,12 @@ namespace PhoenixDLL.Print.Root
         public PrintDocument Document
         {
             get { return vDocument; }
-            set { vDocument = value;}
+            set
+            {
+                vDocument.PrintPage -= new PrintPageEventHandler(Event_PrintPage);
+                vDocument = value;
+                vDocument.PrintPage += new PrintPageEventHandler(Event_PrintPage);
+            }
         }
 
         /// <summary>

@@ -86,14 +86,18 @@ namespace Phoenix.Tests
                 TestSupport.Call(main, "MenuClick_Previous", null, EventArgs.Empty);
                 Assert.Equal("", card.Text);   // the cards as the search loaded them
 
-                TestSupport.Answer(TestSupport.PickPatient("dup"));
+                // Unsaved notes are offered for saving before another search loads a patient.
+                card.Text = "Avant recherche";
+                List<string> asked = TestSupport.Answer(TestSupport.Close(DialogResult.Yes), TestSupport.PickPatient("dup"));
                 TestSupport.Call(main, "MenuClick_SeekPatient", null, EventArgs.Empty);
-                Assert.Equal("", card.Text);
+                Assert.Contains("Voulez-vous sauver les modifications réalisées?", asked[0]);
+                Assert.Equal("Avant recherche", Column("FicheMedicale", vPatient.IDPatient));
+                Assert.Equal("Avant recherche", card.Text);
                 card.Text = "Non enregistré";
                 List<string> seen = TestSupport.Answer(TestSupport.Close(DialogResult.No));
                 main.Close();
                 Assert.Contains("Voulez-vous sauver les modifications réalisées?", seen[0]);
-                Assert.Equal("", Column("FicheMedicale", vPatient.IDPatient));
+                Assert.Equal("Avant recherche", Column("FicheMedicale", vPatient.IDPatient));
             });
         }
 

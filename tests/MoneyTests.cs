@@ -105,6 +105,14 @@ namespace Phoenix.Tests
                 Load(money, today, "DURAND");
                 Set(money, true, true, null);
                 Assert.Equal(20, PatientManager.Create(vPatient.IDPatient).Debt);
+
+                // OK saves the meeting loaded by the double-click, whichever row is selected since.
+                Load(money, today, "PETIT");
+                foreach (DataGridViewRow row in today.Rows) row.Selected = "DURAND".Equals(row.Cells["Nom"].Value);
+                Set(money, false, false, null);
+                Assert.Equal(20, PatientManager.Create(vPatient.IDPatient).Debt);
+                Assert.Equal(true, DataTests.Read("SELECT came_To_rdv FROM RendezVous WHERE ID_Patient = " + vPatient.IDPatient + " AND Debut LIKE '" + DateTime.Today.ToString("yyyy-MM-dd") + "%'"));
+                Assert.Equal(false, DataTests.Read("SELECT came_To_rdv FROM RendezVous WHERE ID_Patient = " + vOther.IDPatient));
                 Assert.Equal(1, Rows(debts));
                 money.Dispose();
             });

@@ -59,6 +59,13 @@ namespace Phoenix.Tests
                 TestSupport.Answer(TestSupport.PickPatient("dup"));
                 TestSupport.Call(main, "MenuClick_SelectPatient", null, EventArgs.Empty);
                 Assert.Equal("Total des prescriptions: 1", TestSupport.Field<Label>(main, "lbl_Prescriptions").Text);
+
+                // A drug picked, then another patient: nothing can be added before a new pick.
+                TestSupport.Answer(TestSupport.PickFirst("tb_Nom", "arn"));
+                TestSupport.Call(main, "MenuClick_SelectDrug", null, EventArgs.Empty);
+                TestSupport.Answer(TestSupport.PickPatient("dup"));
+                TestSupport.Call(main, "MenuClick_SelectPatient", null, EventArgs.Empty);
+                Assert.False(TestSupport.Field<Button>(main, "btn_Accepter").Enabled);
                 main.Dispose();
             });
         }

@@ -58,11 +58,17 @@ namespace Phoenix.Tests
                 TestSupport.Call(window, "Click_Process", null, EventArgs.Empty);
                 Assert.False(Directory.Exists(cala));
                 Assert.True(Directory.Exists(pata));
-                Assert.DoesNotContain("phoenix", Array.ConvertAll(Registry.CurrentUser.OpenSubKey("Software").GetSubKeyNames(), name => name.ToLower()));
+                Assert.Equal(pata, Registry.CurrentUser.OpenSubKey(@"Software\Phoenix\Pata").GetValue("Path"));
                 Assert.False(Box(window, "cb_Cala").Enabled);
+
+                // The last part removed takes the suite's key with it.
+                Box(window, "cb_Cala").Checked = false;
+                Box(window, "cb_Pata").Checked = true;
+                TestSupport.Call(window, "Click_Process", null, EventArgs.Empty);
+                Assert.False(Directory.Exists(pata));
+                Assert.DoesNotContain("phoenix", Array.ConvertAll(Registry.CurrentUser.OpenSubKey("Software").GetSubKeyNames(), name => name.ToLower()));
                 window.Dispose();
                 NoPhoenixKey();
-                Directory.Delete(pata, true);
             });
         }
 

@@ -44,6 +44,12 @@ namespace PhoenixMoney.GUI
         /// </summary>
         private int vIDPatient = -1;
         /// <summary>
+        /// The meeting and the balance of the row loaded with vIDPatient, which Click_OK writes
+        /// whatever row is selected since.
+        /// </summary>
+        private int vIDRdv = -1;
+        private float vDette = 0;
+        /// <summary>
         /// This is only the prefix. Each query appends the database path from Options and then a
         /// closing quote, so a path containing spaces still parses.
         /// </summary>
@@ -750,8 +756,10 @@ namespace PhoenixMoney.GUI
 					// The amount typed for an earlier meeting is not kept for this one.
 					this.tb_APayer.Text = "0";
 
-					// This id is set last, so OK only acts once every field above has been filled
+					// These are set last, so OK only acts once every field above has been filled
 					// from the same row.
+					this.vDette = dette;
+					this.vIDRdv = (int)dgv_Today.SelectedRows[0].Cells["id_Rdv"].Value;
 					this.vIDPatient = (int)dgv_Today.SelectedRows[0].Cells["id_patient"].Value;
 				}
 				catch(ArgumentOutOfRangeException)
@@ -778,10 +786,10 @@ namespace PhoenixMoney.GUI
 					this.tspb_ProgressBar.Minimum	= 0;
 					this.tspb_ProgressBar.Step		= 1;
 
-					// The balance comes from the grid row as it was at the last refresh, not from
-					// the database, and is truncated to an integer. For example, 120.5 owed with
-					// 20 entered gives a new balance of 100.
-					int dette = (int)(float)dgv_Today.SelectedRows[0].Cells["Dette_Patient"].Value;
+					// The balance comes from the row loaded by the double-click, as it was at the
+					// last refresh, not from the database, and is truncated to an integer. For
+					// example, 120.5 owed with 20 entered gives a new balance of 100.
+					int dette = (int)vDette;
                     int newDette = 0;
                     // The amount is only read while OUI is ticked for payment, as only then can it
                     // be typed: a meeting saved as unpaid takes nothing off the debt.
@@ -833,7 +841,7 @@ namespace PhoenixMoney.GUI
 					// appointment id must follow the order of UPDATE_RendezVousPosteriori.
 					cmd.Parameters.Add("[_Came]"	, OleDbType.Boolean).Value	= this.rb_Came_Yes.Checked;
 					cmd.Parameters.Add("[_Payed]"	, OleDbType.Boolean).Value	= this.rb_Payed_Yes.Checked;
-					cmd.Parameters.Add("[_ID]"		, OleDbType.Integer).Value	= (int)dgv_Today.SelectedRows[0].Cells["id_Rdv"].Value;
+					cmd.Parameters.Add("[_ID]"		, OleDbType.Integer).Value	= vIDRdv;
 
 					con.Open();
 

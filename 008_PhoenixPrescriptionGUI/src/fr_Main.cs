@@ -76,6 +76,11 @@ namespace PhoenixPrescription.GUI
                 // previous patient are neither shown nor printed with the new one.
                 vPrescriptionList.Clear();
                 dgv_Prescription.DataSource = null;
+                // A drug picked for the previous patient is not added for this one: a new drug
+                // must be picked.
+                lbl_Medicament.Text = "";
+                btn_Accepter.Enabled = false;
+                tsMenu_AddPrescription.Enabled = false;
 
                 #region Affichage
 

@@ -64,6 +64,17 @@ namespace PhoenixCards.GUI
         /// </summary>
         private void MenuClick_SeekPatient(object sender, EventArgs e)
         {
+            // Unsaved notes of the patient loaded so far are offered for saving before the search,
+            // as on closing; Cancel keeps that patient.
+            if (vIsSaved == false && vPatientManager != null)
+            {
+                DialogResult _Result = MessageBox.Show("Voulez-vous sauver les modifications réalisées?", "Attention",
+                                                        MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
+                if (_Result == DialogResult.Cancel)
+                    return;
+                if (_Result == DialogResult.Yes)
+                    UpdateCards();
+            }
             fr_PatientSeeker _Ptient = new fr_PatientSeeker();
 
             DialogResult _DialogRes = _Ptient.ShowDialog();
@@ -101,6 +112,8 @@ namespace PhoenixCards.GUI
                 vPreviousState[6] = _Info.Kinergetique;
                 tb_HE.Text = _Info.HE;
                 vPreviousState[7] = _Info.HE;
+                // The notes are as stored: nothing to save until they change.
+                vIsSaved = true;
             } 
         }
         /// <summary>
@@ -188,11 +201,14 @@ namespace PhoenixCards.GUI
                 if (_Dialog == DialogResult.Yes)
                 {
                     _Ptient.Delete();
-                    // After deletion the text boxes still hold the deleted patient's notes and
-                    // vPatientManager keeps its id.
+                    // After deletion the text boxes still show the deleted patient's notes, but
+                    // no patient is loaded: they are neither saved nor undone.
                     tssl_Name.Text = "Session fermée";
                     tsMenu_Supprimer.Enabled = false;
                     tsMenu_Modification.Enabled = false;
+                    tsMenu_Previous.Enabled = false;
+                    vPatientManager = null;
+                    vIsSaved = true;
                 }
             }
         }
@@ -421,11 +437,11 @@ namespace PhoenixCards.GUI
                 _Cmd.Parameters.Add("_FICHE_SUPPL_4", OleDbType.Variant).Value = tb_4.Text;
                 _Cmd.Parameters.Add("_MAJ", OleDbType.Date).Value = DateTime.Now;
                 // The connection is opened only after every parameter is set and closed right
-                // after the update; if ExecuteNonQuery throws, Close is skipped and the exception
-                // reaches the caller.
+                // after the update; if ExecuteNonQuery throws, it is closed all the same and the
+                // exception reaches the caller.
                 _Conn.Open();
-                _Cmd.ExecuteNonQuery();
-                _Conn.Close();
+                try { _Cmd.ExecuteNonQuery(); }
+                finally { _Conn.Close(); }
                 return true;
             }
             else

@@ -105,10 +105,11 @@ namespace PhoenixUninstaller.GUI
                         // so the box remains enabled.
                         MessageBox.Show("Phoenix est déjà désinstallé", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
-                    catch (UnauthorizedAccessException ex)
+                    catch (Exception ex) when (ex is UnauthorizedAccessException || ex is IOException)
                     {
-                        // Access errors are only shown. The part stays registered, and the next
-                        // ticked part is still handled.
+                        // Access errors, and files that a running program keeps open, are only
+                        // shown. The part stays registered, and the next ticked part is still
+                        // handled.
                         MessageBox.Show(ex.Message, "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                 }
@@ -143,7 +144,7 @@ namespace PhoenixUninstaller.GUI
                     {
                         MessageBox.Show("Cala est déjà désinstallé", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
-                    catch (UnauthorizedAccessException ex)
+                    catch (Exception ex) when (ex is UnauthorizedAccessException || ex is IOException)
                     {
                         MessageBox.Show(ex.Message, "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
@@ -175,7 +176,7 @@ namespace PhoenixUninstaller.GUI
                     {
                         MessageBox.Show("Paga est déjà désinstallé", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
-                    catch (UnauthorizedAccessException ex)
+                    catch (Exception ex) when (ex is UnauthorizedAccessException || ex is IOException)
                     {
                         MessageBox.Show(ex.Message, "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
@@ -205,7 +206,7 @@ namespace PhoenixUninstaller.GUI
                     {
                         MessageBox.Show("Pata est déjà désinstallé", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
-                    catch (UnauthorizedAccessException ex)
+                    catch (Exception ex) when (ex is UnauthorizedAccessException || ex is IOException)
                     {
                         MessageBox.Show(ex.Message, "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
@@ -236,7 +237,7 @@ namespace PhoenixUninstaller.GUI
                     {
                         MessageBox.Show("Poto est déjà désinstallé", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
-                    catch (UnauthorizedAccessException ex)
+                    catch (Exception ex) when (ex is UnauthorizedAccessException || ex is IOException)
                     {
                         MessageBox.Show(ex.Message, "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
@@ -266,7 +267,7 @@ namespace PhoenixUninstaller.GUI
                     {
                         MessageBox.Show("Stata est déjà désinstallé", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
-                    catch (UnauthorizedAccessException ex)
+                    catch (Exception ex) when (ex is UnauthorizedAccessException || ex is IOException)
                     {
                         MessageBox.Show(ex.Message, "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
@@ -276,15 +277,16 @@ namespace PhoenixUninstaller.GUI
         }
 
         /// <summary>
-        /// Deletes HKCU\Software\Phoenix with everything under it, subkeys of unticked parts
-        /// included. It is called after every successful removal. Failures other than a missing key
+        /// Deletes HKCU\Software\Phoenix, with the options' path, once no part is registered
+        /// under it. It is called after every successful removal. Failures other than a missing key
         /// are shown, never rethrown.
         /// </summary>
         private void FinishRemove()
         {
             RegistryKey baseKey = Registry.CurrentUser;
             RegistryKey mainKey = baseKey.OpenSubKey(@"Software\\", true);
-            if (mainKey != null)
+            RegistryKey phoenixKey = baseKey.OpenSubKey(@"Software\Phoenix\", false);
+            if (mainKey != null && phoenixKey != null && phoenixKey.SubKeyCount == 0)
             {
                 try
                 {

@@ -130,7 +130,8 @@ namespace PhoenixAgenda.GUI
 				da_Day.RefreshComponent();
 				// Forces the day view to paint at once with the new colours instead of waiting for
 				// the next repaint.
-				this.OnPaint(new PaintEventArgs(da_Day.CreateGraphics(), new Rectangle(da_Day.Location, da_Day.Size)));
+				using (Graphics g = da_Day.CreateGraphics())
+					this.OnPaint(new PaintEventArgs(g, new Rectangle(da_Day.Location, da_Day.Size)));
 			}			
 		
 		}

@@ -92,8 +92,8 @@ namespace PhoenixCards.GUI
                 tsMenu_Supprimer.Text = "&Suppression de " + tssl_Name.Text;
                 tsMenu_Previous.Enabled = true;
 
-                // vPatientManager stays null until the first successful search, which is what
-                // MenuClick_Save tests before saving.
+                // vPatientManager is null until a successful search, and again after a deletion,
+                // which is what MenuClick_Save tests before saving.
                 vPatientManager = _Ptient.SelectedItem;
                 CardsInfo _Info = _Ptient.CardsInfo;
                 tb_1.Text = _Info.Tab1;

@@ -22,6 +22,18 @@ namespace Phoenix.Tests
             return row;
         }
 
+        /// <summary>
+        /// The layout of 5 December 2026 in a day view 650 wide.
+        /// </summary>
+        static Hours DayOf(params MeetingRow[] meetings)
+        {
+            Hours hours = new Hours();
+            hours.SizeOfComponent = new Size(650, 1200);
+            hours.DateToDisplay = new DateTime(2026, 12, 5);
+            hours.MeetingList = new List<MeetingRow>(meetings);
+            return hours;
+        }
+
         [Fact]
         public void MonthGridStartsOnMondayAndCountsMeetingsOfEachDay()
         {
@@ -57,13 +69,10 @@ namespace Phoenix.Tests
         {
             TestSupport.OnUiThread(() =>
             {
-            Hours hours = new Hours();
-            hours.SizeOfComponent = new Size(650, 1200);
-            hours.DateToDisplay = new DateTime(2026, 12, 5);
-            hours.MeetingList = new List<MeetingRow> {
+            Hours hours = DayOf(
                 Meeting(2, new DateTime(2026, 12, 5, 9, 30, 0), 60, "Second rdv"),
                 Meeting(1, new DateTime(2026, 12, 5, 9, 0, 0), 60, "Premier rdv"),
-                Meeting(3, new DateTime(2026, 12, 6, 9, 0, 0), 60, "autre jour") };
+                Meeting(3, new DateTime(2026, 12, 6, 9, 0, 0), 60, "autre jour"));
 
             Assert.Equal(2, hours.Hour.Count);
             Assert.Equal(1, hours.Hour[0].IDMeeting);   // sorted by start
@@ -84,14 +93,11 @@ namespace Phoenix.Tests
         {
             TestSupport.OnUiThread(() =>
             {
-            Hours hours = new Hours();
-            hours.SizeOfComponent = new Size(650, 1200);
-            hours.DateToDisplay = new DateTime(2026, 12, 5);
-            hours.MeetingList = new List<MeetingRow> {
+            Hours hours = DayOf(
                 Meeting(1, new DateTime(2026, 12, 5, 9, 0, 0), 90, "Contrôle"),
                 Meeting(2, new DateTime(2026, 12, 5, 9, 30, 0), 60, "Point  administration départementale"),
                 Meeting(3, new DateTime(2026, 12, 5, 10, 0, 0), 60, "Visite annuelle"),
-                Meeting(4, new DateTime(2026, 12, 5, 14, 0, 0), 60, "Seul") };
+                Meeting(4, new DateTime(2026, 12, 5, 14, 0, 0), 60, "Seul"));
 
             Assert.Equal("C", hours.ListToDraw.Find(r => r.IDMeeting == 1).Text);
             Assert.Equal("PAD", hours.ListToDraw.Find(r => r.IDMeeting == 2).Text);

@@ -143,7 +143,7 @@ namespace Utils.Log
                 {
                     string[] FilesInDirectory = Directory.GetFiles(CommandPath + @"\Log\");
                     // The file written last is the current one: the names (Log_10 before Log_2) do not give that order.
-                    Array.Sort(FilesInDirectory, (a, b) => File.GetLastWriteTime(a).CompareTo(File.GetLastWriteTime(b)));
+                    Array.Sort(Array.ConvertAll(FilesInDirectory, File.GetLastWriteTime), FilesInDirectory);
                     /*
                      Récupération du fichier correspondant au processus type:
                     Log_1
@@ -216,25 +216,9 @@ namespace Utils.Log
             get{ return "<WLoG File>"; }
         }
 
-        private string CommandLine
-        {
-            get
-            {
-                return Environment.CommandLine;
-            }
-        }
-
         private string CommandPath
         {
-            get
-            {
-                string s;
-                // The program's own file, without the arguments that follow it on the command line.
-                s = Environment.GetCommandLineArgs()[0];
-                s = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(s));
-
-                return s;
-            }
+            get { return Utils.Misc.ApplicationPath.CommandPath; }
         }
 
         #endregion

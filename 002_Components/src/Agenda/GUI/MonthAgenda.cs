@@ -112,6 +112,15 @@ namespace Components.Agenda.GUI
             vHeader[2].DayNumber = ">>";
         }
 
+        /// <summary>
+        /// Redraws at once on the picture box, through a Graphics freed afterwards.
+        /// </summary>
+        protected void Redraw()
+        {
+            using (Graphics g = pb_Agenda.CreateGraphics())
+                Redraw(g);
+        }
+
         protected void Redraw(Graphics g)
         {
             SetHeaders();
@@ -183,9 +192,7 @@ namespace Components.Agenda.GUI
             // The header rectangles are laid out again before the new size is handed to vDays, and
             // the control is drawn at once.
             vDays.ComponentSize = pb_Agenda.Size;
-            Graphics g = pb_Agenda.CreateGraphics();
-            Redraw(g);
-            g.Dispose();
+            Redraw();
         }
 
         protected bool IsCursorOnMonth(MouseEventArgs e, out ClickOnMenu _ClickOnMenu)
@@ -243,7 +250,7 @@ namespace Components.Agenda.GUI
             // the displayed month.
             DateTime oldDate = vDays.Date;
             vDays.Date = DateTime.Today;
-            using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
+            Redraw();
             OnMonthChanged(new MonthEventArgs(oldDate, vDays.Date));
         }
 
@@ -266,7 +273,7 @@ namespace Components.Agenda.GUI
                 {
                     case ClickOnMenu.NextMonth:
                         vDays.Date = vDays.Date.AddMonths(1);
-                        using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
+                        Redraw();
                         // The old date is derived, not saved. From 31 March, AddMonths(1) gives 30
                         // April, and stepping back gives 30 March, so the event reports 30 March
                         // as the old value.
@@ -274,7 +281,7 @@ namespace Components.Agenda.GUI
                         break;
                     case ClickOnMenu.PreviousMonth:
                         vDays.Date = vDays.Date.AddMonths(-1);
-                        using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
+                        Redraw();
                         OnMonthChanged(new MonthEventArgs(vDays.Date.AddMonths(1), vDays.Date));
                         break;
                     case ClickOnMenu.MenuDate:
@@ -292,7 +299,7 @@ namespace Components.Agenda.GUI
                             return;
 
                         vDays.Date = new DateTime(fDateSelector.Year, fDateSelector.Month, 1);
-                        using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
+                        Redraw();
                         OnMonthChanged(new MonthEventArgs(OldVal, DateToDisplay));
                         break;
                 }
@@ -309,13 +316,13 @@ namespace Components.Agenda.GUI
                 else if (_MonthRectangleInfo.Position == CasePositionInMonth.After)
                 {
                     vDays.Date = vDays.Date.AddMonths(1);
-                    using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
+                    Redraw();
                     OnMonthChanged(new MonthEventArgs(vDays.Date.AddMonths(-1), vDays.Date));
                 }
                 else
                 {
                     vDays.Date = vDays.Date.AddMonths(-1);
-                    using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
+                    Redraw();
                     OnMonthChanged(new MonthEventArgs(vDays.Date.AddMonths(1), vDays.Date));
                 }
             }
@@ -425,7 +432,7 @@ namespace Components.Agenda.GUI
             set
             {
                 vHeader[1].TextColor = value;
-                using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
+                Redraw();
             }
         }
         
@@ -444,7 +451,7 @@ namespace Components.Agenda.GUI
                 if (value.Size > 32)
                     value = new System.Drawing.Font(value.Name, 32);
                 vHeader[1].TextFont = value;
-                using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
+                Redraw();
             }
         }
         
@@ -460,7 +467,7 @@ namespace Components.Agenda.GUI
             {
                 for (int i = 0; i < vHeader.Length; i++)
                     vHeader[i].BackColor = value;
-                using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
+                Redraw();
             }
         }
         
@@ -478,7 +485,7 @@ namespace Components.Agenda.GUI
             {
                 for (int i = 0; i < vHeaderDays.Length; i++)
                     vHeaderDays[i].TextColor = value;
-                using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
+                Redraw();
             }
         }
         
@@ -498,7 +505,7 @@ namespace Components.Agenda.GUI
                     value = new System.Drawing.Font(value.Name, 20);
                 for (int i = 0; i < vHeaderDays.Length; i++)
                     vHeaderDays[i].TextFont = value;
-                using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
+                Redraw();
             }
         }
         
@@ -514,7 +521,7 @@ namespace Components.Agenda.GUI
             {
                 for (int i = 0; i < vHeaderDays.Length; i++)
                     vHeaderDays[i].BackColor = value;
-                using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
+                Redraw();
             }
         }
 
@@ -533,7 +540,7 @@ namespace Components.Agenda.GUI
                 Pen p = new Pen(value);
                 for (int i = 0; i < vHeaderDays.Length; i++)
                     vHeaderDays[i].BorderPen = p;
-                using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
+                Redraw();
             }
         }
 
@@ -548,7 +555,7 @@ namespace Components.Agenda.GUI
             set
             {
                 vDays.ColorText = value;
-                using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
+                Redraw();
             }
         }
 
@@ -563,7 +570,7 @@ namespace Components.Agenda.GUI
             set
             {
                 vDays.Font = value;
-                using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
+                Redraw();
             }
         }
 
@@ -578,7 +585,7 @@ namespace Components.Agenda.GUI
             set
             {
                 vDays.ColorBack = value;
-                using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
+                Redraw();
             }
         }
 
@@ -593,7 +600,7 @@ namespace Components.Agenda.GUI
             set
             {
                 vDays.ColorNonMonthBack = value;
-                using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
+                Redraw();
             }
         }
 
@@ -612,7 +619,7 @@ namespace Components.Agenda.GUI
                 // setting.
                 for (int i = 0; i < vHeaderDays.Length; i++)
                     vHeaderDays[i].BorderPen = new Pen(value);
-                using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
+                Redraw();
             }
         }
 
@@ -630,7 +637,7 @@ namespace Components.Agenda.GUI
                 vDays.Date = value;
                 // Redraws only. MonthChanged is never raised here, so callers that change the
                 // month raise it themselves.
-                using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
+                Redraw();
             }
         }
 
@@ -645,7 +652,7 @@ namespace Components.Agenda.GUI
             set
             {
                 vDays.TodayBackColor = value;
-                using (Graphics g = pb_Agenda.CreateGraphics()) Redraw(g);
+                Redraw();
             }
         }
 

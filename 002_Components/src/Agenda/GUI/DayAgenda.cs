@@ -69,10 +69,10 @@ namespace Components.Agenda.GUI
             switch (_ScrollDirection)
             {
                 case(ScrollDirection.Down):
-                    g.TranslateClip(0, vLinesToScroll * 25);
+                    g.TranslateClip(0, vLinesToScroll * Hours.HEADER_HEIGHT);
                     break;
                 case(ScrollDirection.Up):
-                    g.TranslateClip(0, -vLinesToScroll * 25);
+                    g.TranslateClip(0, -vLinesToScroll * Hours.HEADER_HEIGHT);
                     break;
                 default:
                     break;
@@ -88,13 +88,13 @@ namespace Components.Agenda.GUI
 
             // Slot index of the first hour. With the default 08:30, 510 minutes / 30 gives 17, so
             // the scroll offset becomes 17 * 25 = 425 pixels.
-            int tmp = minutes / TimeOfMeeting;
+            int slot = minutes / TimeOfMeeting;
 
             // Indexes above 48 would fall past the end of the day, so the scroll position is left
             // unchanged.
-            if (tmp <= 48)
+            if (slot <= Hours.DAYS_PARTS)
             {
-                vAutoScrollPosition = new Point(vAutoScrollPosition.X, tmp * 25);
+                vAutoScrollPosition = new Point(vAutoScrollPosition.X, slot * Hours.HEADER_HEIGHT);
                 OnPaint(new PaintEventArgs(pb_Day.CreateGraphics(), new Rectangle(pb_Day.Location, pb_Day.Size)));
             }
         }
@@ -191,7 +191,7 @@ namespace Components.Agenda.GUI
         {
             if (vHaveMouse)
             {
-                int tmp = -1;
+                int idMeeting = -1;
 
                 if (e.Button == MouseButtons.Left)
                 {
@@ -206,7 +206,7 @@ namespace Components.Agenda.GUI
                             {
                                 vMeetingRow.End = vHours.GetDate(info.Rectangle.Y / vHours.HeaderHeight);
                                 vPreviousFocusePoint = info.Rectangle.Location;
-                                tmp = info.IDMeeting;
+                                idMeeting = info.IDMeeting;
                                 break;
                             }
                         }
@@ -237,30 +237,30 @@ namespace Components.Agenda.GUI
                         vMeetingRow.Identifiant = 0;
                         OnMeetingAsked(new MeetingEventArgs(vMeetingRow));
                     }
-                    else if (tmp > 0)
+                    else if (idMeeting > 0)
                     {
-                        bool test = false;
+                        bool found = false;
 
                         // Only a meeting whose ID matches the released slot's IDMeeting is copied
-                        // into vMeetingRow. If none matches, test stays false and no event fires.
+                        // into vMeetingRow. If none matches, found stays false and no event fires.
                         foreach (MeetingRow item in vHours.Hour)
                         {
-                            if (item.IDMeeting == tmp)
+                            if (item.IDMeeting == idMeeting)
                             {
                                 vMeetingRow.Start = item.StartDate;
                                 vMeetingRow.End = item.EndDate;
                                 vMeetingRow.Creating = false;
-                                vMeetingRow.Identifiant = tmp;
-                                test = true;
+                                vMeetingRow.Identifiant = idMeeting;
+                                found = true;
                             }
                         }
 
-                        if (test)
+                        if (found)
                         {
-                            OnMeetingModificationAsked(new MeetingModificationEventArgs(vMeetingRow, tmp));
+                            OnMeetingModificationAsked(new MeetingModificationEventArgs(vMeetingRow, idMeeting));
                         }
                     }
-                    else if (tmp == 0)
+                    else if (idMeeting == 0)
                     {
                         vMeetingRow.End = vMeetingRow.Start.AddMinutes(TimeOfMeeting);
                         vMeetingRow.Creating = true;
@@ -366,15 +366,15 @@ namespace Components.Agenda.GUI
             {
                 // Float arithmetic keeps 24 / 48 from truncating to zero. 24 hours over 48 slots
                 // is 0.5 h, times 60 gives 30 minutes per slot.
-                float tmp = 24;
-                tmp /= 48;
-                tmp *= 60;
+                float minutes = 24;
+                minutes /= Hours.DAYS_PARTS;
+                minutes *= 60;
 
                 // Keeps the result at least 1, because callers divide by TimeOfMeeting.
-                if (tmp == 0)
-                    tmp = 1;
+                if (minutes == 0)
+                    minutes = 1;
 
-                return (int)tmp; 
+                return (int)minutes; 
             }
         }
 

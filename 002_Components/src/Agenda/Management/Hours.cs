@@ -121,36 +121,32 @@ namespace Components.Agenda.Management
                             // follower that overlaps none of them stops the chain.
                             for (int h = index; (h < vList.Count - 1 && !interrupt); h++)
                             {
-                                MeetingRow Rd = vList[h + 1];
-                                if (Rd.StartDate < vList[h].EndDate)
+                                if (vList[h + 1].StartDate < vList[h].EndDate)
                                 {
                                     j++;
                                     if (EndDate < vList[h + 1].EndDate)
                                     {
-                                        MeetingRow rd3 = vList[h + 1];
-                                        EndDate = rd3.EndDate;
+                                        EndDate = vList[h + 1].EndDate;
                                     }
                                 }
                                 else
                                 {
-                                    // tmp_counter stays 0 when no earlier meeting reaches this
+                                    // earlierOverlaps stays 0 when no earlier meeting reaches this
                                     // start, and that ends the group.
-                                    int tmp_counter = 0;
+                                    int earlierOverlaps = 0;
                                     for (int k = h; k >= 0; k--)
                                     {
-                                        MeetingRow rd3 = vList[k];
-                                        if (rd3.EndDate > vList[h + 1].StartDate)
+                                        if (vList[k].EndDate > vList[h + 1].StartDate)
                                         {
-                                            j++; tmp_counter++;
+                                            j++; earlierOverlaps++;
                                             if (EndDate < vList[h + 1].EndDate)
                                             {
-                                                MeetingRow rd2 = vList[h + 1];
-                                                EndDate = rd2.EndDate;
+                                                EndDate = vList[h + 1].EndDate;
                                             }
                                             break;
                                         }
                                     }
-                                    if (tmp_counter == 0) { interrupt = true; break; }
+                                    if (earlierOverlaps == 0) { interrupt = true; break; }
                                 }
                             }
                             #endregion
@@ -235,9 +231,9 @@ namespace Components.Agenda.Management
                             {
                                 // Single meeting: one full-width row per slot, from its start slot
                                 // up to, but not including, its end slot.
-                                int j2 = GetIndex(vList[index].StartDate);
+                                int slot = GetIndex(vList[index].StartDate);
                                 bool init_meeting = false;
-                                while (j2 < GetIndex(vList[index].EndDate))
+                                while (slot < GetIndex(vList[index].EndDate))
                                 {
                                     #region rdv simple dans la demi heure
                                     // calcul de variable locales
@@ -247,7 +243,7 @@ namespace Components.Agenda.Management
                                     tr.TextColor = vRdvTextColor;
                                     tr.BackColor = vFirstMeetingFadeColor;
                                     tr.BackColor2 = vSecondMeetingFadeColor;
-                                    tr.Rectangle = new Rectangle(new Point(COLUMN_WIDTH, j2 * HEADER_HEIGHT), new Size(vSizeOfComponent.Width - COLUMN_WIDTH, HEADER_HEIGHT));
+                                    tr.Rectangle = new Rectangle(new Point(COLUMN_WIDTH, slot * HEADER_HEIGHT), new Size(vSizeOfComponent.Width - COLUMN_WIDTH, HEADER_HEIGHT));
                                     tr.IDMeeting = vList[index].IDMeeting;
                                     // The first row carries the title and StartingMeeting. Later
                                     // rows are Meeting and the last one is EndingMeeting; a
@@ -260,7 +256,7 @@ namespace Components.Agenda.Management
                                     }
                                     else
                                     {
-                                        if (j2 + 1 >= GetIndex(vList[index].EndDate))
+                                        if (slot + 1 >= GetIndex(vList[index].EndDate))
                                         {
                                             tr.Position = MeetingPosition.EndingMeeting;
                                         }
@@ -272,12 +268,12 @@ namespace Components.Agenda.Management
                                     tr.BorderPen = new Pen(vFirstMeetingFadeColor);
                                     Result.Add(tr);
                                     #endregion
-                                    j2++;
+                                    slot++;
                                 }
                                 // When start and end fall in the same slot (for example 09h00 to
                                 // 09h15), no row is emitted. i then returns to that slot, so it is
                                 // checked again for the next meeting or filled blank.
-                                i = j2 - 1;
+                                i = slot - 1;
                                 index++;
                                 continue;
                             }
@@ -421,9 +417,8 @@ namespace Components.Agenda.Management
             int Result = 1;
             for (int i = 0; i < vList.Count - 1; i++)
             {
-                MeetingRow rI = vList[i];
-                if ((rI.StartDate <= vList[i + 1].StartDate
-                    && rI.EndDate >= vList[i + 1].StartDate)
+                if ((vList[i].StartDate <= vList[i + 1].StartDate
+                    && vList[i].EndDate >= vList[i + 1].StartDate)
                     || (vList[i].StartDate <= vList[i + 1].EndDate
                     && vList[i].EndDate >= vList[i + 1].EndDate))
                 {
@@ -466,8 +461,7 @@ namespace Components.Agenda.Management
                 return arr[1];
             foreach (string s in arr)
             {
-                string s2 = s.ToUpper();
-                Result += s2[0];
+                Result += s.ToUpper()[0];
             }
             return Result;
         }
@@ -510,7 +504,7 @@ namespace Components.Agenda.Management
                 // A null value is ignored and the current list is kept.
                 if (value != null)
                 {
-                    List<MeetingRow> tmp = new List<MeetingRow>();
+                    List<MeetingRow> dayMeetings = new List<MeetingRow>();
                     // On choisit dans la liste value tous les rendez-vous du vDate.Day
                     foreach (MeetingRow mr in value)
                     {
@@ -521,11 +515,11 @@ namespace Components.Agenda.Management
                             && mr.StartDate.Month == vDate.Month
                             && mr.StartDate.Day == vDate.Day)
                         {
-                            tmp.Add(mr);
+                            dayMeetings.Add(mr);
                         }
                     }
-                    Utils.Misc.Sort.BubbleSort<MeetingRow>(tmp);
-                    vList = tmp;
+                    Utils.Misc.Sort.BubbleSort<MeetingRow>(dayMeetings);
+                    vList = dayMeetings;
                     // The result also lands in ListToDraw through vListToDraw.
                     Recalculate();
                 }

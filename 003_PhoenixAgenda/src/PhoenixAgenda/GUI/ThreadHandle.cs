@@ -2,8 +2,7 @@ namespace PhoenixAgenda.GUI
 {
     #region using 
     using System;
-    using 
-    System.Windows.Forms;
+    using System.Windows.Forms;
     using System.Data;
     using System.Data.OleDb;
     using System.Threading;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-using System.Data.SqlClient;
-
 using System.Threading;
 using Components.Agenda.Frame;
 using Components.Agenda.Management;
@@ -40,7 +38,7 @@ namespace PhoenixAgenda.GUI
         /// removed.
         /// </summary>
         private int vIDPatient = 0;/** The current selected patient identifier */
-        #region "Fields of form fr_FormMeeting.Designer"
+        #region "Fields of form fr_AddMeeting"
 
         /// <summary>
         /// Required designer variable.
@@ -62,7 +60,7 @@ namespace PhoenixAgenda.GUI
         private System.Windows.Forms.TableLayoutPanel tlp_Title;
         private System.Windows.Forms.Button btn_Add;
         private System.Windows.Forms.Button btn_Cancel;
-        private System.Windows.Forms.Label lbl_HourSart;
+        private System.Windows.Forms.Label lbl_HourStart;
         private System.Windows.Forms.Panel panel_HourStart;
         private System.Windows.Forms.TextBox tb_Titre;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
@@ -70,7 +68,7 @@ namespace PhoenixAgenda.GUI
         private System.Windows.Forms.Button btn_EndHour;
         #endregion
         /// <summary>
-        /// /// The constructor
+        /// The constructor
         /// </summary>
 		public fr_AddMeeting()
 		{
@@ -82,7 +80,7 @@ namespace PhoenixAgenda.GUI
 			// none yet.
 			if (Thread.CurrentThread.Name == null)
 				Thread.CurrentThread.Name = "Gui Thread";
-			lbl_HourSart.Text = "";
+			lbl_HourStart.Text = "";
 		}
 		/// <summary>
 		/// Set the meeting informations and update controls
@@ -103,14 +101,14 @@ namespace PhoenixAgenda.GUI
 				string minute = vMeetingInfo.Start.Minute.ToString();
 				if (vMeetingInfo.Start.Minute < 10)
 					minute = "0"+minute;
-				this.lbl_HourSart.Text = "de "+hour+"h"+minute;
+				this.lbl_HourStart.Text = "de "+hour+"h"+minute;
 				hour = vMeetingInfo.End.Hour.ToString();
 				if (vMeetingInfo.End.Hour < 10)
 					hour = "0"+hour;
 				minute = vMeetingInfo.End.Minute.ToString();
 				if (vMeetingInfo.End.Minute < 10)
 					minute = "0"+minute;
-				this.lbl_HourSart.Text = this.lbl_HourSart.Text+" à "+hour+"h"+minute;
+				this.lbl_HourStart.Text = this.lbl_HourStart.Text+" à "+hour+"h"+minute;
 			}
 			get { return this.vMeetingInfo; }
 		}
@@ -243,8 +241,7 @@ namespace PhoenixAgenda.GUI
 			if (IsUpdate == false)
 			{
 				bool valid = true;
-				string error = ""
-				;
+				string error = "";
 				// Add mode requires the grid to hold exactly one patient row, so the search must
 				// be narrowed down to a single match.
 				if (dgv_Patient.Rows.Count != 1)
@@ -279,8 +276,7 @@ namespace PhoenixAgenda.GUI
 			// Update mode
 			{
 				bool valid = true;
-				string error = ""
-				;
+				string error = "";
 				
 				if (tb_Titre.Text=="")
 				{
@@ -362,7 +358,7 @@ namespace PhoenixAgenda.GUI
 			if (result == DialogResult.OK)
 			{
 				vMeetingInfo.Start = hour.SelectedHour;
-				this.lbl_HourSart.Text = "De "+hour.HourToText(vMeetingInfo.Start)+" à "+hour.HourToText(vMeetingInfo.End);
+				this.lbl_HourStart.Text = "De "+hour.HourToText(vMeetingInfo.Start)+" à "+hour.HourToText(vMeetingInfo.End);
 			}
 		}
 		/// <summary>
@@ -389,7 +385,7 @@ namespace PhoenixAgenda.GUI
 			if (result == DialogResult.OK)
 			{
 				vMeetingInfo.End = hour.SelectedHour;
-				this.lbl_HourSart.Text = "De "+hour.HourToText(vMeetingInfo.Start)+" à "+hour.HourToText(vMeetingInfo.End);
+				this.lbl_HourStart.Text = "De "+hour.HourToText(vMeetingInfo.Start)+" à "+hour.HourToText(vMeetingInfo.End);
 			}
 		}
 		/// <summary>
@@ -499,7 +495,7 @@ namespace PhoenixAgenda.GUI
         	this.btn_Add = new System.Windows.Forms.Button();
         	this.btn_Cancel = new System.Windows.Forms.Button();
         	this.panel_HourStart = new System.Windows.Forms.Panel();
-        	this.lbl_HourSart = new System.Windows.Forms.Label();
+        	this.lbl_HourStart = new System.Windows.Forms.Label();
         	this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
         	this.btn_StartHour = new System.Windows.Forms.Button();
         	this.btn_EndHour = new System.Windows.Forms.Button();
@@ -620,7 +616,7 @@ namespace PhoenixAgenda.GUI
         	// 
         	// panel_HourStart
         	// 
-        	this.panel_HourStart.Controls.Add(this.lbl_HourSart);
+        	this.panel_HourStart.Controls.Add(this.lbl_HourStart);
         	this.panel_HourStart.Dock = System.Windows.Forms.DockStyle.Fill;
         	this.panel_HourStart.Location = new System.Drawing.Point(0, 29);
         	this.panel_HourStart.Margin = new System.Windows.Forms.Padding(0);
@@ -628,15 +624,15 @@ namespace PhoenixAgenda.GUI
         	this.panel_HourStart.Size = new System.Drawing.Size(260, 29);
         	this.panel_HourStart.TabIndex = 5;
         	// 
-        	// lbl_HourSart
+        	// lbl_HourStart
         	// 
-        	this.lbl_HourSart.AutoSize = true;
-        	this.lbl_HourSart.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        	this.lbl_HourSart.Location = new System.Drawing.Point(52, 4);
-        	this.lbl_HourSart.Name = "lbl_HourSart";
-        	this.lbl_HourSart.Size = new System.Drawing.Size(157, 20);
-        	this.lbl_HourSart.TabIndex = 3;
-        	this.lbl_HourSart.Text = "De 00h00 à 00h00";
+        	this.lbl_HourStart.AutoSize = true;
+        	this.lbl_HourStart.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        	this.lbl_HourStart.Location = new System.Drawing.Point(52, 4);
+        	this.lbl_HourStart.Name = "lbl_HourStart";
+        	this.lbl_HourStart.Size = new System.Drawing.Size(157, 20);
+        	this.lbl_HourStart.TabIndex = 3;
+        	this.lbl_HourStart.Text = "De 00h00 à 00h00";
         	// 
         	// tableLayoutPanel1
         	// 

@@ -7,7 +7,7 @@ namespace Components.Agenda.Frame
     #endregion
 
     /// <summary>
-    /// View for the the hour selector frame
+    /// View for the hour selector frame
     /// </summary>
     public partial class fr_HourSelector : Form
     {

@@ -16,7 +16,7 @@ namespace PhoenixCards.GUI
     public partial class fr_Main : Form
     {
         private string vConStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=\"";
-        private const string vFrameTxr = "Phoenix - Pata";
+        private const string vFrameText = "Phoenix - Pata";
         private bool vIsSaved = true;
 
         // barbarisme simili-fonctionel...
@@ -44,7 +44,7 @@ namespace PhoenixCards.GUI
 
             // The pages are captured before SetTabs removes any, so this list always holds all
             // eight tabs in designer order and is the source for every later rebuild.
-            foreach (TabPage @_Page in tc_General.TabPages)
+            foreach (TabPage _Page in tc_General.TabPages)
                 vTabPage.Add(_Page);
             
             // petite condition pour widget
@@ -75,17 +75,17 @@ namespace PhoenixCards.GUI
                 if (_Result == DialogResult.Yes)
                     UpdateCards();
             }
-            fr_PatientSeeker _Ptient = new fr_PatientSeeker();
+            fr_PatientSeeker _Seeker = new fr_PatientSeeker();
 
-            DialogResult _DialogRes = _Ptient.ShowDialog();
+            DialogResult _DialogRes = _Seeker.ShowDialog();
             // Only a confirmed dialog with a positive patient id replaces the current patient; any
             // other result leaves the loaded patient and its notes untouched.
-            if (_DialogRes == DialogResult.OK && _Ptient.SelectedItem.IDPatient > 0)
+            if (_DialogRes == DialogResult.OK && _Seeker.SelectedItem.IDPatient > 0)
             {
-                tssl_Name.Text = _Ptient.SelectedItem.Surname + " " +
-                                 _Ptient.SelectedItem.FamillyName;
+                tssl_Name.Text = _Seeker.SelectedItem.Surname + " " +
+                                 _Seeker.SelectedItem.FamillyName;
                 tssl_Updated.Text = "Dernière màj: " +
-                    _Ptient.SelectedItem.LastUpdate.ToShortDateString();
+                    _Seeker.SelectedItem.LastUpdate.ToShortDateString();
                 tsMenu_Modification.Enabled = true;
                 tsMenu_Modification.Text = "&Modification de " + tssl_Name.Text;
                 tsMenu_Supprimer.Enabled = true;
@@ -94,8 +94,8 @@ namespace PhoenixCards.GUI
 
                 // vPatientManager is null until a successful search, and again after a deletion,
                 // which is what MenuClick_Save tests before saving.
-                vPatientManager = _Ptient.SelectedItem;
-                CardsInfo _Info = _Ptient.CardsInfo;
+                vPatientManager = _Seeker.SelectedItem;
+                CardsInfo _Info = _Seeker.CardsInfo;
                 tb_1.Text = _Info.Tab1;
                 vPreviousState[0] = _Info.Tab1;
                 tb_2.Text = _Info.Tab2;
@@ -196,11 +196,11 @@ namespace PhoenixCards.GUI
 
                 // The delete works on a fresh PatientManager carrying only the id, so the loaded
                 // manager is left as it was.
-                PatientManager _Ptient = new PatientManager();
-                _Ptient.IDPatient = this.vPatientManager.IDPatient;
+                PatientManager _Patient = new PatientManager();
+                _Patient.IDPatient = this.vPatientManager.IDPatient;
                 if (_Dialog == DialogResult.Yes)
                 {
-                    _Ptient.Delete();
+                    _Patient.Delete();
                     // After deletion the text boxes still show the deleted patient's notes, but
                     // no patient is loaded: they are neither saved nor undone.
                     tssl_Name.Text = "Session fermée";

@@ -368,7 +368,7 @@ namespace PhoenixCards.GUI
             fr_MutuelleSeeker _Seeker = new fr_MutuelleSeeker();
             // The add button of the seeker is hidden so this path only picks an existing insurer
             // to modify.
-            _Seeker.btn_AddReputation.Visible = false;
+            _Seeker.btn_Add.Visible = false;
             DialogResult _Dialog = _Seeker.ShowDialog();
             if (_Dialog == DialogResult.OK)
             {
@@ -382,7 +382,7 @@ namespace PhoenixCards.GUI
         private void MenuClick_ModReput(object sender, EventArgs e)
         {
             fr_ReputationSeeker _Seeker = new fr_ReputationSeeker();
-            _Seeker.btn_AddReputation.Visible = false;
+            _Seeker.btn_Add.Visible = false;
             DialogResult _Dialog = _Seeker.ShowDialog();
             if (_Dialog == DialogResult.OK)
             {

@@ -75,9 +75,9 @@ namespace PhoenixDLL.Class
 				// was.
 				if (SqlManager.ExecuteSql("SELECT * FROM Patient WHERE id_patient = " + _Value.IDPatient, ref dataSet) > 0)
 				{
-					int Honnor = (int)dataSet.Tables[0].Rows[0]["Honoraire"];
+					int Honoraire = (int)dataSet.Tables[0].Rows[0]["Honoraire"];
 					PatientManager manager = PatientManager.Create(_Value.IDPatient);
-					manager.Debt -= Honnor;
+					manager.Debt -= Honoraire;
 					// Debt never goes below zero; for example a debt of 30 with a fee of 50 is
 					// stored as 0, not -20.
 					if (manager.Debt < 0f)

@@ -74,10 +74,10 @@ namespace PhoenixDLL.GUI
 
         private void MenuClick_SetupPrinter(object sender, EventArgs e)
         {
-            PrintDialog TempPD = new PrintDialog();
+            PrintDialog PrinterDialog = new PrintDialog();
             // Printer settings change only when the user confirms.
-            if (TempPD.ShowDialog() == DialogResult.OK)
-                vMeetingPrint.Document.PrinterSettings = TempPD.PrinterSettings;
+            if (PrinterDialog.ShowDialog() == DialogResult.OK)
+                vMeetingPrint.Document.PrinterSettings = PrinterDialog.PrinterSettings;
         }
 
         #endregion

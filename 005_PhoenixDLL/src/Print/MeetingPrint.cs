@@ -40,7 +40,7 @@ namespace PhoenixDLL.Print
 			Font _tempFont = new Font("Times New Roman", 12);
 			try
 			{
-				#region IS_FISRT_PAGE
+				#region IS_FIRST_PAGE
 
 				PointF _upLeftPoint;
 				if (vIsFirstPage)
@@ -62,10 +62,10 @@ namespace PhoenixDLL.Print
 					// Leaves one blank line's height between the date and the heading.
 					_upLeftPoint = new PointF(e.PageSettings.Margins.Left, _upLeftPoint.Y+_tempFont.Height*2);
 
-					_tempFont    = new Font(_tempFont.Name, (float)_tempFont.SizeInPoints, FontStyle.Bold);
+					_tempFont    = new Font(_tempFont.Name, _tempFont.SizeInPoints, FontStyle.Bold);
 					e.Graphics.DrawString(head+vPatientManager.ToString(), _tempFont, new SolidBrush(Color.Black), _upLeftPoint);
 
-					_tempFont = new Font(_tempFont.Name, (float)_tempFont.SizeInPoints, FontStyle.Regular);
+					_tempFont = new Font(_tempFont.Name, _tempFont.SizeInPoints, FontStyle.Regular);
 
 					_upLeftPoint = new PointF(e.PageSettings.Margins.Left, _upLeftPoint.Y + (2*_tempFont.Height));
 					e.Graphics.DrawLine(new Pen(Color.Gray), _upLeftPoint, new PointF(_upLeftPoint.X+e.PageSettings.Margins.Right, _upLeftPoint.Y));

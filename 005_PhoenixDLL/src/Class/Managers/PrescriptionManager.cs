@@ -241,7 +241,7 @@ namespace PhoenixDLL.Class.Managers
 		}
 
 		/// <summary>
-		/// Casts implicitely the current PrescriptionClass into a string
+		/// Casts implicitely the current PrescriptionManager into a string
 		/// </summary>
 		/// <returns>A printable form of the current instance</returns>
 		public override string ToString()
@@ -253,7 +253,7 @@ namespace PhoenixDLL.Class.Managers
 		/// <summary>
 		/// Casts implcitly the instance of PrescriptionManager class into a printable form
 		/// </summary>
-		/// <param name="_value">the Prescripition instance to print</param>
+		/// <param name="_value">the PrescriptionManager instance to print</param>
 		/// <returns>A printable strings</returns>
 		public static implicit operator string(PrescriptionManager _value)
 		{

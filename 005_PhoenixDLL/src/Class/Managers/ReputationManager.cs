@@ -32,7 +32,7 @@ namespace PhoenixDLL.Class.Managers
 
 		/// <summary>
 		/// Initializes an instance of the <see cref="ReputationManager"></see> class with 
-		/// Identiy number and its name.
+		/// Identity number and its name.
 		/// </summary>
 		/// <param name="_ID">Identity number of the instance</param>
 		/// <param name="_Label">Name of the instance</param>
@@ -79,7 +79,7 @@ namespace PhoenixDLL.Class.Managers
 			}
 			catch(Exception e)
 			{
-				Log.GetInstance().Write(e.Message, "ReputationSManager.Add()", LogType.Exception);
+				Log.GetInstance().Write(e.Message, "ReputationManager.Add()", LogType.Exception);
 				throw;
 			}
 		}

@@ -235,8 +235,8 @@ namespace PhoenixDLL.GUI.Seekers
                 // null through to the other branch.
                 if (th_Seeker != null)
                     th_Seeker.Abort();
-                ThreadDoctor th_Amic = new ThreadDoctor(tb_Nom.Text, tb_Prenom.Text, rb_Medic.Checked, rb_Homeopath.Checked, this);
-                th_Seeker = new System.Threading.Thread(th_Amic.ProcessOnName);
+                ThreadDoctor th_Doctor = new ThreadDoctor(tb_Nom.Text, tb_Prenom.Text, rb_Medic.Checked, rb_Homeopath.Checked, this);
+                th_Seeker = new System.Threading.Thread(th_Doctor.ProcessOnName);
                 th_Seeker.Name = "DataBase Thread";
                 th_Seeker.Start();
             }
@@ -263,8 +263,8 @@ namespace PhoenixDLL.GUI.Seekers
             {
                 if (th_Seeker != null)
                     th_Seeker.Abort();
-                ThreadDoctor th_Amic = new ThreadDoctor(tb_Nom.Text, tb_Prenom.Text, rb_Medic.Checked, rb_Homeopath.Checked, this);
-                th_Seeker = new System.Threading.Thread(th_Amic.ProcessOnName);
+                ThreadDoctor th_Doctor = new ThreadDoctor(tb_Nom.Text, tb_Prenom.Text, rb_Medic.Checked, rb_Homeopath.Checked, this);
+                th_Seeker = new System.Threading.Thread(th_Doctor.ProcessOnName);
                 th_Seeker.Name = "DataBase Thread";
                 th_Seeker.Start();
             }

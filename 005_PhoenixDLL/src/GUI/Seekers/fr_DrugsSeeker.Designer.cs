@@ -35,7 +35,7 @@ namespace PhoenixDLL.GUI.Seekers
         void Click_Type(object sender, EventArgs e)
         {
             fr_DrugsTypeSeeker frame = new fr_DrugsTypeSeeker();
-            frame.btn_AddReputation.Visible = false;
+            frame.btn_Add.Visible = false;
             DialogResult result = frame.ShowDialog();
             if (result == DialogResult.OK)
             {

@@ -58,11 +58,11 @@ namespace PhoenixDLL.GUI.Seekers
         protected override void PerformSelect()
         {
             // Fails if nothing is selected, since SelectedItem is then null.
-            DataRowView Temp = ((DataRowView)cb_Reput.SelectedItem);
+            DataRowView Row = (DataRowView)cb_Reput.SelectedItem;
             // A new instance is built so the object handed out earlier is left unchanged.
             vReputationManager = new ReputationManager();
-            vReputationManager.ID = (int)Temp["id_Reputation"];
-            vReputationManager.Label = (string)Temp["Label"];
+            vReputationManager.ID = (int)Row["id_Reputation"];
+            vReputationManager.Label = (string)Row["Label"];
             base.PerformSelect();
         }
 

@@ -32,11 +32,11 @@ namespace PhoenixDLL.Print.Root
         public void Preview()
         {
             // A new preview dialog on every call, bound to the current Document.
-            PrintPreviewDialog TempPPD = new PrintPreviewDialog();
-            TempPPD.ShowIcon = false;
-            TempPPD.Document = this.Document;
-            TempPPD.Text = "Visualisation";
-            TempPPD.ShowDialog();
+            PrintPreviewDialog PreviewDialog = new PrintPreviewDialog();
+            PreviewDialog.ShowIcon = false;
+            PreviewDialog.Document = this.Document;
+            PreviewDialog.Text = "Visualisation";
+            PreviewDialog.ShowDialog();
         }
 
         /// <summary>

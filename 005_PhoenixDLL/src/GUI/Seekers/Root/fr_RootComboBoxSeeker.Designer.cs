@@ -16,7 +16,7 @@ namespace PhoenixDLL.GUI.Seekers.Root
         public ComboBox cb_Reput;
         protected Button btn_Cancel;
         public Button btn_Select;
-        public Button btn_AddReputation;
+        public Button btn_Add;
 
 
 
@@ -45,7 +45,7 @@ namespace PhoenixDLL.GUI.Seekers.Root
             this.cb_Reput = new System.Windows.Forms.ComboBox();
             this.btn_Cancel = new System.Windows.Forms.Button();
             this.btn_Select = new System.Windows.Forms.Button();
-            this.btn_AddReputation = new System.Windows.Forms.Button();
+            this.btn_Add = new System.Windows.Forms.Button();
             this.tlp_General.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -58,7 +58,7 @@ namespace PhoenixDLL.GUI.Seekers.Root
             this.tlp_General.Controls.Add(this.cb_Reput, 0, 0);
             this.tlp_General.Controls.Add(this.btn_Cancel, 0, 1);
             this.tlp_General.Controls.Add(this.btn_Select, 2, 1);
-            this.tlp_General.Controls.Add(this.btn_AddReputation, 1, 1);
+            this.tlp_General.Controls.Add(this.btn_Add, 1, 1);
             this.tlp_General.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlp_General.Location = new System.Drawing.Point(0, 0);
             this.tlp_General.Name = "tlp_General";
@@ -101,16 +101,16 @@ namespace PhoenixDLL.GUI.Seekers.Root
             this.btn_Select.UseVisualStyleBackColor = true;
             this.btn_Select.Click += new System.EventHandler(this.Click_Select);
             // 
-            // btn_AddReputation
+            // btn_Add
             // 
-            this.btn_AddReputation.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.btn_AddReputation.Location = new System.Drawing.Point(107, 32);
-            this.btn_AddReputation.Name = "btn_AddReputation";
-            this.btn_AddReputation.Size = new System.Drawing.Size(98, 21);
-            this.btn_AddReputation.TabIndex = 6;
-            this.btn_AddReputation.Text = "Ajouter";
-            this.btn_AddReputation.UseVisualStyleBackColor = true;
-            this.btn_AddReputation.Click += new System.EventHandler(this.Click_Add);
+            this.btn_Add.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.btn_Add.Location = new System.Drawing.Point(107, 32);
+            this.btn_Add.Name = "btn_Add";
+            this.btn_Add.Size = new System.Drawing.Size(98, 21);
+            this.btn_Add.TabIndex = 6;
+            this.btn_Add.Text = "Ajouter";
+            this.btn_Add.UseVisualStyleBackColor = true;
+            this.btn_Add.Click += new System.EventHandler(this.Click_Add);
             // 
             // fr_RootComboBoxSeeker
             // 

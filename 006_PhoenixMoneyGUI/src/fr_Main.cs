@@ -64,7 +64,7 @@ namespace PhoenixMoney.GUI
         /// The patient id that the repayment is written against. It stays -1 until a row of the
         /// debt grid is double-clicked.
         /// </summary>
-        private int vSelectedDebtsSolder = -1;
+        private int vSelectedDebtsIDPatient = -1;
         private ToolStripMenuItem tsMenu_Fichier;
         private ToolStripMenuItem rafraîchirToolStripMenuItem;
         /// <summary>
@@ -614,7 +614,7 @@ namespace PhoenixMoney.GUI
 
 			try
 			{
-				int count = adapter.Fill(data);
+				adapter.Fill(data);
 
 				this.dgv_Today.DataSource = data.Tables[0];
 
@@ -663,7 +663,7 @@ namespace PhoenixMoney.GUI
 
 			try
 			{
-				int count = adapter.Fill(data);
+				adapter.Fill(data);
 
 				this.dgv_Dettes.DataSource = data.Tables[0];
 
@@ -741,17 +741,17 @@ namespace PhoenixMoney.GUI
 					string nomprenom = (string)dgv_Today.SelectedRows[0].Cells["Prenom"].Value + " " + (string)dgv_Today.SelectedRows[0].Cells["Nom"].Value;
 					this.lbl_Nom_Prenom.Text = "Gestion de " + nomprenom;
 
-					bool ccas					= (bool)dgv_Today.SelectedRows[0].Cells["came_To_rdv"].Value;
-					this.rb_Came_Yes.Checked = ccas;
-					this.rb_Came_No.Checked  = !ccas;
+					bool came					= (bool)dgv_Today.SelectedRows[0].Cells["came_To_rdv"].Value;
+					this.rb_Came_Yes.Checked = came;
+					this.rb_Came_No.Checked  = !came;
 
-					bool pa						= (bool)dgv_Today.SelectedRows[0].Cells["a_paye"].Value;
-					this.rb_Payed_Yes.Checked = pa;
-					this.rb_Payed_No.Checked  = !pa;
+					bool paid						= (bool)dgv_Today.SelectedRows[0].Cells["a_paye"].Value;
+					this.rb_Payed_Yes.Checked = paid;
+					this.rb_Payed_No.Checked  = !paid;
 
-					bool mp						= (bool)dgv_Today.SelectedRows[0].Cells["Mauvais_Payeur"].Value;
-					this.rb_BadPayeur_Yes.Checked = mp;
-					this.rb_BadPayeur_No.Checked  = !mp;
+					bool badPayer						= (bool)dgv_Today.SelectedRows[0].Cells["Mauvais_Payeur"].Value;
+					this.rb_BadPayeur_Yes.Checked = badPayer;
+					this.rb_BadPayeur_No.Checked  = !badPayer;
 
 					// The amount typed for an earlier meeting is not kept for this one.
 					this.tb_APayer.Text = "0";
@@ -884,7 +884,7 @@ namespace PhoenixMoney.GUI
 				// The debt is truncated to an integer when it is read, the same way as on the
 				// appointment tab.
 				this.vSelectedDebts   = (int)(float)dgv_Dettes.SelectedRows[0].Cells["dette_patient"].Value;
-				this.vSelectedDebtsSolder = (int)dgv_Dettes.SelectedRows[0].Cells["id_Patient"].Value;
+				this.vSelectedDebtsIDPatient = (int)dgv_Dettes.SelectedRows[0].Cells["id_Patient"].Value;
 			}
 			catch(ArgumentOutOfRangeException)
 			{}
@@ -914,7 +914,7 @@ namespace PhoenixMoney.GUI
                 // 80 - 30 = 50. The two placeholders are filled in the order the parameters are
                 // added.
                 cmd.Parameters.Add("@Dette", OleDbType.Integer).Value = vSelectedDebts - updateDebt;
-                cmd.Parameters.Add("@ID", OleDbType.Integer).Value = vSelectedDebtsSolder;
+                cmd.Parameters.Add("@ID", OleDbType.Integer).Value = vSelectedDebtsIDPatient;
 
                 con.Open();
 

@@ -114,14 +114,13 @@ namespace PhoenixPics.GUI
                     {
                         foreach (string FileName in ofd_PicturesSelection.FileNames)
                         {
-                            string vNomPhoto = FileName;
                             MemoryStream ms = new MemoryStream();
                             // OLE DB binds parameters by position, so they must be added in the
                             // order the procedure expects: _ID, _Pic, _Thumb, _Rmq.
                             SqlManager.PrepareProcedure("INSERT_Photo",false);
                             SqlManager.Parameters.Add("[_ID]", System.Data.OleDb.OleDbType.Integer).Value = pat.IDPatient;
                             tspb_ProgressBar.PerformStep();
-                            Image Pic = new Bitmap(vNomPhoto);
+                            Image Pic = new Bitmap(FileName);
                             // Each side is cut to a third with integer division, so a 3000x2000
                             // file is stored as 1000x666.
                             Pic = new Bitmap(Pic, new Size(Pic.Width / 3, Pic.Height / 3));
@@ -139,7 +138,7 @@ namespace PhoenixPics.GUI
                             tspb_ProgressBar.PerformStep();
                             fr_Remarks fr = new fr_Remarks();
                             fr.Image = Pic;
-                            DialogResult EndDialog_Rmq =  fr.ShowDialog();
+                            fr.ShowDialog();
                             // The remark is stored whatever button closed the remarks dialog.
                             SqlManager.Parameters.Add("[_Rmq]", System.Data.OleDb.OleDbType.Variant).Value = fr.Remark;
                             tspb_ProgressBar.PerformStep();
@@ -179,8 +178,7 @@ namespace PhoenixPics.GUI
             // image is skipped.
             if ((e.Index >= 0) && (ThumbList.Images.Count > e.Index))
             {
-                Point vPoint = e.Bounds.Location;
-                ThumbList.Draw(e.Graphics, vPoint, e.Index);
+                ThumbList.Draw(e.Graphics, e.Bounds.Location, e.Index);
             }
         }
 
@@ -197,12 +195,11 @@ namespace PhoenixPics.GUI
                 // the row.
                 int Index = int.Parse(lb_Thumb.Items[lb_Thumb.SelectedIndex].ToString());
                 DataSet ds = new DataSet();
-                int RowsInDataSet = SqlManager.ExecuteSql("SELECT * FROM PHOTO WHERE id_Photo = " + Index, ref ds);
+                SqlManager.ExecuteSql("SELECT * FROM PHOTO WHERE id_Photo = " + Index, ref ds);
                 // Only the first returned row is read.
                 Bitmap Pic = new Bitmap(new MemoryStream((byte[])ds.Tables[0].Rows[0]["BinPic"]));
-                string Rmq = (string)ds.Tables[0].Rows[0]["Remarques"];
                 pb_Picture.Image = Pic;
-                tb_Remarks.Text = Rmq;
+                tb_Remarks.Text = (string)ds.Tables[0].Rows[0]["Remarques"];
                 btn_Del.Enabled = btn_Modify.Enabled = true;
             }
         }
@@ -355,7 +352,6 @@ namespace PhoenixPics.GUI
 
             foreach (DataRow Row in vDataSet.Tables[0].Rows)
             {
-                DataColumnCollection vColumns = vDataSet.Tables[0].Columns;
                 Thumb = new Bitmap(new MemoryStream((byte[])Row["Thumb"]));
                 vFrame.ThumbList.Images.Add(Thumb);
                 // Ids are added in the same order as the thumbnails, which keeps the two lists

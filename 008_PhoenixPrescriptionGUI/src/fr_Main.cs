@@ -300,7 +300,6 @@ namespace PhoenixPrescription.GUI
             if (dgv_Prescription.Rows.Count >= 1 && dgv_Prescription.SelectedRows.Count >= 1)
             {
                 int index = dgv_Prescription.SelectedRows[0].Index;
-                PrescriptionManager prescriptionSupp = vPrescriptionList[index];
                 // The prescription is described in the confirmation message so the user sees which
                 // entry will be removed.
                 DialogResult returnDialog = MessageBox.Show("Voulez-vous supprimer cette prescription?\r\n" + vPrescriptionList[index].ToString(), "Question", MessageBoxButtons.YesNo, MessageBoxIcon.Question);

@@ -91,7 +91,7 @@ namespace Phoenix.Tests
             TestSupport.OnUiThread(() =>
             {
                 PhoenixStatistics.GUI.fr_Main main = new PhoenixStatistics.GUI.fr_Main();
-                main.CalculateStatistice();
+                main.CalculateStatistics();
                 main.Show();
                 Assert.Equal(0, main.StatManager.CountAll);
                 Assert.Empty(main.StatManager.AgeList);

@@ -16,7 +16,7 @@ namespace PhoenixStatistics
 			// This must run before any control is created, or it throws.
 			Application.SetCompatibleTextRenderingDefault(false);
 			GUI.fr_Main frMain = new GUI.fr_Main();
-			frMain.CalculateStatistice();
+			frMain.CalculateStatistics();
 			Application.Run(frMain);
 		}
 	}

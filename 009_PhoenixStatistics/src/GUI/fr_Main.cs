@@ -41,7 +41,7 @@ namespace PhoenixStatistics.GUI
 		/// Fills StatManager's arrays and counts that the Initialize methods read; nothing here
 		/// refreshes the graphs.
 		/// </summary>
-		public void CalculateStatistice()
+		public void CalculateStatistics()
 		{
 			vStatManager.CalculateMeetingOnMonth();
 			vStatManager.CalculateAges();
@@ -115,14 +115,13 @@ namespace PhoenixStatistics.GUI
 			// graph is not refreshed.
 			if (vStatManager.CountAll != 0)
 			{
-				GraphPane tGraphValue = zgc_Sex.GraphPane;
 				// Float division keeps the fraction; for example 3 men out of 12 gives 25.00%.
-				float tfMen = ((float)vStatManager.CountMen / (float)vStatManager.CountAll) * 100.0F;
-				float tWomen = ((float)vStatManager.CountWomen / (float)vStatManager.CountAll) * 100.0F;
+				float tMen = ((float)vStatManager.CountMen / vStatManager.CountAll) * 100.0F;
+				float tWomen = ((float)vStatManager.CountWomen / vStatManager.CountAll) * 100.0F;
 				// The label shows the raw count and the percentage rounded to two decimals; the
 				// slice itself uses the unrounded value.
-				tGraphValue.AddPieSlice(tfMen, Color.Blue, Color.White, 45F, 0.1, "Hommes ( " + vStatManager.CountMen + " - " + tfMen.ToString("0.00") + "%)");
-				tGraphValue.AddPieSlice(tWomen, Color.Pink, Color.White, 45F, 0.1, "Femmes ( " + vStatManager.CountWomen + " - " + tWomen.ToString("0.00") + "%)");
+				tGraph.AddPieSlice(tMen, Color.Blue, Color.White, 45F, 0.1, "Hommes ( " + vStatManager.CountMen + " - " + tMen.ToString("0.00") + "%)");
+				tGraph.AddPieSlice(tWomen, Color.Pink, Color.White, 45F, 0.1, "Femmes ( " + vStatManager.CountWomen + " - " + tWomen.ToString("0.00") + "%)");
 
 				zgc_Sex.AxisChange();
 				zgc_Sex.Invalidate();
@@ -134,8 +133,8 @@ namespace PhoenixStatistics.GUI
 		{
 			// Averages are shown with two decimals, such as 42.50 ans.
 			lbl_AverageAge.Text = "Age moyen des patients: " + vStatManager.AverageAge.ToString("0.00") + " ans";
-			lbl_MaxAgeFemme.Text = "Age moyen des femmes: " + vStatManager.AverageWomenAge.ToString("0.00") + " ans";
-			lbl_MaxAgeHomme.Text = "Age moyen des hommes: " + vStatManager.AverageMenAge.ToString("0.00") + " ans";
+			lbl_AverageAgeFemme.Text = "Age moyen des femmes: " + vStatManager.AverageWomenAge.ToString("0.00") + " ans";
+			lbl_AverageAgeHomme.Text = "Age moyen des hommes: " + vStatManager.AverageMenAge.ToString("0.00") + " ans";
 
 			GraphPane tGraph = zgc_AgeMoyen.GraphPane;
 			tGraph.Title.Text = "Age des patients";

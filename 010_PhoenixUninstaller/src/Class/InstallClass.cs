@@ -55,13 +55,12 @@ namespace PhoenixUninstaller.Class
             }
             // Runs whatever the folder step did, including when it failed with an access error
             // that was silently ignored.
-            RegistryKey r_BaseKey = Registry.CurrentUser;
-            RegistryKey r_MainKey = r_BaseKey.OpenSubKey(@"Software\\", true);
-            if (r_MainKey != null)
+            RegistryKey softwareKey = baseKey.OpenSubKey(@"Software\\", true);
+            if (softwareKey != null)
             {
                 try
                 {
-                    r_MainKey.DeleteSubKeyTree("Phoenix");
+                    softwareKey.DeleteSubKeyTree("Phoenix");
                 }
                 catch (ArgumentException)
                 {

@@ -43,11 +43,7 @@ namespace Utils.DataBase {
                 OleDbCommand _Com = new OleDbCommand(SqlQuery, oConn);
                 _Com.CommandType = CommandType.Text;
 
-                Object i;
-
-                i = _Com.ExecuteScalar();
-
-                return i;
+                return _Com.ExecuteScalar();
             }
             catch (OleDbException)
             {
@@ -75,11 +71,7 @@ namespace Utils.DataBase {
 
                 oDa = new OleDbDataAdapter(oCom);
 
-                int i;
-
-                i = oDa.Fill(_ds);
-
-                return i;
+                return oDa.Fill(_ds);
             }
             catch (OleDbException)
             {

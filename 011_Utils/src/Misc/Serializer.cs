@@ -76,7 +76,7 @@ namespace Utils.Misc {
             }
         }
         #endregion
-        #region Nom Static Methodes
+        #region Non Static Methodes
         public void Serialize(Object _ToSerialize) {
             try {
                 Serialize(_ToSerialize, this.vPath);

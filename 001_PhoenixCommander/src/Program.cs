@@ -24,7 +24,7 @@ namespace PhoenixCommander {
 		[STAThread]
 		static void Main() {
 			//Variable pour le listes
-			MeetingSet MeetingSet = new MeetingSet();
+			MeetingSet MyMeetingSet = new MeetingSet();
 
 			StatManager MyStatManager = new StatManager();
 			
@@ -36,7 +36,7 @@ namespace PhoenixCommander {
 				
 				// A FileNotFoundException raised while reading the registry or the options sends
 				// the user to pick the database file by hand.
-				MeetingSet.Path = Options.GetInstance().Path;
+				MyMeetingSet.Path = Options.GetInstance().Path;
 			}
 			catch (FileNotFoundException) {
 				MessageBox.Show("La base de données n'a pas été trouvée. Veuillez indiquer son emplacement...", "Attention", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -47,7 +47,7 @@ namespace PhoenixCommander {
 					// The chosen file is stored in the options, and the agenda set reads its path
 					// back from there.
 					Options.GetInstance().Path = Ouf.FileName;
-					MeetingSet.Path = Options.Instance.Path;
+					MyMeetingSet.Path = Options.Instance.Path;
 				} else {
 					// Cancelling the file dialog ends the application before the splash or the
 					// main window appears.
@@ -73,7 +73,7 @@ namespace PhoenixCommander {
 				fr_Main FrmMain = new fr_Main();
 				Components.SplashBar.SplashBar.PerformStep();
 				
-				MeetingSet.Fill();
+				MyMeetingSet.Fill();
 				Components.SplashBar.SplashBar.PerformStep();
 				
 				MyStatManager.CalculateMeetingOnMonth();
@@ -99,7 +99,7 @@ namespace PhoenixCommander {
 				// Assigned only after every load step, so child windows opened later see filled
 				// data.
 				FrmMain.StatManager = MyStatManager;
-				FrmMain.MeetingSet = MeetingSet;
+				FrmMain.MeetingSet = MyMeetingSet;
 				Application.Run(FrmMain);
 			}
 			catch (OleDbException) {

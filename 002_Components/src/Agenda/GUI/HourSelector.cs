@@ -195,7 +195,7 @@ namespace Components.Agenda.GUI
             g.DrawLine(new Pen(Color.Black, vBorderWidth), new Point(0,vHour[vHour.Length-1].Rectangle.Y * 2), new Point(pb_Hour.Width, vHour[vHour.Length-1].Rectangle.Y * 2));
         }
 
-        // Draw the second selector.
+        // Draw the minute selector.
         protected void DrawMinute(Graphics g)
         {
             int i = 0;

@@ -55,7 +55,7 @@ namespace Components.Agenda.GUI
         public MonthAgenda()
         {
             InitializeComponent();
-            vDays = new Days(pb_Agenda.Size, 70);
+            vDays = new Days(pb_Agenda.Size, vHeaderHeight + vHeaderDayHeight);
             vDays.Resize();
             vDefaultCursor = this.Cursor;
             this.MouseWheel += new MouseEventHandler(Event_MouseWheel);

@@ -17,7 +17,7 @@ namespace Components.Agenda.Management
         /// <summary>
         /// Vertical size of the titles in pixel.
         /// </summary>
-        protected int vCoorY;
+        protected int vCoordY;
 
         protected Size vSizeOfComponent;
         /// <summary>
@@ -45,9 +45,9 @@ namespace Components.Agenda.Management
 
         protected int vEnumerator = -1;
 
-        public Days(Size _SizeOfComponent, int _CoodY)
+        public Days(Size _SizeOfComponent, int _CoordY)
         {
-            this.vCoorY = _CoodY;
+            this.vCoordY = _CoordY;
             vSizeOfComponent = _SizeOfComponent;
 
             for (int i = 0; i < vDays.Length; i++)
@@ -65,12 +65,12 @@ namespace Components.Agenda.Management
             SetDate();
 
             // Each row of 7 columns shares the width, and 6 rows share the height below the title
-            // band minus 1. For example, Width 705, Height 421 and vCoorY 20 give cells of 100×66.
+            // band minus 1. For example, Width 705, Height 421 and vCoordY 20 give cells of 100×66.
             // The first column is 100 + 5 - 1 = 104 wide.
-            Size DaySize = new Size(vSizeOfComponent.Width / 7, (vSizeOfComponent.Height - 1 - vCoorY) / 6);
+            Size DaySize = new Size(vSizeOfComponent.Width / 7, (vSizeOfComponent.Height - 1 - vCoordY) / 6);
 
-            int VerticalTop = this.vCoorY;
-            Rectangle RectangleForDay = new Rectangle(new Point(0, this.vCoorY),
+            int VerticalTop = this.vCoordY;
+            Rectangle RectangleForDay = new Rectangle(new Point(0, this.vCoordY),
                 new Size(DaySize.Width + (vSizeOfComponent.Width % 7) - 1, DaySize.Height));
 
             for (int i = 0; i < 6; i++)
@@ -329,7 +329,7 @@ namespace Components.Agenda.Management
             // Returns this with the cursor reset. A second GetEnumerator call restarts any loop
             // already running.
             this.vEnumerator = -1;
-            return (IEnumerator)this;
+            return this;
         }
         /// <summary>
         /// Returns the enumerator current object.

@@ -42,9 +42,9 @@ namespace Components.Agenda.Management
             }
             else
             {
-                // Falling back to librairy.
+                // Falling back to library.
 
-                this.vNameOfDays = new string[7] { "Lundi", "Mardi", "Mercredi", "Jeudi", "Vendredi", "Samedi", "Dimanche" }; ;
+                this.vNameOfDays = new string[7] { "Lundi", "Mardi", "Mercredi", "Jeudi", "Vendredi", "Samedi", "Dimanche" };
                 this.vNameOfMonths = new string[12] { "Janvier", "Février", "Mars", "Avril", "Mai", "Juin", "Juillet", "Août", "Septembre", "Octobre", "Novembre", "Décembre" };
                 this.vLanguages = new string[1] { "français" };
             }

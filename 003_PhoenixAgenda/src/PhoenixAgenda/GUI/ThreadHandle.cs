@@ -142,7 +142,7 @@ namespace PhoenixAgenda.GUI
                 }
                 catch (System.InvalidOperationException ie)
                 {
-                    Log.GetInstance().Write(ie.Message, "ThreadHandle.ProcessOnName()", LogType.Erreur);
+                    Log.GetInstance().Write(ie.Message, "ThreadHandle.ProcessOnID()", LogType.Erreur);
                 }
 
             }
@@ -153,12 +153,12 @@ namespace PhoenixAgenda.GUI
             catch (OleDbException ole)
             {
                 MessageBox.Show("Une erreur dans la base de données est survenue.\nVérifier l'emplacement de la base de données dans les options", "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Log.GetInstance().Write(ole.Message, "GUI.ThreadHandle.ProcessOnName", LogType.Erreur);
+                Log.GetInstance().Write(ole.Message, "GUI.ThreadHandle.ProcessOnID", LogType.Erreur);
             }
             catch (Exception ex)
             {
                 MessageBox.Show("Une erreur est survenue. Veuillez redémarrer l'application", "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Log.GetInstance().Write(ex.Message, "GUI.ThreadHandle.ProcessOnName", LogType.Erreur);
+                Log.GetInstance().Write(ex.Message, "GUI.ThreadHandle.ProcessOnID", LogType.Erreur);
             }
 
         }

@@ -122,7 +122,7 @@ namespace PhoenixDLL.Class.Managers
             }
             catch (Exception err)
             {
-                Log.GetInstance().Write(err.Message, "DrugManager.Update()", LogType.Critique);
+                Log.GetInstance().Write(err.Message, "DrugsManager.Create()", LogType.Critique);
                 throw;
             }
         }

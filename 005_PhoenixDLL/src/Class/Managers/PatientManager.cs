@@ -435,7 +435,7 @@ namespace PhoenixDLL.Class.Managers
             }
             catch (InvalidOperationException ex)
             {
-                Log.GetInstance().Write(ex.Message, "PatientManager.Update()", LogType.Critique);
+                Log.GetInstance().Write(ex.Message, "PatientManager.GetReputation()", LogType.Critique);
                 throw;
             }
             // A positive count means at least one row came back, and only the first row is used.
@@ -508,7 +508,7 @@ namespace PhoenixDLL.Class.Managers
             }
             catch (InvalidOperationException ex)
             {
-                Log.GetInstance().Write(ex.Message, "PatientManager.Update()", LogType.Critique);
+                Log.GetInstance().Write(ex.Message, "PatientManager.GetHonoraire()", LogType.Critique);
                 throw;
             }
             // A positive count means a row was found. Type and id_honoraire are read without null
@@ -549,7 +549,7 @@ namespace PhoenixDLL.Class.Managers
             }
             catch (InvalidOperationException ex)
             {
-                Log.GetInstance().Write(ex.Message, "PatientManager.Update()", LogType.Critique);
+                Log.GetInstance().Write(ex.Message, "PatientManager.UpdateDoctor()", LogType.Critique);
                 throw;
             }
 
@@ -575,7 +575,7 @@ namespace PhoenixDLL.Class.Managers
             }
             catch (InvalidOperationException ex)
             {
-                Log.GetInstance().Write(ex.Message, "PatientManager.Update()", LogType.Critique);
+                Log.GetInstance().Write(ex.Message, "PatientManager.UpdateHomeopath()", LogType.Critique);
                 throw;
             }
 

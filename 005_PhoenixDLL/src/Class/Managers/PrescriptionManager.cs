@@ -187,7 +187,7 @@ namespace PhoenixDLL.Class.Managers
 			}
 			catch(Exception e)
 			{
-				Log.GetInstance().Write(e.Message, "PrescriptionManager.Add()",LogType.Exception);
+				Log.GetInstance().Write(e.Message, "PrescriptionManager.Delete()",LogType.Exception);
 				throw;
 			}
 		}

@@ -105,7 +105,7 @@ namespace PhoenixDLL.GUI.Seekers
                 }
                 catch (InvalidOperationException ex)
                 {
-                    Log.GetInstance().Write(ex.Message, "ThreadHandle.ProcessOnName()", LogType.Exception);
+                    Log.GetInstance().Write(ex.Message, "ThreadDoctor.ProcessOnName()", LogType.Exception);
                 }
             }
             catch (OleDbException oleDB)

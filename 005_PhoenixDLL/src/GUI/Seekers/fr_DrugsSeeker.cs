@@ -78,7 +78,7 @@ namespace PhoenixDLL.GUI.Seekers
             DataSet ds = new DataSet();
             try
             {
-                int nbr = SqlManager.ExecuteSqlProcedure(ref ds);
+                SqlManager.ExecuteSqlProcedure(ref ds);
                 Log.GetInstance().Write("Nom médicament: " + sqlText, "Selection sur Nom", LogType.Information);
                 UpdateGui = FillDataGridView;
                 try

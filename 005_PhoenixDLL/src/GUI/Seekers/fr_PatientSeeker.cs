@@ -330,7 +330,7 @@ namespace PhoenixDLL.GUI.Seekers {
                         vFrame.dgv_Results.Invoke(UpdateGui, lDS);
                     }
                     catch (InvalidOperationException ex) {
-                        Log.GetInstance().Write(ex.Message, "ThreadHandle.ProcessOnName()", LogType.Exception);
+                        Log.GetInstance().Write(ex.Message, "ThreadPatient.ProcessOnName()", LogType.Exception);
                     }
             }
             catch (OleDbException ex) {

@@ -8,6 +8,7 @@ namespace PhoenixAgenda.GUI
     using System.Threading;
     using Utils.Log;
     using Utils.DataBase;
+    using Components.Misc;
     using PhoenixDLL.Class;
     #endregion
 
@@ -195,9 +196,7 @@ namespace PhoenixAgenda.GUI
             vDgv.Columns["Prenom"].HeaderText = "Prénom";
             vDgv.Columns["DateNaissance"].Visible = true;
             vDgv.Columns["DateNaissance"].HeaderText = "Date de naissance";
-            // Mono shares the fill width among the hidden columns too: only the shown ones fill.
-            foreach (DataGridViewColumn column in vDgv.Columns)
-                column.AutoSizeMode = column.Visible ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.None;
+            GridColumns.FillShownColumns(vDgv);
 
             // Returns the bar from its busy animation to normal once the result is shown.
             vProgressBar.Style = ProgressBarStyle.Blocks;

@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
 
+using Components.Misc;
 using Utils.DataBase;
 using Utils.Log;
 
@@ -143,9 +144,7 @@ namespace PhoenixDLL.GUI.Seekers
 
                 vDoctorSeeker.dgv_Results.Columns["MedecinTraitant"].Visible = true;
                 vDoctorSeeker.dgv_Results.Columns["MedecinTraitant"].HeaderText = "Médecin traitant";
-                // Mono shares the fill width among the hidden columns too: only the shown ones fill.
-                foreach (DataGridViewColumn column in vDoctorSeeker.dgv_Results.Columns)
-                    column.AutoSizeMode = column.Visible ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.None;
+                GridColumns.FillShownColumns(vDoctorSeeker.dgv_Results);
 
                 // Switching to Blocks marks the end of the search in the status bar.
                 vDoctorSeeker.tsPB_ProgressBar.Style = ProgressBarStyle.Blocks;

@@ -6,6 +6,7 @@ using PhoenixDLL.Class.Managers;
 using PhoenixDLL.GUI.Managers;
 using PhoenixDLL.GUI.Managers.Root;
 using PhoenixDLL.GUI.Seekers.Root;
+using Components.Misc;
 using Utils.DataBase;
 using Utils.Log;
 
@@ -111,9 +112,7 @@ namespace PhoenixDLL.GUI.Seekers
                 // progress bar keeps spinning.
                 vFrame.dgv_Results.Columns["Nom"].Visible = true;
                 vFrame.dgv_Results.Columns["Nom"].HeaderText = "Médicament";
-                // Mono shares the fill width among the hidden columns too: only the shown ones fill.
-                foreach (DataGridViewColumn column in vFrame.dgv_Results.Columns)
-                    column.AutoSizeMode = column.Visible ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.None;
+                GridColumns.FillShownColumns(vFrame.dgv_Results);
                 vFrame.tsPB_ProgressBar.Style = ProgressBarStyle.Blocks;
             }
             catch (Exception e)

@@ -6,6 +6,7 @@ using PhoenixDLL.Class;
 using PhoenixDLL.GUI.Seekers.Root;
 using PhoenixDLL.GUI.Managers;
 using PhoenixDLL.Class.Managers;
+using Components.Misc;
 using Utils.DataBase;
 using Utils.Log;
 using System.Data.OleDb;
@@ -386,9 +387,7 @@ namespace PhoenixDLL.GUI.Seekers {
             vFrame.dgv_Results.Columns["Prenom"].HeaderText = "Prénom";
             vFrame.dgv_Results.Columns["DateNaissance"].Visible = true;
             vFrame.dgv_Results.Columns["DateNaissance"].HeaderText = "Date de naissance";
-            // Mono shares the fill width among the hidden columns too: only the shown ones fill.
-            foreach (DataGridViewColumn column in vFrame.dgv_Results.Columns)
-                column.AutoSizeMode = column.Visible ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.None;
+            GridColumns.FillShownColumns(vFrame.dgv_Results);
             // Blocks ends the marquee started in Event_TextChanged. If the query fails, this line
             // never runs and the marquee keeps going.
             vFrame.tsPB_ProgressBar.Style = ProgressBarStyle.Blocks;

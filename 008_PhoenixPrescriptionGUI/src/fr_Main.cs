@@ -164,22 +164,7 @@ namespace PhoenixPrescription.GUI
 
             // Every rebind regenerates one column per public property, so the hiding must be
             // redone after each assignment of DataSource.
-            // Mono names a generated column after the property's DisplayName: the columns are
-            // named after their properties again, as the lookups below expect, and keep their
-            // headers.
-            for (int i = 0; i < dgv_Prescription.Columns.Count; i++)
-            {
-                dgv_Prescription.Columns[i].HeaderText = dgv_Prescription.Columns[i].HeaderText;
-                dgv_Prescription.Columns[i].Name = dgv_Prescription.Columns[i].DataPropertyName;
-                dgv_Prescription.Columns[i].Visible = false;
-            }
-
-            // Only the drug and the remark are shown. DisplayIndex puts the drug in the first
-            // column whatever order the properties are declared in.
-            dgv_Prescription.Columns["DrugsManager"].Visible = true;
-            dgv_Prescription.Columns["DrugsManager"].DisplayIndex = 0;
-            dgv_Prescription.Columns["Remark"].Visible = true;
-            dgv_Prescription.Columns["Remark"].DisplayIndex = 1;
+            ShowPrescriptionColumns();
 
             lbl_Medicament.Text = "";
             // Once added, the current prescription cannot be added a second time until another
@@ -322,17 +307,7 @@ namespace PhoenixPrescription.GUI
 
                     // Rebinding regenerated the columns, so the same visibility and order rules as
                     // on add are applied again.
-                    for (int i = 0; i < dgv_Prescription.Columns.Count; i++)
-                    {
-                        dgv_Prescription.Columns[i].HeaderText = dgv_Prescription.Columns[i].HeaderText;
-                        dgv_Prescription.Columns[i].Name = dgv_Prescription.Columns[i].DataPropertyName;
-                        dgv_Prescription.Columns[i].Visible = false;
-                    }
-
-                    dgv_Prescription.Columns["DrugsManager"].Visible = true;
-                    dgv_Prescription.Columns["DrugsManager"].DisplayIndex = 0;
-                    dgv_Prescription.Columns["Remark"].Visible = true;
-                    dgv_Prescription.Columns["Remark"].DisplayIndex = 1;
+                    ShowPrescriptionColumns();
                 }
             }
         }
@@ -359,6 +334,29 @@ namespace PhoenixPrescription.GUI
         #endregion
 
         #region Fonctions privées
+
+        /// <summary>
+        /// Montre seulement le médicament et la remarque des colonnes générées par la liaison
+        /// </summary>
+        private void ShowPrescriptionColumns()
+        {
+            // Mono names a generated column after the property's DisplayName: the columns are
+            // named after their properties again, as the lookups below expect, and keep their
+            // headers.
+            for (int i = 0; i < dgv_Prescription.Columns.Count; i++)
+            {
+                dgv_Prescription.Columns[i].HeaderText = dgv_Prescription.Columns[i].HeaderText;
+                dgv_Prescription.Columns[i].Name = dgv_Prescription.Columns[i].DataPropertyName;
+                dgv_Prescription.Columns[i].Visible = false;
+            }
+
+            // Only the drug and the remark are shown. DisplayIndex puts the drug in the first
+            // column whatever order the properties are declared in.
+            dgv_Prescription.Columns["DrugsManager"].Visible = true;
+            dgv_Prescription.Columns["DrugsManager"].DisplayIndex = 0;
+            dgv_Prescription.Columns["Remark"].Visible = true;
+            dgv_Prescription.Columns["Remark"].DisplayIndex = 1;
+        }
 
         /// <summary>
         /// Met les labels visible
